@@ -1,0 +1,19 @@
+using ACL.Sys;
+using BRARETIA.IO.Log;
+using BRARETIA.Text;
+
+
+namespace BRARETIA.IO.ISG
+{
+    /// <summary>
+    /// Request envelope that holds the given content.
+    /// </summary>
+    public class ISGRequest : Request
+    {
+        public ISGRequest(Content content) : base(content)
+        {
+
+        }
+
+    }
+}
