@@ -8,7 +8,6 @@ using ACL.Sys;
 using Aspose.Cells;
 using BRARETIA.IO;
 using BRARETIA.IO.Log;
-using BRARETIA.IO.Part;
 using BRARETIA.Model.Service;
 using BRARETIA.Sys;
 

@@ -11,6 +11,16 @@ namespace BRARETIA.IO
     public class EncodingHelper
     {
         /// <summary>
+        /// The KBV files are ISO-8859-15, which .NET knows only through the code-pages provider;
+        /// it is registered once, when the library is loaded.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void RegisterCodePages()
+        {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+
+        /// <summary>
         /// Opens the file read-only and always closes it; any failure, including a missing file, is
         /// logged and yields Encoding.Default instead of throwing.
         /// </summary>

@@ -1,5 +1,4 @@
 using ICSharpCode.SharpZipLib.Zip;
-using BRARETIA.Database.Sql.Query;
 using BRARETIA.IO.Log;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using ACL;
-using ACL.Utils.Data;
 using ICSharpCode.SharpZipLib.Zip;
-using BRARETIA.Database.Sql.Query;
 using System;
 using System.IO;
 using System.Security.Cryptography;

@@ -4,7 +4,6 @@ using System.IO;
 
 using ACL.Data;
 using ACL.Imaging;
-using ACL.Security;
 using ACL.Sys;
 
 namespace BRARETIA.IO.Config {

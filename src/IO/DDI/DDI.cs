@@ -11,7 +11,6 @@ using ACL;
 using ACL.Data;
 using ACL.Imaging;
 using ACL.Sys;
-using ACL.Etc;
 
 using BRARETIA.IO.Log;
 using Image = ACL.Imaging.Image;

@@ -383,7 +383,7 @@ namespace BRARETIA.IO.DDI
 		{
 			// The parent is null because the series is detached. It gets a parent only when a
 			// later AppendLevel places it into a primitive.
-			DOXSeries series = new DOXSeries(null);
+			DOXSeries series = new DOXSeries((Primitive)null);
 			
 			DOXElement elquery = new DOXElement(series);
 				// DICOM Query/Retrieve Level. The literal "SERIES" fixes the level the archive
@@ -626,7 +626,7 @@ namespace BRARETIA.IO.DDI
 			
 				// A fresh series is built instead of reusing the input. Only the level, the series
 				// UID and the target study UID are sent.
-				DOXSeries doxseries = new DOXSeries(null);
+				DOXSeries doxseries = new DOXSeries((Primitive)null);
 				
 				DOXElement elquery = new DOXElement(doxseries);
 					elquery.Tag = "0008,0052";
@@ -1006,7 +1006,7 @@ namespace BRARETIA.IO.DDI
 		/// <returns></returns>
 		public static DOXStudy Management_GetStudy(DOXLevel level)
 		{
-			DOXStudy study = new DOXStudy(null);
+			DOXStudy study = new DOXStudy((Primitive)null);
 
 			DOXElement elquery = new DOXElement(study);
 				elquery.Tag = "0008,0052";
@@ -1240,7 +1240,7 @@ namespace BRARETIA.IO.DDI
 			
 				// Only the level, the study UID and the target patient ID are sent, in a new study
 				// object.
-				DOXStudy doxstudy = new DOXStudy(null);
+				DOXStudy doxstudy = new DOXStudy((Primitive)null);
 				
 				DOXElement elquery = new DOXElement(doxstudy);
 					elquery.Tag = "0008,0052";
@@ -1609,7 +1609,7 @@ namespace BRARETIA.IO.DDI
 			if(level == null)
 				return null;
 			
-			DOXPatient patient = new DOXPatient(null);
+			DOXPatient patient = new DOXPatient((Primitive)null);
 			
 			DOXElement elquery = new DOXElement(patient);
 				elquery.Tag = "0008,0052";
@@ -1800,7 +1800,7 @@ namespace BRARETIA.IO.DDI
 			DDIPrimitive ddiprimitive = new DDIMove(ddimrequest);
 			ddimrequest.Primitive = ddiprimitive;
 			
-			DOXPatient doxpatient = new DOXPatient(null);
+			DOXPatient doxpatient = new DOXPatient((Primitive)null);
 			
 			DOXElement elquery = new DOXElement(doxpatient);
 				elquery.Tag = "0008,0052";

@@ -7,7 +7,6 @@ using System.IO;
 using ACL.Data;
 using ACL.Sys;
 using BRARETIA.IO.DOX;
-using BRARETIA.IO.Common;
 using BRARETIA.IO.Log;
 
 namespace BRARETIA.IO.DDI

@@ -1,7 +1,6 @@
 using System.Xml;
 using ACL.Sys;
 using ACL.Data;
-using ACL.Process.Controller;
 
 namespace BRARETIA.IO.DDI;
 

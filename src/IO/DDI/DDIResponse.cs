@@ -1,8 +1,6 @@
 using System.Xml;
 using ACL.Sys;
 
-using BRARETIA.Data;
-using BRARETIA.Process;
 using ACL.Data;
 
 namespace BRARETIA.IO.DDI;

@@ -857,7 +857,7 @@ public class DDILogEntry
 
       string xmltext = text.Substring( start, end - start);
 
-      DDIStore store = new DDIStore( null);
+      DDIStore store = new DDIStore( (DDIRequest)null);
       var val = new Validation();
       store.LoadXmlText( xmltext , val);
 

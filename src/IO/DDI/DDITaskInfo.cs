@@ -2,7 +2,6 @@ using System;
 
 using ACL.Data;
 using ACL.Imaging;
-using ACL.Security;
 using ACL.Sys;
 
 using BRARETIA.IO;

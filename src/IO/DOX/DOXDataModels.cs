@@ -1,6 +1,4 @@
-using ACL.Diag;
 using ACL.Sys;
-using ACL.Sys.Extensions;
 using BRARETIA.Grouper;
 using BRARETIA.IO.Offis;
 using System;

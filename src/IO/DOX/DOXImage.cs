@@ -403,7 +403,7 @@ namespace BRARETIA.IO.DOX
                 if (ers != null)
                 {
                     DOXOverlay overlay = new DOXOverlay();
-                    overlay.Rows = this.Content.LoadUInt(ers.Value);
+                    overlay.Rows = BRARETIA.IO.Content.LoadUInt(ers.Value);
 
 
                 }

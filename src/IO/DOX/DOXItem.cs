@@ -1,4 +1,3 @@
-using BRARETIA.IO.DMF;
 using System;
 using System.Xml;
 
@@ -89,7 +88,7 @@ namespace BRARETIA.IO.DOX
                 {
                     string message = ".loadxml() unknown attribute '" + xmlAttribute.Name + "'";
                     BRARETIA.IO.Log.Log.Warning(message);
-                    if (DOX.Content.UnknownAttributeIsLoadError)
+                    if (BRARETIA.IO.Content.UnknownAttributeIsLoadError)
                     {
                         if (validation != null) validation.Fail(this, GetType().FullName + message, "");
                     }
@@ -101,7 +100,7 @@ namespace BRARETIA.IO.DOX
                 {
                     string message = ".loadxml() unknown element '" + childNode.Name + "'";
                     BRARETIA.IO.Log.Log.Warning(message);
-                    if (DOX.Content.UnknownElementIsLoadError)
+                    if (BRARETIA.IO.Content.UnknownElementIsLoadError)
                     {
                         if (validation != null) validation.Fail(this, GetType().FullName + message, "");
                     }
@@ -117,10 +116,10 @@ namespace BRARETIA.IO.DOX
                 {
                     case "length":
                     case "len":
-                        Length = BRARETIA.IO.DOX.Content.LoadUInt(val);
+                        Length = BRARETIA.IO.Content.LoadUInt(val);
                         return true;
                     case "card":
-                        Card = BRARETIA.IO.DOX.Content.LoadUInt(val);
+                        Card = BRARETIA.IO.Content.LoadUInt(val);
                         return true;
                 }
             }

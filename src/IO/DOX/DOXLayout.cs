@@ -1,4 +1,3 @@
-using BRARETIA.IO.DMF;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -149,7 +148,7 @@ namespace BRARETIA.IO.DOX
                 {
                     string message = ".loadxml() unknown attribute '" + xmlAttribute.Name + "'";
                     BRARETIA.IO.Log.Log.Warning(message);
-                    if (DOX.Content.UnknownAttributeIsLoadError)
+                    if (BRARETIA.IO.Content.UnknownAttributeIsLoadError)
                     {
                         if (validation != null) validation.Fail(this, GetType().FullName + message, "");
                     }
@@ -161,7 +160,7 @@ namespace BRARETIA.IO.DOX
                 {
                     string message = ".loadxml() unknown element '" + childNode.Name + "'";
                     BRARETIA.IO.Log.Log.Warning(message);
-                    if (DOX.Content.UnknownElementIsLoadError)
+                    if (BRARETIA.IO.Content.UnknownElementIsLoadError)
                     {
                         if (validation != null) validation.Fail(this, GetType().FullName + message, "");
                     }
@@ -190,7 +189,7 @@ namespace BRARETIA.IO.DOX
                     case "rheight":
                     case "rowheight":
                         {
-                            RowHeight = BRARETIA.IO.DOX.Content.LoadDecimal(val);
+                            RowHeight = BRARETIA.IO.Content.LoadDecimal(val);
                             return true;
                         }
                 }
@@ -221,7 +220,7 @@ namespace BRARETIA.IO.DOX
                 case "rh":
                 case "rheight":
                 case "rowheight":
-                    RowHeight = BRARETIA.IO.DOX.Content.LoadDecimal(element.InnerText);
+                    RowHeight = BRARETIA.IO.Content.LoadDecimal(element.InnerText);
                     return true;
                 case "template":
                     {

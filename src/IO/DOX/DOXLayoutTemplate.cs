@@ -1,4 +1,3 @@
-using BRARETIA.IO.DMF;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -69,7 +68,7 @@ namespace BRARETIA.IO.DOX
                 {
                     string message = ".loadxml() unknown attribute '" + xmlAttribute.Name + "'";
                     BRARETIA.IO.Log.Log.Warning(message);
-                    if (DOX.Content.UnknownAttributeIsLoadError)
+                    if (BRARETIA.IO.Content.UnknownAttributeIsLoadError)
                     {
                         if (validation != null) validation.Fail(this, GetType().FullName + message, "");
                     }
@@ -81,7 +80,7 @@ namespace BRARETIA.IO.DOX
                 {
                     string message = ".loadxml() unknown element '" + childNode.Name + "'";
                     BRARETIA.IO.Log.Log.Warning(message);
-                    if (DOX.Content.UnknownElementIsLoadError)
+                    if (BRARETIA.IO.Content.UnknownElementIsLoadError)
                     {
                         if (validation != null) validation.Fail(this, GetType().FullName + message, "");
                     }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Numerics;
-using BRARETIA.OS.Library;
 
 /// <summary>
 /// Represents a DICOM Value Representation (VR), which defines the data type and

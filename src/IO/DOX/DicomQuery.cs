@@ -11,14 +11,12 @@ using ACL.Sys;
 
 using BRARETIA.IO;
 using BRARETIA.IO.Log;
-using BRARETIA.IO.XML;
 
 using System.Net.Sockets;
 using System.Net.Mail;
 using System.IO;
 using System.Threading;
 
-using BRARETIA.IO.Defaults;
 
 #endregion
 
@@ -73,7 +71,7 @@ namespace BRARETIA.IO.DOX
             SubQueryList.Clear();
             DOXCidOrganizer.DeleteCids();
             DOXContent dicomRequest = DOXBuilder.CreateRequest_DDIIMQuery_PatientRoot(
-                id: _IdCounter++, option: null, multiDicomAnswer: true,
+                id: _IdCounter++, option: null, verbose: true,
                 CALLINGAE, CALLEDAE
                 );
             SendRequest(dicomRequest, maxtimeout, validation);
@@ -119,8 +117,8 @@ namespace BRARETIA.IO.DOX
             Log.Log.Info("RunDDIAdHocQuery start", $"option={option} studyCounter={studyCounter} maxtimeout={maxtimeout}");
             SubQueryList.Clear();
             DOXContent dicomRequest = DOXBuilder.CreateRequest_DDIAdHocQuery(
-                adhocqueryText: this.AdHocQueryText,
-                id: _IdCounter++, option: option, multiDicomAnswer: true,
+                searchstring: this.AdHocQueryText,
+                id: _IdCounter++, option: option, verbose: true,
                 CALLINGAE, CALLEDAE
                 );
             this.CurrentRequest = dicomRequest;
@@ -163,7 +161,7 @@ namespace BRARETIA.IO.DOX
                 imgNo: imgNo,
                 fileAs: fileAs,
                 value: value,
-                id: _IdCounter++, option: option, multiDicomAnswer: true,
+                id: _IdCounter++, option: option, verbose: true,
                 CALLINGAE, CALLEDAE
                 );
             this.CurrentRequest = dicomRequest;
@@ -183,7 +181,7 @@ namespace BRARETIA.IO.DOX
             SubQueryList.Clear();
             DOXContent dicomRequest = DOXBuilder.CreateRequest_DDIOrderplacerQuery(
                 find: find,
-                id: _IdCounter++, option: option, multiDicomAnswer: true,
+                id: _IdCounter++, option: option, verbose: true,
                 CALLINGAE, CALLEDAE
                 );
             this.CurrentRequest = dicomRequest;
@@ -199,7 +197,7 @@ namespace BRARETIA.IO.DOX
             Log.Log.Info("RunDDIIMQuery_PatientRoot start", $"option={option} maxtimeout={maxtimeout}");
             this.SubQueryList.Clear();
             var IMPrequest = DOXBuilder.CreateRequest_DDIIMQuery_PatientRoot(
-                id: _IdCounter++, option: option, multiDicomAnswer: true,
+                id: _IdCounter++, option: option, verbose: true,
                 CALLINGAE, CALLEDAE
                 );
             this.CurrentRequest = IMPrequest;
@@ -211,7 +209,7 @@ namespace BRARETIA.IO.DOX
                 // follow-up request built here carries the same counter value the next increment
                 // will hand out.
                 this.IMRequest = DOXBuilder.CreateRequest_DDIPatientRoot (
-                    id: _IdCounter, option: option, multiDicomAnswer: true,
+                    id: _IdCounter, option: option, verbose: true,
                     CALLINGAE, CALLEDAE
                     );
                 // Only the first level of the response is copied into the template's first
@@ -235,7 +233,7 @@ namespace BRARETIA.IO.DOX
             Log.Log.Info("RunDDIIMQuery_StudyRoot start", $"option={option} maxtimeout={maxtimeout}");
             this.SubQueryList.Clear();
             var IMPrequest = DOXBuilder.CreateRequest_DDIIMQuery_StudyRoot(
-                id: _IdCounter++, option: option, multiDicomAnswer: true,
+                id: _IdCounter++, option: option, verbose: true,
                 CALLINGAE, CALLEDAE
                 );
             this.CurrentRequest = IMPrequest;
@@ -244,7 +242,7 @@ namespace BRARETIA.IO.DOX
             if (this.CurrentResponse != null)
             {
                 this.IMRequest = DOXBuilder.CreateRequest_DDIStudyRoot(
-                    id: _IdCounter, option: option, multiDicomAnswer: true,
+                    id: _IdCounter, option: option, verbose: true,
                     CALLINGAE, CALLEDAE
                     );
                 var rootlevel = this.CurrentResponse.ResponseFirstLevel;
@@ -262,7 +260,7 @@ namespace BRARETIA.IO.DOX
             Log.Log.Info("RunDDIIMQuery_HistoryQuery start", $"option={option} maxtimeout={maxtimeout}");
             this.SubQueryList.Clear();
             var IMPrequest = DOXBuilder.CreateRequest_DDIIMQuery_HistoryQuery(
-                id: _IdCounter++, option: option, multiDicomAnswer: true,
+                id: _IdCounter++, option: option, verbose: true,
                 CALLINGAE, CALLEDAE
                 );
             this.CurrentRequest = IMPrequest;
@@ -271,7 +269,7 @@ namespace BRARETIA.IO.DOX
             if (this.CurrentResponse != null)
             {
                 this.IMRequest = DOXBuilder.CreateRequest_DDIHistoryQuery (
-                    id: _IdCounter, option: option, multiDicomAnswer: true,
+                    id: _IdCounter, option: option, verbose: true,
                     CALLINGAE, CALLEDAE
                     );
                 var rootlevel = this.CurrentResponse.ResponseFirstLevel;
@@ -411,7 +409,7 @@ namespace BRARETIA.IO.DOX
                 // patient.
                 newstudy.LevelList.Clear();
                 var IMPrequest = DOXBuilder.CreateRequest_DDIPatientRoot(
-                     id: _IdCounter, option: option, multiDicomAnswer: true,
+                     id: _IdCounter, option: option, verbose: true,
                      CALLINGAE, CALLEDAE
                      );
                 IMPrequest.FirstRequest.Primitive.AppendLevel(newstudy);
@@ -454,7 +452,7 @@ namespace BRARETIA.IO.DOX
                 // The patient-root builder is used for every drill-down, whatever root produced
                 // IMRequest.
                 var IMPrequest = DOXBuilder.CreateRequest_DDIPatientRoot(
-                     id: _IdCounter, option: option, multiDicomAnswer: true,
+                     id: _IdCounter, option: option, verbose: true,
                      CALLINGAE, CALLEDAE
                      );
                 IMPrequest.FirstRequest.Primitive.AppendLevel(newseries);
@@ -509,7 +507,7 @@ namespace BRARETIA.IO.DOX
                 else { newimage.ElementSeriesUID.Value = elem_SeriesUID.Value; }
                 newimage.LevelList.Clear();
                 var IMPrequest = DOXBuilder.CreateRequest_DDIPatientRoot(
-                     id: _IdCounter, option: option, multiDicomAnswer: true,
+                     id: _IdCounter, option: option, verbose: true,
                      CALLINGAE, CALLEDAE
                      );
                 IMPrequest.FirstRequest.Primitive.AppendLevel(newimage);

@@ -27,7 +27,7 @@ namespace BRARETIA.IO.HL7
 
             // configure query
             query = HL7Builder.BuildQueryRequest(output, maxresults, sender, patientname, patientid, addpatientid, birthdate, caseno, filter);
-            output.AppendRequest(item: query);
+            output.AppendRequest(request: query);
 
             return output;
         }
@@ -46,7 +46,7 @@ namespace BRARETIA.IO.HL7
             }
 
             // result
-            output = new HL7QueryRequest(hl7Content: hl7Content
+            output = new HL7QueryRequest(content: hl7Content
                 );
             // Fixed at 1 because this builder only ever produces the single query of a fresh
             // content.
@@ -64,7 +64,7 @@ namespace BRARETIA.IO.HL7
             {
                 // DateTime.MinValue means no birthdate was given, so BirthDate is left unset
                 // instead of carrying that sentinel.
-                output.BirthDate = new HL7MessageDate(messageDate: birthdate
+                output.BirthDate = new HL7MessageDate(date: birthdate
                     );
             }
 
@@ -72,7 +72,7 @@ namespace BRARETIA.IO.HL7
             output.CaseNo = caseno;
             // The filter string is always wrapped, even when null or empty, so MessageFilter is
             // never null after this call.
-            output.MessageFilter = new HL7MessageFilter(hl7MessageFilter: filter
+            output.MessageFilter = new HL7MessageFilter(filter: filter
                 );
             return output;
         }
@@ -209,7 +209,7 @@ namespace BRARETIA.IO.HL7
                 string sourceTriggerEvent;
 
                 sourceMessageType = new BRARETIA.IO.HL7.DataStructures.MSG();
-                sourceMessageType.SetFieldValue(message: sourceMessage, fieldValue: sourceMessage.MSH.MessageType);
+                sourceMessageType.SetFieldValue(message: sourceMessage, hl7value: sourceMessage.MSH.MessageType);
                 sourceMessageCode = sourceMessageType.MessageCode?.CodedValue;
                 sourceTriggerEvent = sourceMessageType.TriggerEvent?.CodedValue;
                 messageType = new BRARETIA.IO.HL7.DataStructures.MSG(messageCode: messageType, triggerEvent: sourceTriggerEvent
@@ -237,7 +237,7 @@ namespace BRARETIA.IO.HL7
             // BuildMSHSegment already appends the segment to output, so this second append runs on
             // the same item; how the message treats a duplicate append decides whether MSH appears
             // once or twice.
-            output.AppendSegment(item: mshTemplateSegment);
+            output.AppendSegment(segment: mshTemplateSegment);
 
             // msa
             msASegment = HL7Builder.BuildMSASegment(message: output,
@@ -246,7 +246,7 @@ namespace BRARETIA.IO.HL7
                 textMessage: ackText
                 );
             // As with MSH, BuildMSASegment has already appended this segment.
-            output.AppendSegment(item: msASegment);
+            output.AppendSegment(segment: msASegment);
             return output;
         }
 
@@ -271,7 +271,7 @@ namespace BRARETIA.IO.HL7
             output.OperatorID = operatorID;
             output.EventOccurred = eventOccurred;
             output.EventFacility = eventFacility;
-            message.AppendSegment(item: output
+            message.AppendSegment(segment: output
                 );
             return output;
         }
@@ -292,7 +292,7 @@ namespace BRARETIA.IO.HL7
             output.AcknowledgmentCode = ackCode;
             output.MessageControlID = messageControlID;
             output.TextMessage = textMessage;
-            message.AppendSegment(item: output
+            message.AppendSegment(segment: output
                 );
             return output;
         }
@@ -327,7 +327,7 @@ namespace BRARETIA.IO.HL7
             output.CharacterSet = new BRARETIA.IO.HL7.DataStructures.ID("8859/1"
                 ).GetFieldValue(message: message
                 );
-            message.AppendSegment(item: output
+            message.AppendSegment(segment: output
                 );
             return output;
         }

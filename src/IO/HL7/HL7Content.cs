@@ -307,12 +307,12 @@ namespace BRARETIA.IO.HL7
                 {
                     msgRequest = new HL7MessageRequest(this);
                     hl7Message = new HL7Message(msgRequest);
-                    hl7Message.LoadBinary(hl7text: message, validation: validation);
+                    hl7Message.LoadBinary(binaryText: message, validation: validation);
                     // Loading stops at the first message that sets a high or normal error, and
                     // that message is not added. Messages loaded before it are kept.
                     if (validation != null && (validation.High.Error || validation.Normal.Error)) break;
                     msgRequest.AppendMessage(hl7Message);
-                    this.AppendRequest(item: msgRequest);
+                    this.AppendRequest(request: msgRequest);
                     // Request IDs are 1-based and follow load order.
                     msgRequest.Id = (uint)this.RequestList.Count;
                 }

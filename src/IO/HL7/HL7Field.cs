@@ -369,7 +369,7 @@ namespace BRARETIA.IO.HL7
       }
       catch (Exception ex)
       {
-        IO.Log.Log.Critical("LoadXmlAttributes", ex);
+        BRARETIA.IO.Log.Log.Critical("LoadXmlAttributes", ex);
       }
       return false;
     }

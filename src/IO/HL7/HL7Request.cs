@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Xml;
 using System.Runtime.CompilerServices;
-using System.DirectoryServices;
 using BRARETIA.IO.Log;
 using ACL.Sys;
 using ACL.Data;

@@ -1,4 +1,3 @@
-using BRARETIA.Utility;
 
 namespace BRARETIA.IO.HL7
 {

@@ -1,6 +1,5 @@
 using System;
 
-using BRARETIA.Utility;
 
 namespace BRARETIA.IO.HL7
 {

@@ -146,7 +146,7 @@ public class ISGDataQueryRequest : ISGRequest
         {
             // The exception is logged and swallowed. Returning false lets the caller treat the
             // attribute as unknown.
-            Log.Critical("LoadXmlAttributes", e);
+            Log.Log.Critical("LoadXmlAttributes", e);
         }
         return false;
     }

@@ -104,7 +104,7 @@ public class ISGDataQueryResponse : ISGResponse
                     if (LoadXmlElements(node.Name, node, validation) != true)
                     {
                         string s = $"{".loadxml() unknown subelement"} '{node.Name}' in '{element.Name}'";
-                        Log.Warning(s);
+                        Log.Log.Warning(s);
                         if (Content.UnknownElementIsLoadError && validation != null)
                             validation.Fail(this, GetType().FullName + s);
                     }

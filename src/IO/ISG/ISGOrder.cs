@@ -145,7 +145,7 @@ public class ISGOrder
             if (!LoadXmlAttributes(attr.Name, attr.Value, validation))
             {
                 string s = ".loadxml() unknown attribute '" + attr.Name + "'";
-                Log.Warning(s);
+                Log.Log.Warning(s);
                 if (Content.UnknownAttributeIsLoadError && validation != null)
                     validation.Fail(this, GetType().FullName + s);
             }
@@ -155,7 +155,7 @@ public class ISGOrder
             if (!LoadXmlElements(child.Name, child, validation))
             {
                 string s = ".loadxml() unknown element '" + child.Name + "'";
-                Log.Warning(s);
+                Log.Log.Warning(s);
                 if (Content.UnknownElementIsLoadError && validation != null)
                     validation.Fail(this, GetType().FullName + s);
             }
@@ -270,7 +270,7 @@ public class ISGOrder
         {
             // Any exception, such as a bad date, is logged and reported as false, which the caller
             // then treats as an unknown attribute.
-            Log.Critical("LoadXmlAttributes", e);
+            Log.Log.Critical("LoadXmlAttributes", e);
         }
         return false;
     }
@@ -383,7 +383,7 @@ public class ISGOrder
                     if (LoadXmlElements(node.Name, node, validation) != true)
                     {
                         string s = $"{".loadxml() unknown subelement"} '{node.Name}' in '{element.Name}'";
-                        Log.Warning(s);
+                        Log.Log.Warning(s);
                         if (Content.UnknownElementIsLoadError && validation != null)
                             validation.Fail(this, GetType().FullName + s);
                     }

@@ -8,7 +8,6 @@ using ACL.Sys;
 using ACL.Data;
 using BRARETIA.IO.Log;
 using BRARETIA.IO.HL7.DataStructures;
-using BRARETIA.Text;
 using static BRARETIA.IO.ISG.ISGPatient;
 
 namespace BRARETIA.IO.ISG

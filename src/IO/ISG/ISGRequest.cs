@@ -1,6 +1,5 @@
 using ACL.Sys;
 using BRARETIA.IO.Log;
-using BRARETIA.Text;
 
 
 namespace BRARETIA.IO.ISG

@@ -156,9 +156,9 @@ public static class Log
 	/// </summary>
 	public static void Message(AuditLevels level, string message, Exception? exception) => Message(level, message, exception?.ToString());
 
-	public static void Message(AuditLevels level, string message) => Message(level, message, null);
+	public static void Message(AuditLevels level, string message) => Message(level, message, (string)null);
 
-	public static void MessageF(AuditLevels level, string format, params object?[] args) => Message(level, String.Format(format, args), null);
+	public static void MessageF(AuditLevels level, string format, params object?[] args) => Message(level, String.Format(format, args), (string)null);
 
 	/// <summary>
 	/// Timing starts here. The message is logged with the elapsed time when the object is disposed.

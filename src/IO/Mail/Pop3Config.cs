@@ -1,13 +1,11 @@
 using ACL.Cryptography;
 using ACL.Data;
-using ACL.String;
 using System;
 using System.Net.Mime;
 using System.Security.Cryptography;
 using System.Xml;
 using ACL.Sys;
 using System.Xml.Linq;
-using ACL.Utils.General;
 using BRARETIA.IO.Log;
 
 namespace BRARETIA.IO.Mail

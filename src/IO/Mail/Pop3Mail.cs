@@ -1,6 +1,5 @@
 using ACL.Cryptography;
 using ACL.Data;
-using ACL.String;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +9,6 @@ using System.Xml;
 using ACL.Sys;
 using System.Xml.Linq;
 using System.Text;
-using ACL.Utils.General;
 using BRARETIA.IO.Log;
 using System.IO;
 

@@ -1,12 +1,9 @@
 using System.Xml;
 using ACL.Sys;
 using ACL.Data;
-using ACL.Org;
 using System;
 using System.Linq;
 using BRARETIA.IO.Log;
-using BRARETIA.IO.Smtp;
-using BRARETIA.IO.Net;
 using System.Net.NetworkInformation;
 
 namespace BRARETIA.IO.Mail

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using ACL.Data;
+using ACL.Sys;
 using WIAIOC = BRARETIA.IO.Content;
 
 namespace BRARETIA.IO.WIA

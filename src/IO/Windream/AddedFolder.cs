@@ -92,7 +92,7 @@ public class AddedFolder
 			if (!LoadXmlAttributes(attr.Name, attr.Value, validation))
 			{
 				string err = ".loadxml() unknown attribute '" + attr.Name + "'";
-				IO.Log.Log.Warning(err);
+				BRARETIA.IO.Log.Log.Warning(err);
 				if (Content.UnknownAttributeIsLoadError)
 				{ validation.Fail(this, GetType().FullName + err); }
 			}
@@ -102,7 +102,7 @@ public class AddedFolder
 			if (!LoadXmlElements(child.Name, child, validation))
 			{
 				string err = ".loadxml() unknown element '" + child.Name + "'";
-				IO.Log.Log.Warning(err);
+				BRARETIA.IO.Log.Log.Warning(err);
 				if (Content.UnknownElementIsLoadError)
 				{ validation.Fail(this, GetType().FullName + err); }
 			}

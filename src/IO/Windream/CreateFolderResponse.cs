@@ -65,7 +65,7 @@ public class CreateFolderResponse : WindreamObject
 		}
 		catch (Exception ex)
 		{
-			IO.Log.Log.Critical("LoadXmlAttributes", ex);
+			BRARETIA.IO.Log.Log.Critical("LoadXmlAttributes", ex);
 		}
 		return false;
 	}

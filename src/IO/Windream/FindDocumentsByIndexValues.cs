@@ -62,7 +62,7 @@ public class FindDocumentsByIndexValues : WindreamObject
 		}
 		catch (Exception ex)
 		{
-			IO.Log.Log.Critical("LoadXmlAttributes", ex);
+			BRARETIA.IO.Log.Log.Critical("LoadXmlAttributes", ex);
 		}
 		return false;
 	}
@@ -156,7 +156,7 @@ public class ObjectType
 			if (!LoadXmlAttributes(attr.Name, attr.Value, validation))
 			{
 				string err = ".loadxml() unknown attribute '" + attr.Name + "'";
-				IO.Log.Log.Warning(err);
+				BRARETIA.IO.Log.Log.Warning(err);
 				if (Content.UnknownAttributeIsLoadError)
 				{ validation.Fail(this, GetType().FullName + err); }
 			}
@@ -166,7 +166,7 @@ public class ObjectType
 			if (!LoadXmlElements(child.Name, child, validation))
 			{
 				string err = ".loadxml() unknown element '" + child.Name + "'";
-				IO.Log.Log.Warning(err);
+				BRARETIA.IO.Log.Log.Warning(err);
 				if (Content.UnknownElementIsLoadError)
 				{ validation.Fail(this, GetType().FullName + err); }
 			}

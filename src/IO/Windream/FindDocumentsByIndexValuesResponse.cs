@@ -61,7 +61,7 @@ public class FindDocumentsByIndexValuesResponse : WindreamObject
 		}
 		catch (Exception ex)
 		{
-			IO.Log.Log.Critical("LoadXmlAttributes", ex);
+			BRARETIA.IO.Log.Log.Critical("LoadXmlAttributes", ex);
 		}
 		return false;
 	}
@@ -181,7 +181,7 @@ public class Document
 			if (!LoadXmlAttributes(attr.Name, attr.Value, validation))
 			{
 				string err = ".loadxml() unknown attribute '" + attr.Name + "'";
-				IO.Log.Log.Warning(err);
+				BRARETIA.IO.Log.Log.Warning(err);
 				if (Content.UnknownAttributeIsLoadError)
 				{ validation.Fail(this, GetType().FullName + err); }
 			}
@@ -191,7 +191,7 @@ public class Document
 			if (!LoadXmlElements(child.Name, child, validation))
 			{
 				string err = ".loadxml() unknown element '" + child.Name + "'";
-				IO.Log.Log.Warning(err);
+				BRARETIA.IO.Log.Log.Warning(err);
 				if (Content.UnknownElementIsLoadError)
 				{ validation.Fail(this, GetType().FullName + err); }
 			}

@@ -65,7 +65,7 @@ public class GetDocumentByPath : WindreamObject
 		}
 		catch (Exception ex)
 		{
-			IO.Log.Log.Critical("LoadXmlAttributes", ex);
+			BRARETIA.IO.Log.Log.Critical("LoadXmlAttributes", ex);
 		}
 		return false;
 	}

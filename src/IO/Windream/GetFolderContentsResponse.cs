@@ -62,7 +62,7 @@ public class GetFolderContentsResponse : WindreamObject
 		}
 		catch (Exception ex)
 		{
-			IO.Log.Log.Critical("LoadXmlAttributes", ex);
+			BRARETIA.IO.Log.Log.Critical("LoadXmlAttributes", ex);
 		}
 		return false;
 	}

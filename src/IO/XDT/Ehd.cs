@@ -1,5 +1,4 @@
 using ACL.Sys;
-using BRARETIA.IO.HL7.Tables;
 using System.IO;
 using System.Linq;
 using System.Text;

@@ -4,7 +4,6 @@ using System.Linq;
 
 using ACL;
 using ACL.Data;
-using ACL.Data.Attributes;
 
 using BRARETIA.IO.Log;
 

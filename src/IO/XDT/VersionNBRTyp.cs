@@ -3,7 +3,6 @@ using System.Xml;
 
 using ACL;
 using ACL.Data;
-using ACL.Data.Attributes;
 
 using BRARETIA.IO.Log;
 

@@ -1,5 +1,4 @@
 using System;
-using ACL.Base;
 using ACL.Data;
 
 namespace BRARETIA.KBV.Barcode

@@ -2,8 +2,6 @@ namespace BRARETIA.IO.HL7.DataStructures;
 
 using System;
 using NUnit.Framework;
-using BRARETIA.IO.Serial;
-using BRARETIA.IO.HL7.Tables;
 using BRARETIA.IO.HL7.DataStructures;
 
 /// <summary>

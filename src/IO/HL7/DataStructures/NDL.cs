@@ -25,63 +25,63 @@ namespace BRARETIA.IO.HL7.DataStructures
         public NDL(string name)
         {
             // Only Name is made here; the other parts stay null until they are set or parsed.
-            Name = new CompositeID.CNN(name);
+            Name = new CNN(name);
         }
 
         /// <summary>
         /// Name
         /// </summary>
-        public CompositeID.CNN Name { get; set; }
+        public CNN Name { get; set; }
 
         /// <summary>
         /// StartDateTime
         /// </summary>
-        public BasicTimeStamp.TS StartDateTime { get; set; }
+        public TS StartDateTime { get; set; }
 
         /// <summary>
         /// EndDateTime
         /// </summary>
-        public BasicTimeStamp.TS EndDateTime { get; set; }
+        public TS EndDateTime { get; set; }
 
         /// <summary>
         /// PointOfCare
         /// </summary>
-        public CodedValueforHL7.IS PointOfCare { get; set; }
+        public IS PointOfCare { get; set; }
 
         /// <summary>
         /// Room 
         /// </summary>
-        public CodedValueforHL7.IS Room { get; set; }
+        public IS Room { get; set; }
 
         /// <summary>
         /// Bed 
         /// </summary>
-        public CodedValueforHL7.IS Bed { get; set; }
+        public IS Bed { get; set; }
 
         /// <summary>
         /// Facility 
         /// </summary>
-        public DataStructures.HierarchicDesignator.HD Facility { get; set; }
+        public DataStructures.HD Facility { get; set; }
 
         /// <summary>
         /// LocationStatus
         /// </summary>
-        public CodedValueforHL7.IS LocationStatus { get; set; }
+        public IS LocationStatus { get; set; }
 
         /// <summary>
         /// PatientLocationType
         /// </summary>
-        public CodedValueforHL7.IS PatientLocationType { get; set; }
+        public IS PatientLocationType { get; set; }
 
         /// <summary>
         /// Building
         /// </summary>
-        public CodedValueforHL7.IS Building { get; set; }
+        public IS Building { get; set; }
 
         /// <summary>
         /// Floor 
         /// </summary>
-        public CodedValueforHL7.IS Floor { get; set; }
+        public IS Floor { get; set; }
 
         /// <summary>
         /// Generate and return the HL7 formatted value
@@ -217,7 +217,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             string[] tokens = hl7value.Split(componentSeparator);
             if (tokens.Length > 0)
             {
-                Name = new CompositeID.CNN();
+                Name = new CNN();
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
                     // Subcomponent separators are turned back into component separators so the
@@ -230,7 +230,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 1)
             {
-                StartDateTime = new BasicTimeStamp.TS();
+                StartDateTime = new TS();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
                     string token = tokens[1].Replace(subcomponentSeparator, componentSeparator);
@@ -240,7 +240,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 2)
             {
-                EndDateTime = new BasicTimeStamp.TS();
+                EndDateTime = new TS();
                 if (String.IsNullOrEmpty(tokens[2]) == false)
                 {
                     string token = tokens[2].Replace(subcomponentSeparator, componentSeparator);
@@ -250,7 +250,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 3)
             {
-                PointOfCare = new CodedValueforHL7.IS();
+                PointOfCare = new IS();
                 if (String.IsNullOrEmpty(tokens[3]) == false)
                 {
                     string token = message.UnescapeText(tokens[3]);
@@ -260,7 +260,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 4)
             {
-                Room = new CodedValueforHL7.IS();
+                Room = new IS();
                 if (String.IsNullOrEmpty(tokens[4]) == false)
                 {
                     string token = message.UnescapeText(tokens[4]);
@@ -270,7 +270,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 5)
             {
-                Bed = new CodedValueforHL7.IS();
+                Bed = new IS();
                 if (String.IsNullOrEmpty(tokens[5]) == false)
                 {
                     string token = message.UnescapeText(tokens[5]);
@@ -280,7 +280,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 6)
             {
-                Facility = new DataStructures.HierarchicDesignator.HD();
+                Facility = new DataStructures.HD();
                 if (String.IsNullOrEmpty(tokens[6]) == false)
                 {
                     // Facility is handled like Name, by swapping separators back and not
@@ -292,7 +292,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 7)
             {
-                LocationStatus = new CodedValueforHL7.IS();
+                LocationStatus = new IS();
                 if (String.IsNullOrEmpty(tokens[7]) == false)
                 {
                     string token = message.UnescapeText(tokens[7]);
@@ -302,7 +302,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 8)
             {
-                PatientLocationType = new CodedValueforHL7.IS();
+                PatientLocationType = new IS();
                 if (String.IsNullOrEmpty(tokens[8]) == false)
                 {
                     string token = message.UnescapeText(tokens[8]);
@@ -312,7 +312,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 9)
             {
-                Building = new CodedValueforHL7.IS();
+                Building = new IS();
                 if (String.IsNullOrEmpty(tokens[9]) == false)
                 {
                     string token = message.UnescapeText(tokens[9]);
@@ -322,7 +322,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 10)
             {
-                Floor = new CodedValueforHL7.IS();
+                Floor = new IS();
                 if (String.IsNullOrEmpty(tokens[10]) == false)
                 {
                     string token = message.UnescapeText(tokens[10]);

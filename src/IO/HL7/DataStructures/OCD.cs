@@ -4,7 +4,6 @@ namespace BRARETIA.IO.HL7.DataStructures
 {
     using System;
     using System.Text;
-    using BRARETIA.IO.HL7.DataStructures.BasicTimeStamp;
 
     /// <summary>
     /// HL7: Occurrence Code and Date
@@ -37,14 +36,14 @@ namespace BRARETIA.IO.HL7.DataStructures
         {
             // DateTime.MinValue is the default date from the shorter constructors, so a new OCD
             // always holds a DT object.
-            OccurrenceCode = new CodedValueforHL7.CNE(occurrenceCode);
+            OccurrenceCode = new CNE(occurrenceCode);
             OccurrenceDate = new DT(occurrenceDate);
         }
 
         /// <summary>
         /// OccurrenceCode 
         /// </summary>
-        public CodedValueforHL7.CNE OccurrenceCode { get; set; }
+        public CNE OccurrenceCode { get; set; }
 
         /// <summary>
         /// OccurrenceDate
@@ -111,7 +110,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             string[] tokens = hl7value.Split(componentSeparator);
             if (tokens.Length > 0)
             {
-                OccurrenceCode = new CodedValueforHL7.CNE();
+                OccurrenceCode = new CNE();
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
                     // The code token has its separators swapped back and is not unescaped, which
@@ -123,7 +122,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 1)
             {
-                OccurrenceDate = new BasicTimeStamp.DT();
+                OccurrenceDate = new DT();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
                     string token = message.UnescapeText(tokens[1]);

@@ -26,39 +26,39 @@ namespace BRARETIA.IO.HL7.DataStructures
         {
             // Only Sequence is set here; the other ten parts stay null until they are set or
             // parsed.
-            Sequence = new IDataType.ID(sequenceResultsFlag);
+            Sequence = new ID(sequenceResultsFlag);
 
         }
 
         /// <summary>
         /// Sequence
         /// </summary>
-        public IDataType.ID Sequence { get; set; }
+        public ID Sequence { get; set; }
 
         /// <summary>
         /// PlacerOrderNumberEntityIdentifier
         /// </summary>
-        public StringDataType.ST PlacerOrderNumberEntityIdentifier { get; set; }
+        public ST PlacerOrderNumberEntityIdentifier { get; set; }
 
         /// <summary>
         /// PlacerOrderNumberNamespaceID
         /// </summary>
-        public CodedValueforHL7.IS PlacerOrderNumberNamespaceID { get; set; }
+        public IS PlacerOrderNumberNamespaceID { get; set; }
 
         /// <summary>
         /// FillerOrderNumberEntityIdentifier
         /// </summary>
-        public StringDataType.ST FillerOrderNumberEntityIdentifier { get; set; }
+        public ST FillerOrderNumberEntityIdentifier { get; set; }
 
         /// <summary>
         /// FillerOrderNumberNamespaceID
         /// </summary>
-        public CodedValueforHL7.IS FillerOrderNumberNamespaceID { get; set; }
+        public IS FillerOrderNumberNamespaceID { get; set; }
 
         /// <summary>
         /// SequenceConditionValue
         /// </summary>
-        public StringDataType.ST SequenceConditionValue { get; set; }
+        public ST SequenceConditionValue { get; set; }
 
         /// <summary>
         /// MaximumNumberOfRepeats 
@@ -68,22 +68,22 @@ namespace BRARETIA.IO.HL7.DataStructures
         /// <summary>
         /// PlacerOrderNumberUniversalID 
         /// </summary>
-        public StringDataType.ST PlacerOrderNumberUniversalID { get; set; }
+        public ST PlacerOrderNumberUniversalID { get; set; }
 
         /// <summary>
         /// PlacerOrderNumberUniversalIDType 
         /// </summary>
-        public IDataType.ID PlacerOrderNumberUniversalIDType { get; set; }
+        public ID PlacerOrderNumberUniversalIDType { get; set; }
 
         /// <summary>
         /// FillerOrderNumberUniversalID 
         /// </summary>
-        public StringDataType.ST FillerOrderNumberUniversalID { get; set; }
+        public ST FillerOrderNumberUniversalID { get; set; }
 
         /// <summary>
         /// FillerOrderNumberUniversalIDType 
         /// </summary>
-        public IDataType.ID FillerOrderNumberUniversalIDType { get; set; }
+        public ID FillerOrderNumberUniversalIDType { get; set; }
 
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             string[] tokens = hl7value.Split(componentSeparator);
             if (tokens.Length > 0)
             {
-                Sequence = new IDataType.ID();
+                Sequence = new ID();
                 // An empty token in range still makes an empty part, so it is not null.
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
@@ -229,7 +229,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 1)
             {
-                PlacerOrderNumberEntityIdentifier = new StringDataType.ST();
+                PlacerOrderNumberEntityIdentifier = new ST();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
                     string token = message.UnescapeText(tokens[1]);
@@ -239,7 +239,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 2)
             {
-                PlacerOrderNumberNamespaceID = new CodedValueforHL7.IS();
+                PlacerOrderNumberNamespaceID = new IS();
                 if (String.IsNullOrEmpty(tokens[2]) == false)
                 {
                     string token = message.UnescapeText(tokens[2]);
@@ -249,7 +249,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 3)
             {
-                FillerOrderNumberEntityIdentifier = new StringDataType.ST();
+                FillerOrderNumberEntityIdentifier = new ST();
                 if (String.IsNullOrEmpty(tokens[3]) == false)
                 {
                     string token = message.UnescapeText(tokens[3]);
@@ -259,7 +259,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 4)
             {
-                FillerOrderNumberNamespaceID = new CodedValueforHL7.IS();
+                FillerOrderNumberNamespaceID = new IS();
                 if (String.IsNullOrEmpty(tokens[4]) == false)
                 {
                     string token = message.UnescapeText(tokens[4]);
@@ -269,7 +269,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 5)
             {
-                SequenceConditionValue = new StringDataType.ST();
+                SequenceConditionValue = new ST();
                 if (String.IsNullOrEmpty(tokens[5]) == false)
                 {
                     string token = message.UnescapeText(tokens[5]);
@@ -291,7 +291,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 7)
             {
-                PlacerOrderNumberUniversalID = new StringDataType.ST();
+                PlacerOrderNumberUniversalID = new ST();
                 if (String.IsNullOrEmpty(tokens[7]) == false)
                 {
                     string token = message.UnescapeText(tokens[7]);
@@ -301,7 +301,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 8)
             {
-                PlacerOrderNumberUniversalIDType = new IDataType.ID();
+                PlacerOrderNumberUniversalIDType = new ID();
                 if (String.IsNullOrEmpty(tokens[8]) == false)
                 {
                     string token = message.UnescapeText(tokens[8]);
@@ -311,7 +311,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 9)
             {
-                FillerOrderNumberUniversalID = new StringDataType.ST();
+                FillerOrderNumberUniversalID = new ST();
                 if (String.IsNullOrEmpty(tokens[9]) == false)
                 {
                     string token = message.UnescapeText(tokens[9]);
@@ -321,7 +321,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 10)
             {
-                FillerOrderNumberUniversalIDType = new IDataType.ID();
+                FillerOrderNumberUniversalIDType = new ID();
                 if (String.IsNullOrEmpty(tokens[10]) == false)
                 {
                     string token = message.UnescapeText(tokens[10]);

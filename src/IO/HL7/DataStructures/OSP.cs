@@ -4,7 +4,6 @@ namespace BRARETIA.IO.HL7.DataStructures
 {
     using System;
     using System.Text;
-    using BRARETIA.IO.HL7.DataStructures.BasicTimeStamp;
 
     /// <summary>
     /// HL7: Occurrence Span and Code
@@ -38,7 +37,7 @@ namespace BRARETIA.IO.HL7.DataStructures
         {
             // Both dates default to DateTime.MinValue, so a new OSP always holds three non-null
             // parts.
-            OccurrenceSpanCode = new CodedValueforHL7.CNE(code);
+            OccurrenceSpanCode = new CNE(code);
             OccurrenceSpanStartDate = new DT(start);
             OccurrenceSpanStopDate = new DT(stop);
         }
@@ -46,7 +45,7 @@ namespace BRARETIA.IO.HL7.DataStructures
         /// <summary>
         /// OccurrenceSpanCode 
         /// </summary>
-        public CodedValueforHL7.CNE OccurrenceSpanCode { get; set; }
+        public CNE OccurrenceSpanCode { get; set; }
 
         /// <summary>
         /// OccurrenceSpanStartDate
@@ -127,7 +126,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             string[] tokens = hl7value.Split(componentSeparator);
             if (tokens.Length > 0)
             {
-                OccurrenceSpanCode = new CodedValueforHL7.CNE();
+                OccurrenceSpanCode = new CNE();
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
                     // The code token has its separators swapped back and is not unescaped, which
@@ -139,7 +138,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 1)
             {
-                OccurrenceSpanStartDate = new BasicTimeStamp.DT();
+                OccurrenceSpanStartDate = new DT();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
                     string token = message.UnescapeText( tokens[1] );
@@ -149,7 +148,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             
             if (tokens.Length > 2)
             {
-                OccurrenceSpanStopDate = new BasicTimeStamp.DT();
+                OccurrenceSpanStopDate = new DT();
                 if (String.IsNullOrEmpty(tokens[2]) == false)
                 {
                     string token = message.UnescapeText( tokens[2] );

@@ -4,7 +4,6 @@ namespace BRARETIA.IO.HL7.DataStructures
 {
     using System;
     using System.Text;
-    using BRARETIA.IO.HL7.DataStructures.BasicTimeStamp;
 
     /// <summary>
     /// HL7: Role Privilege
@@ -27,18 +26,18 @@ namespace BRARETIA.IO.HL7.DataStructures
         {
             // Only Privilege is made here; the other four parts stay null until they are set or
             // parsed.
-            Privilege = new CodedValueforHL7.CE(privilege);
+            Privilege = new CE(privilege);
         }
 
         /// <summary>
         /// Privilege
         /// </summary>
-        public CodedValueforHL7.CE Privilege { get; set; }
+        public CE Privilege { get; set; }
 
         /// <summary>
         /// PrivilegeClass
         /// </summary>
-        public CodedValueforHL7.CE PrivilegeClass { get; set; }
+        public CE PrivilegeClass { get; set; }
 
         /// <summary>
         /// ExpirationDate
@@ -139,7 +138,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             string[] tokens = hl7value.Split(componentSeparator);
             if (tokens.Length > 0)
             {
-                Privilege = new CodedValueforHL7.CE();
+                Privilege = new CE();
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
                     // Composite tokens have their separators swapped back and are not unescaped;
@@ -151,7 +150,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 1)
             {
-                PrivilegeClass = new CodedValueforHL7.CE();
+                PrivilegeClass = new CE();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
                     string token = tokens[1].Replace(subcomponentSeparator, componentSeparator);
@@ -161,7 +160,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 2)
             {
-                ExpirationDate = new BasicTimeStamp.DT();
+                ExpirationDate = new DT();
                 if (String.IsNullOrEmpty(tokens[2]) == false)
                 {
                     string token = message.UnescapeText(tokens[2]);
@@ -171,7 +170,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             if (tokens.Length > 3)
             {
-                ActivationDate = new BasicTimeStamp.DT();
+                ActivationDate = new DT();
                 if (String.IsNullOrEmpty(tokens[3]) == false)
                 {
                     string token = message.UnescapeText(tokens[3]);

@@ -1,8 +1,6 @@
 namespace BRARETIA.IO.HL7.DataStructures;
 
 using NUnit.Framework;
-using BRARETIA.IO.Serial;
-using BRARETIA.IO.HL7.Tables;
 using BRARETIA.IO.HL7.DataStructures;
 
 /// <summary>

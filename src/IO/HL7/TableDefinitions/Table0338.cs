@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BRARETIA.Fhir.Client.Base;
 using System.Runtime.CompilerServices;
 namespace BRARETIA.IO.HL7.TableDefinitions
 {

@@ -1,0 +1,26 @@
+namespace ACL.Data
+{
+    /// <summary>
+    /// One recorded failure or notice of an <see cref="IValidation"/>.
+    /// </summary>
+    public interface IValidationEntry
+    {
+        /// <summary>The object the entry is about, as passed to Fail or Info; may be null.</summary>
+        object Object { get; }
+
+        /// <summary>The message text as passed, with no separator added.</summary>
+        string Message { get; }
+
+        /// <summary>The tag or xml path passed with the message; may be null.</summary>
+        string Tag { get; }
+
+        ValidationPriorities Priority { get; }
+
+        /// <summary>A display text for <see cref="Object"/>.</summary>
+        string ObjectPrintText { get; }
+
+        bool IsHigh { get; }
+        bool IsNormal { get; }
+        bool IsLow { get; }
+    }
+}
