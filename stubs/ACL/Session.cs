@@ -6,11 +6,8 @@ namespace ACL.UI.Manager
 {
     public class Session
     {
-        [ThreadStatic]
-        private static Session _Current;
-
-        /// <summary>The session of the current thread; null where no UI host runs.</summary>
-        public static Session Current => _Current;
+        /// <summary>The session of the current thread; null, as no UI host runs.</summary>
+        public static Session Current => null;
 
         public string Id { get; set; }
         public string Hash { get; set; }
