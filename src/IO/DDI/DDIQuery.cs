@@ -64,8 +64,8 @@ namespace BRARETIA.IO.DDI
     }
 
     /// <summary>
-    /// The overloads without a verbose flag forward verbose as true. Whether it reaches the request
-    /// depends on the builder call in the full overload.
+    /// The overloads without a verbose flag forward verbose as true; the full overload hands it to
+    /// the builder.
     /// </summary>
     public void RunVerification(int maxtimeout, IValidation validation)
     {
@@ -102,7 +102,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunStorageInformation_Find(string containername, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_StorageInformation_Find(containername, _IdCounter++, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_StorageInformation_Find(containername, _IdCounter++, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -114,7 +114,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunStorageInformation_Set(DDIContainer container, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_StorageInformation_Set(container, _IdCounter++, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_StorageInformation_Set(container, _IdCounter++, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -126,7 +126,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunSystemInformation_Find(bool verbose, int maxtimeout, string containername, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_SystemInformation_Find(containername, _IdCounter++, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_SystemInformation_Find(containername, _IdCounter++, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -174,7 +174,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunTaskManagement_Find(string taskuid, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_TaskManagement_Find(taskuid, _IdCounter++, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_TaskManagement_Find(taskuid, _IdCounter++, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -186,7 +186,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunTaskManagement_Remove(string taskuid, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_TaskManagement_Remove(taskuid, _IdCounter++, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_TaskManagement_Remove(taskuid, _IdCounter++, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -198,7 +198,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunTaskManagement_Set(DDITask task, DDISet.ActiveStates active, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_TaskManagement_Set(task, active, _IdCounter++, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_TaskManagement_Set(task, active, _IdCounter++, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -210,7 +210,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunSystemProtocol_Find(bool verbose, int maxtimeout, string containername, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_SystemProtocol_Find(containername, _IdCounter++, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_SystemProtocol_Find(containername, _IdCounter++, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -224,7 +224,7 @@ namespace BRARETIA.IO.DDI
     {
       // From here on, the management requests hand the counter to the builder by ref instead of
       // post-incrementing it. The number of ids consumed per call is decided by the builder.
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_Move(source, destination, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_Move(source, destination, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -236,7 +236,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementPatient_Update(DOXPatient patient, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_Update(patient, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_Update(patient, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -252,7 +252,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementPatient_Delete(List<DOXPatient> patientlist, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_Delete(patientlist, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_Delete(patientlist, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -264,7 +264,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementPatient_Outdate(List<DOXPatient> patientList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_Outdate(patientList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_Outdate(patientList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -276,7 +276,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementPatient_Remove(List<DOXPatient> patientList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_Remove(patientList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_Remove(patientList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -288,7 +288,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementPatient_Restore(List<DOXPatient> patientList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_Restore(patientList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_Restore(patientList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -300,7 +300,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementPatient_Send(string destination, List<DOXPatient> patientList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_Send(destination, patientList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_Send(destination, patientList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -315,7 +315,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementPatient_State(DDISLMStatusStatus slmstatus, List<DOXPatient> patientList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_State(slmstatus, patientList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_State(slmstatus, patientList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -327,7 +327,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementPatient_Copy(string destination, List<DOXPatient> patientList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementPatient_Copy(destination, patientList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementPatient_Copy(destination, patientList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -339,7 +339,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_Update(DOXStudy study, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_Update(study, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_Update(study, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -355,7 +355,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_Move(DOXPatient destination, List<DOXStudy> studyList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_Move(destination, studyList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_Move(destination, studyList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }    
@@ -367,7 +367,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_Delete(List<DOXStudy> studyList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_Delete(studyList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_Delete(studyList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -379,7 +379,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_Outdate(List<DOXStudy> studyList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_Outdate(studyList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_Outdate(studyList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -391,7 +391,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_Remove(List<DOXStudy> studyList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_Remove(studyList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_Remove(studyList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -403,7 +403,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_Restore(List<DOXStudy> studyList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_Restore(studyList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_Restore(studyList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -415,7 +415,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_Send(string destination, List<DOXStudy> studyList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_Send(destination, studyList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_Send(destination, studyList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -427,7 +427,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_State(DDISLMStatusStatus slmstatus, List<DOXStudy> studyList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_State(slmstatus, studyList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_State(slmstatus, studyList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -439,7 +439,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementStudy_Copy(string destination, List<DOXStudy> studyList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementStudy_Copy(destination, studyList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementStudy_Copy(destination, studyList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -451,7 +451,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_Update(DOXSeries series, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_Update(series, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_Update(series, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -463,7 +463,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_Move(DOXStudy destination, List<DOXSeries> seriesList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_Move(destination, seriesList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_Move(destination, seriesList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }    
@@ -475,7 +475,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_Delete(List<DOXSeries> seriesList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_Delete(seriesList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_Delete(seriesList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -487,7 +487,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_Outdate(List<DOXSeries> seriesList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_Outdate(seriesList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_Outdate(seriesList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -499,7 +499,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_Remove(List<DOXSeries> seriesList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_Remove(seriesList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_Remove(seriesList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -511,7 +511,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_Restore(List<DOXSeries> seriesList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_Restore(seriesList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_Restore(seriesList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -523,7 +523,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_Send(string destination, List<DOXSeries> seriesList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_Send(destination, seriesList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_Send(destination, seriesList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -535,7 +535,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_State(DDISLMStatusStatus slmstatus, List<DOXSeries> seriesList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_State(slmstatus, seriesList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_State(slmstatus, seriesList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
@@ -547,7 +547,7 @@ namespace BRARETIA.IO.DDI
 
     public void RunManagementSeries_Copy(string destination, List<DOXSeries> seriesList, bool verbose, int maxtimeout, IValidation validation)
     {
-      Content request = DDIBuilder.CreateRequest_ManagementSeries_Copy(destination, seriesList, ref _IdCounter, false, CALLINGAE, CALLEDAE);
+      Content request = DDIBuilder.CreateRequest_ManagementSeries_Copy(destination, seriesList, ref _IdCounter, verbose, CALLINGAE, CALLEDAE);
       CurrentRequest = request;
       CurrentResponse = SendRequest(request, maxtimeout, validation);
     }
