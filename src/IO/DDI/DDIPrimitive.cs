@@ -117,7 +117,7 @@ namespace BRARETIA.IO.DDI
             // gets only the base content and no child elements.
             if (((XmlNode)xmlPrimitive).OwnerDocument is not XmlPosDocument XmlPosDocument) return;
 
-            // Output order is containers, remote AEs, tasks, log entries and then levels. The
+            // Output order is containers, remote AEs, tasks, log entries, task info and then levels. The
             // loader accepts any order, so this order is only what readers of the output see.
             foreach (DDIContainer container in ContainerList)
             {
@@ -152,8 +152,9 @@ namespace BRARETIA.IO.DDI
                 ((XmlNode)xmlPrimitive).AppendChild(xmlLogEntry);
             }
 
-            // Level output is not null-checked the way the other children are, and TaskInfo is not
-            // written by this method although it is loaded below.
+            if (TaskInfo != null) ((XmlNode)xmlPrimitive).AppendChild(TaskInfo.GenXml(XmlPosDocument, verbose));
+
+            // Level output is not null-checked the way the other children are.
             foreach (DOXLevel level in LevelList)
             {
                 XmlNode xmlLevel = level.GenXml(XmlPosDocument);
