@@ -1003,8 +1003,8 @@ public class DDILogEntry
           // Fewer than six parts means the line has no info or stack section.
           if( parts.Length < 6) return result;
 
-          // Info & Stack
-          string part = DemaskText( parts[ 5]);
+          // Info & Stack: the info lines are the sixth field and the stack lines the seventh.
+          string part = DemaskText( parts[ 5] + ( parts.Length > 6 ? parts[ 6] : null));
 
           if( part == ",,\r\n") return result;
 
