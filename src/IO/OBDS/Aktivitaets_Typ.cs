@@ -14,7 +14,7 @@ namespace BRARETIA.IO.OBDS
         
         private decimal _Dosis;
         
-        public Aktivitaets_TypEinheit _Einheit;
+        private Aktivitaets_TypEinheit _Einheit;
         
         public decimal Dosis
         {

@@ -13,7 +13,7 @@ namespace BRARETIA.IO.OBDS
     public class Allgemein_ICD_Typ {
         
         private string _Code;
-        public ICD_Version_Typ _Version;
+        private ICD_Version_Typ _Version;
         
         public string Code {
             get {

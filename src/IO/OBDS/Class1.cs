@@ -318,7 +318,7 @@ namespace BRARETIA.IO.OBDS {
         
         private Residualstatus_Typ _Residualstatus;
 
-        public Menge_Weitere_Klassifikation_TypWeitere_Klassifikation[] _Menge_Weitere_Klassifikation;
+        private Menge_Weitere_Klassifikation_TypWeitere_Klassifikation[] _Menge_Weitere_Klassifikation;
 
         private Menge_Genetik_TypGenetische_Variante[] _Menge_Genetik;
         
@@ -607,7 +607,7 @@ namespace BRARETIA.IO.OBDS {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.basisdatensatz.de/oBDS/XML")]
     public class Operateur_Typ {
         
-        public string _Nachname;
+        private string _Nachname;
         
         private string _Vornamen;
         
@@ -783,7 +783,7 @@ namespace BRARETIA.IO.OBDS {
         
         private Modul_Prostata_patho_Typ _Modul_Prostata;
         
-        public Modul_Malignes_Melanom_patho_Typ _Modul_Malignes_Melanom;
+        private Modul_Malignes_Melanom_patho_Typ _Modul_Malignes_Melanom;
         
         private Modul_DKKR_Typ _Modul_DKKR;
         
@@ -1057,7 +1057,7 @@ namespace BRARETIA.IO.OBDS {
         
         private bool _Ende_GrundSpecified;
 
-        public Nebenwirkung_Typ _Nebenwirkungen;
+        private Nebenwirkung_Typ _Nebenwirkungen;
         
         private Modul_Allgemein_Typ _Modul_Allgemein;
         

@@ -7,20 +7,20 @@ namespace BRARETIA.IO.OBDS {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.basisdatensatz.de/oBDS/XML")]
     public class Modul_Darm_Typ {
         
-        public string _RektumAbstandAnokutanlinie;
+        private string _RektumAbstandAnokutanlinie;
         
         private string _RektumAbstandAboralerResektionsrand;
         
-        public string _RektumAbstandCircResektionsebene;
+        private string _RektumAbstandCircResektionsebene;
         
-        public RektumQualitaetTME_Typ _RektumQualitaetTME;
+        private RektumQualitaetTME_Typ _RektumQualitaetTME;
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool RektumQualitaetTMESpecified { get; set; }
         
 	    private string _RektumMRTDuennschichtAngabemesorektaleFaszie;
 
-        public Modul_Darm_TypArtEingriff _ArtEingriff;
+        private Modul_Darm_TypArtEingriff _ArtEingriff;
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ArtEingriffSpecified { get; set; }
@@ -30,7 +30,7 @@ namespace BRARETIA.IO.OBDS {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool RektumAnzeichnungStomapositionSpecified { get; set; }
         
-	    public Modul_Darm_TypGradRektumAnastomoseninsuffizienz _GradRektumAnastomoseninsuffizienz;
+	    private Modul_Darm_TypGradRektumAnastomoseninsuffizienz _GradRektumAnastomoseninsuffizienz;
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool GradRektumAnastomoseninsuffizienzSpecified { get; set; }
@@ -40,7 +40,7 @@ namespace BRARETIA.IO.OBDS {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ASASpecified { get; set; }
         
-	    public RASMutation_Typ _RASMutation;
+	    private RASMutation_Typ _RASMutation;
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool RASMutationSpecified { get; set; }

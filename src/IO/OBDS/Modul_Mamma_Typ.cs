@@ -12,12 +12,12 @@ namespace BRARETIA.IO.OBDS {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool Praetherapeutischer_MenopausenstatusSpecified { get; set; }
         
-	    public Hormonrezeptor_Typ _HormonrezeptorStatus_Oestrogen;
+	    private Hormonrezeptor_Typ _HormonrezeptorStatus_Oestrogen;
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool HormonrezeptorStatus_OestrogenSpecified { get; set; }
         
-	    public Hormonrezeptor_Typ _HormonrezeptorStatus_Progesteron;
+	    private Hormonrezeptor_Typ _HormonrezeptorStatus_Progesteron;
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool HormonrezeptorStatus_ProgesteronSpecified { get; set; }
@@ -27,14 +27,14 @@ namespace BRARETIA.IO.OBDS {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool Her2neuStatusSpecified { get; set; }
         
-	    public Modul_Mamma_TypPraeopDrahtmarkierung _PraeopDrahtmarkierung;
+	    private Modul_Mamma_TypPraeopDrahtmarkierung _PraeopDrahtmarkierung;
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool PraeopDrahtmarkierungSpecified { get; set; }
         
 	    private Modul_Mamma_TypIntraopPraeparatkontrolle _IntraopPraeparatkontrolle;
 
-        public bool _IntraopPraeparatkontrolleSpecified;
+        private bool _IntraopPraeparatkontrolleSpecified;
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool IntraopPraeparatkontrolleSpecified {

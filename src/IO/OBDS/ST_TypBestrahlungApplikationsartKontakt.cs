@@ -14,7 +14,7 @@ namespace BRARETIA.IO.OBDS
         
         private ST_TypBestrahlungApplikationsartKontaktInterstitiell_endokavitaer _Interstitiell_endokavitaer;
         
-        public ST_TypBestrahlungApplikationsartKontaktRate_Type _Rate_Type;
+        private ST_TypBestrahlungApplikationsartKontaktRate_Type _Rate_Type;
         
         private Zielgebiet_Typ _Zielgebiet;
         

@@ -16,7 +16,7 @@ namespace BRARETIA.IO.OBDS
         
         private Zielgebiet_Typ _Zielgebiet;
         
-        public Seite_Zielgebiet_Typ _Seite_Zielgebiet;
+        private Seite_Zielgebiet_Typ _Seite_Zielgebiet;
         
         private bool _Seite_ZielgebietSpecified;
         
@@ -26,7 +26,7 @@ namespace BRARETIA.IO.OBDS
         
         private Aktivitaets_Typ _Gesamtdosis;
         
-        public Aktivitaets_Typ _Einzeldosis;
+        private Aktivitaets_Typ _Einzeldosis;
         
         public ST_TypBestrahlungApplikationsartMetabolischMetabolisch_Typ Metabolisch_Typ
         {

@@ -12,7 +12,7 @@ namespace BRARETIA.IO.OBDS
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.basisdatensatz.de/oBDS/XML")]
     public class ST_TypBestrahlungApplikationsartPerkutan {
         
-        public ST_TypBestrahlungApplikationsartPerkutanRadiochemo _Radiochemo;
+        private ST_TypBestrahlungApplikationsartPerkutanRadiochemo _Radiochemo;
         
         private bool _RadiochemoSpecified;
         
@@ -32,11 +32,11 @@ namespace BRARETIA.IO.OBDS
         
         private bool _StrahlenartSpecified;
         
-        public Strahlendosis_Typ _Gesamtdosis;
+        private Strahlendosis_Typ _Gesamtdosis;
         
         private Strahlendosis_Typ _Einzeldosis;
         
-        public Boost_Typ _Boost;
+        private Boost_Typ _Boost;
         
         private bool _BoostSpecified;
         

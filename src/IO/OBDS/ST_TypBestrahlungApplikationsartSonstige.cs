@@ -12,7 +12,7 @@ namespace BRARETIA.IO.OBDS
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.basisdatensatz.de/oBDS/XML")]
     public class ST_TypBestrahlungApplikationsartSonstige {
         
-        public Zielgebiet_Typ _Zielgebiet;
+        private Zielgebiet_Typ _Zielgebiet;
         
         private Seite_Zielgebiet_Typ _Seite_Zielgebiet;
         

@@ -15,7 +15,7 @@ namespace BRARETIA.IO.OBDS
         
         private string _Code;
         
-        public string _Version;
+        private string _Version;
         
         public string Code {
             get {

@@ -43,6 +43,6 @@ namespace BRARETIA.IO.OBDS
                 _Abweichung_Patientenwunsch = value;
             }
         }
-        public JNU_Typ _Abweichung_Patientenwunsch;
+        private JNU_Typ _Abweichung_Patientenwunsch;
     }
 }

@@ -24,7 +24,7 @@ namespace BRARETIA.IO.OBDS
         
         private Datum_Datumsgenauigkeit _Beginn;
         
-        public SYST_TypSubstanz[] _Menge_Substanz;
+        private SYST_TypSubstanz[] _Menge_Substanz;
         
         private SYST_TypEnde_Grund _Ende_Grund;
         

@@ -14,8 +14,8 @@ namespace BRARETIA.IO.OBDS
         
         private System.DateTime _Sterbedatum;
         private JNU_Typ _Tod_tumorbedingt;
-        public Allgemein_ICD_Typ[] _Menge_Todesursachen;
-        public string _Abschluss_ID;
+        private Allgemein_ICD_Typ[] _Menge_Todesursachen;
+        private string _Abschluss_ID;
 
         private Modul_DKKR_Typ _Modul_DKKR;
         

@@ -12,7 +12,7 @@ namespace BRARETIA.IO.OBDS
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.basisdatensatz.de/oBDS/XML")]
     public class oBDSPatientMeldungTumorkonferenz {
         
-        public Tumorkonferenz_TypMeldeanlass _Meldeanlass;
+        private Tumorkonferenz_TypMeldeanlass _Meldeanlass;
 
         private Datum_Datumsgenauigkeit _Datum;
         

@@ -32,7 +32,7 @@ namespace BRARETIA.IO.OBDS
 
         private Menge_FM_TypFernmetastase[] _Menge_FM;
         
-        public Histologie_Typ _Histologie;
+        private Histologie_Typ _Histologie;
         
         private TNM_Typ _TNM;
         
@@ -40,7 +40,7 @@ namespace BRARETIA.IO.OBDS
         
         private Menge_Genetik_TypGenetische_Variante[] _Menge_Genetik;
         
-        public Allgemeiner_Leistungszustand_Typ _Allgemeiner_Leistungszustand;
+        private Allgemeiner_Leistungszustand_Typ _Allgemeiner_Leistungszustand;
         
         private Modul_Allgemein_Typ _Modul_Allgemein;
         

@@ -16,7 +16,7 @@ namespace BRARETIA.IO.OBDS
     [XmlType(AnonymousType = true, Namespace = "http://www.basisdatensatz.de/oBDS/XML")]
     public class oBDSPatientPatienten_Stammdaten
     {
-        public object _Versichertendaten;
+        private object _Versichertendaten;
 
         private Versichertendaten_GKV_Typ _Versichertendaten_GKV;
 
