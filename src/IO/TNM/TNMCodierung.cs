@@ -973,6 +973,11 @@ namespace BRARETIA.IO.TNM
 				if (!allowWC)
 					g_g = "(?<G>(G" + g_g1 + ")?)";
 
+				var s_s1 = ChoicePattern("S1", DefaultS1List());
+				var s_s = @"(?<S>(S\s*" + s_s1 + ")?)";
+				if (!allowWC)
+					s_s = "(?<S>(S" + s_s1 + ")?)";
+
 				var l_l1 = ChoicePattern("L1", DefaultL1List());
 				var l_l = @"(?<L>(L\s*" + l_l1 + ")?)";
 				if (!allowWC)
@@ -1001,7 +1006,7 @@ namespace BRARETIA.IO.TNM
 				// Every section is optional, so the pattern always matches, at worst with an empty
 				// match at position 0; text it cannot place is silently ignored rather than
 				// rejected.
-				var sp = @"\s*" + t_t + @"\s*" + n_n + @"\s*" + m_m + @"\s*" + g_g + @"\s*" + l_l + @"\s*" + v_v + @"\s*" + Pn_Pn + @"\s*" + r_r + @"\s*" + ris_Ris;
+				var sp = @"\s*" + t_t + @"\s*" + n_n + @"\s*" + m_m + @"\s*" + g_g + @"\s*" + s_s + @"\s*" + l_l + @"\s*" + v_v + @"\s*" + Pn_Pn + @"\s*" + r_r + @"\s*" + ris_Ris;
 
 				var m = System.Text.RegularExpressions.Regex.Match(input, sp);
 
@@ -1035,6 +1040,8 @@ namespace BRARETIA.IO.TNM
 
 				var g = m?.Groups["G"]?.Value;
 				var g1 = m?.Groups["G1"]?.Value;
+
+				var s1 = m?.Groups["S1"]?.Value;
 
 				var l = m?.Groups["L"]?.Value;
 				var l1 = m?.Groups["L1"]?.Value;
@@ -1075,6 +1082,8 @@ namespace BRARETIA.IO.TNM
 				ret.SetMZusatz(mzusatz);
 
 				ret.G1 = g1?.Trim();
+
+				ret.S1 = s1?.Trim();
 
 				ret.L1 = l1?.Trim();
 
