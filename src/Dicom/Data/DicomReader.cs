@@ -155,13 +155,12 @@ namespace Dicom.Data
         }
 
         /// <summary>
-        /// Loads the docbook XML from a fixed local path. In the result, A-1 defines Type and Part,
+        /// Loads the docbook XML of part 6 from filepath. In the result, A-1 defines Type and Part,
         /// A-2 the normative reference, A-3 the context fields, and A-4 overwrites Name and Part.
         /// </summary>
-        public static Dictionary<string, DicomNemaUIDEntry> ReadXmlUIDs()
+        public static Dictionary<string, DicomNemaUIDEntry> ReadXmlUIDs(string filepath)
         {
             var uids = new Dictionary<string, DicomNemaUIDEntry>();
-            var filepath = @"C:\Users\alex\Downloads\part06.xml";
             XmlDocument document = new XmlDocument();
             document.Load(filepath);
             XmlNamespaceManager nsmgr = new XmlNamespaceManager(document.NameTable);
@@ -364,13 +363,12 @@ namespace Dicom.Data
 
 
         /// <summary>
-        /// Reads the same chapter A tables from the XHTML rendering at a fixed local path, decoded
+        /// Reads the same chapter A tables from the XHTML rendering of part 6 at filepath, decoded
         /// as UTF-8.
         /// </summary>
-        public static Dictionary<string, DicomNemaUIDEntry> ReadHtmlUIDs()
+        public static Dictionary<string, DicomNemaUIDEntry> ReadHtmlUIDs(string filepath)
         {
             var uids = new Dictionary<string, DicomNemaUIDEntry>();
-            var filepath = @"C:\Users\alex\Downloads\part06.html";
             var _bodyContent = ACL.Sys.IO.ReadTextFile(filepath, System.Text.Encoding.UTF8);
 
             // Everything before the first "<html" and from the last "</html>" onward is cut off,
