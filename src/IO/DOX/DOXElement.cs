@@ -27,12 +27,12 @@ namespace BRARETIA.IO.DOX
         };
 
         /// <summary>
-        /// Exact, case-sensitive match on the eight-character tag string; no trimming or case
-        /// folding, so "0020120A" and "0020120a" differ.
+        /// The tag is compared without its comma and in upper case, so "0020,1200" and "00201200"
+        /// are both banned.
         /// </summary>
         public static bool IsTagBanned(string tag)
         {
-            return BannedTags.Contains(tag);
+            return BannedTags.Contains(tag?.Replace(",", "").ToUpperInvariant());
         }
 
         private string _Value;

@@ -162,6 +162,16 @@ namespace BRARETIA.IO.DOX
         #endregion
         #region ------------------------------ PARSE AND GEN XML --------------------
 
+        /// <summary>
+        /// A date of a range as GenXmlElements writes it ("yyyyMMdd"), else as Content reads dates.
+        /// </summary>
+        static DateTime LoadDate(string valText)
+        {
+            if (DateTime.TryParseExact(valText, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime date))
+                return date;
+            return Content.LoadDateTime(valText);
+        }
+
         protected override void GenXmlElements(XmlPosElement xmlFind, bool verbose)
         {
             if (xmlFind == null)
@@ -243,12 +253,12 @@ namespace BRARETIA.IO.DOX
                         string[] list = val.Split('-');
                         if (list.Length == 1)
                         {
-                            this.BirthDate1 = Content.LoadDateTime(list[0]);
+                            this.BirthDate1 = LoadDate(list[0]);
                         }
                         else
                         {
-                            this.BirthDate1 = Content.LoadDateTime(list[0]);
-                            this.BirthDate2 = Content.LoadDateTime(list[1]);
+                            this.BirthDate1 = LoadDate(list[0]);
+                            this.BirthDate2 = LoadDate(list[1]);
                         }
                         return true;
                     }
@@ -272,12 +282,12 @@ namespace BRARETIA.IO.DOX
                         else
                         if (list.Length == 1)
                         {
-                            this.StudyDate1 = Content.LoadDateTime(list[0]);
+                            this.StudyDate1 = LoadDate(list[0]);
                         }
                         else
                         {
-                            this.StudyDate1 = Content.LoadDateTime(list[0]);
-                            this.StudyDate2 = Content.LoadDateTime(list[1]);
+                            this.StudyDate1 = LoadDate(list[0]);
+                            this.StudyDate2 = LoadDate(list[1]);
                         }
                         return true;
                     }
@@ -327,12 +337,12 @@ namespace BRARETIA.IO.DOX
                         string[] list = element.InnerText.Split('-');
                         if (list.Length == 1)
                         {
-                            this.BirthDate1 = Content.LoadDateTime(list[0]);
+                            this.BirthDate1 = LoadDate(list[0]);
                         }
                         else
                         {
-                            this.BirthDate1 = Content.LoadDateTime(list[0]);
-                            this.BirthDate2 = Content.LoadDateTime(list[1]);
+                            this.BirthDate1 = LoadDate(list[0]);
+                            this.BirthDate2 = LoadDate(list[1]);
                         }
                         return true;
                     }
@@ -355,12 +365,12 @@ namespace BRARETIA.IO.DOX
                     else
                     if (list.Length == 1)
                     {
-                        this.StudyDate1 = Content.LoadDateTime(list[0]);
+                        this.StudyDate1 = LoadDate(list[0]);
                     }
                     else
                     {
-                        this.StudyDate1 = Content.LoadDateTime(list[0]);
-                        this.StudyDate2 = Content.LoadDateTime(list[1]);
+                        this.StudyDate1 = LoadDate(list[0]);
+                        this.StudyDate2 = LoadDate(list[1]);
                     }
                     return true;
                 }

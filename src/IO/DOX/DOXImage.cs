@@ -249,7 +249,7 @@ namespace BRARETIA.IO.DOX
             string element_value = ElementFileName.Value;
             if (_FileNameLastValue != element_value)
             {
-                if (!String.IsNullOrEmpty(element_value) || element_value.Trim().Length != 0)
+                if (!String.IsNullOrEmpty(element_value) && element_value.Trim().Length != 0)
                 {
                     this._Path = null;
                     this._Frame = 0;
@@ -321,7 +321,7 @@ namespace BRARETIA.IO.DOX
             string element_value = ElementWindowWidths.Value;
             if (_WindowWidthLastValue != element_value)
             {
-                if (!String.IsNullOrEmpty(element_value) || element_value.Trim().Length != 0)
+                if (!String.IsNullOrEmpty(element_value) && element_value.Trim().Length != 0)
                 {
                     _WindowWidthList = new List<int>();
                     foreach (string value in element_value.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
@@ -342,7 +342,7 @@ namespace BRARETIA.IO.DOX
             string element_value = ElementWindowCenters.Value;
             if (_WindowCenterLastValue != element_value)
             {
-                if (!String.IsNullOrEmpty(element_value) || element_value.Trim().Length != 0)
+                if (!String.IsNullOrEmpty(element_value) && element_value.Trim().Length != 0)
                 {
                     _WindowCenterList = new List<int>();
                     foreach (string value in element_value.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
@@ -361,7 +361,7 @@ namespace BRARETIA.IO.DOX
             string element_value = ElementWindowExplanations.Value;
             if (_WindowExplanationLastValue != element_value)
             {
-                if (!String.IsNullOrEmpty(element_value) || element_value.Trim().Length != 0)
+                if (!String.IsNullOrEmpty(element_value) && element_value.Trim().Length != 0)
                 {
                     _WindowExplanationList = new List<string>();
                     foreach (string value in element_value.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
@@ -404,6 +404,7 @@ namespace BRARETIA.IO.DOX
                 {
                     DOXOverlay overlay = new DOXOverlay();
                     overlay.Rows = BRARETIA.IO.Content.LoadUInt(ers.Value);
+                    _OverlayList.Add(overlay);
 
 
                 }
@@ -510,27 +511,27 @@ namespace BRARETIA.IO.DOX
 
         public int Rows
         {
-            get { return (int)(ElementRows?.Object ?? 0); }
+            get { return Convert.ToInt32(ElementRows?.Object ?? 0); }
         }
 
         public int Columns
         {
-            get { return (int)(ElementColumns?.Object ?? 0); }
+            get { return Convert.ToInt32(ElementColumns?.Object ?? 0); }
         }
 
         public int BitsAllocated
         {
-            get { return (int)(ElementBitsAllocated?.Object ?? 0); }
+            get { return Convert.ToInt32(ElementBitsAllocated?.Object ?? 0); }
         }
 
         public int BitsStored
         {
-            get { return (int)(ElementBitsStored?.Object ?? 0); }
+            get { return Convert.ToInt32(ElementBitsStored?.Object ?? 0); }
         }
 
         public int HighBit
         {
-            get { return (int)(ElementHighBit?.Object ?? 0); }
+            get { return Convert.ToInt32(ElementHighBit?.Object ?? 0); }
         }
         
         #endregion

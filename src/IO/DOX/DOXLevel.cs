@@ -515,10 +515,8 @@ namespace BRARETIA.IO.DOX
                             if (element.IsTag("00080104"))
                             {
                                 XmlPosElement heading = (XmlPosElement)srDoc.CreateElement("h1");
-                                // InnerXml adds another h1 inside the created h1, so the output
-                                // nests h1 in h1. Escape stops the element value from injecting
-                                // markup.
-                                heading.InnerXml = "<h1>" + System.Security.SecurityElement.Escape(element.Value) + "</h1>";
+                                // Escape stops the element value from injecting markup.
+                                heading.InnerXml = System.Security.SecurityElement.Escape(element.Value);
                                 body.AppendChild(heading);
                             }
                         }

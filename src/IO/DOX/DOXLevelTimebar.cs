@@ -59,6 +59,7 @@ namespace BRARETIA.IO.DOX
                         lstlevels.Add(study);
                         DOXLevelListTile leveltiles = new DOXLevelListTile(this, date, lstlevels);
                         dic.Add(date, leveltiles);
+                        this.LevelListTileList.Add(leveltiles);
                     }
 
                     if (min == DateTime.MinValue || min > date) min = date;

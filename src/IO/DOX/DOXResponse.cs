@@ -89,8 +89,8 @@ namespace BRARETIA.IO.DOX
       {
          if (element == null) return false;
 
-         // Only the long name "data" is accepted here, unlike requests which also accept "d".
-         if (name?.ToLower() == "data")
+         // The long name "data" and the short name "d" (written when not verbose), as in requests.
+         if (name?.ToLower() == "data" || name?.ToLower() == "d")
          {
             Data = new DOXData(this);
             Data.LoadXml(element, validation);
