@@ -610,11 +610,8 @@ public class MultiLevelGroup<T>
     public MultiLevelGroup(string displayName, Func<T, object> groupFunction, object groupObject) : this(displayName, groupFunction, groupObject, false) { }
     public MultiLevelGroup(string displayName, Func<T, object> groupFunction, object groupObject, bool sortDescending)
     {
-        // A null or blank name throws. The stored name is trimmed, so " Jahr " becomes "Jahr".
-        if (null == displayName || displayName.Trim().Length == 0)
-            throw new ArgumentException("A MultiLevelGroup cannot have an empty name.");
-
-        DisplayName = displayName.Trim();
+        // A null name stays null (group by function only). The stored name is trimmed, so " Jahr " becomes "Jahr".
+        DisplayName = displayName?.Trim();
         GroupFunction = groupFunction;
         GroupObject = groupObject;
         Descending = sortDescending;
@@ -701,7 +698,7 @@ public class MultiLevelGroup<T>
 
     public override string ToString()
     {
-        return $"{DisplayName} {ACL.Sys.Tools.ObjString(GroupObject)} {DescendingName}";
+        return $"{DisplayName} {(null == GroupObject ? null : ACL.Sys.Tools.ObjString(GroupObject) + " ")}{DescendingName}";
     }
 
     /// <summary>
@@ -925,7 +922,8 @@ public class InnerGroupComplex<T>
             return;
         }
 
-        GroupList = MultiLevelGrouper.Group(List, this.Map, GroupType);
+        // Without a GroupType (the () and (map) constructors) the plain MultiLevelGroup is built.
+        GroupList = MultiLevelGrouper.Group(List, this.Map, GroupType ?? typeof(MultiLevelGroup<T>));
 
         if (GroupList.IsNullOrEmpty())
         {

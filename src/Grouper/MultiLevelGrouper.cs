@@ -282,8 +282,7 @@ namespace BRARETIA.Grouper {
 
         /// <summary>
         /// A name that is neither a property nor a field is logged but does not throw. The step
-        /// then yields null, or the default of a value type, so that sort or group key is the same
-        /// for every item.
+        /// then yields its owner unchanged, as an empty path yields the item itself.
         /// </summary>
         private static Expression GetPropertyOrField(Expression expression, string name) {
             var prop = GetProperty(expression.Type, name);
@@ -296,12 +295,7 @@ namespace BRARETIA.Grouper {
                 } else {
                     BRARETIA.IO.Log.Log.Notice($"GetPropertyOrField(). Name '{name}' konnte für Expression '{expression}' nicht aufgelöst werden.");
                     Trace.WriteLine($"GetPropertyOrField(). Name '{name}' konnte für Expression '{expression}' nicht aufgelöst werden.");
-                    var type = typeof(object);
-                    if (expression.Type.IsValueType) {
-                        type = expression.Type;
-                        return Expression.Default(type);
-                    }
-                    return Expression.Constant(null, type);
+                    return expression;
                 }
             }
         }

@@ -46,8 +46,9 @@ namespace BRARETIA.Sys
             var node = new LinkedListNode<KeyValuePair<DateTime, T>>(item);
             // The search starts at the last inserted node, so adds in near time order walk only a
             // few nodes. It goes forward when the new key is not earlier than that node, and
-            // backward otherwise.
-            var last = previous;
+            // backward otherwise. A start node that was removed or pruned since has left the list,
+            // so the search then starts at the newest entry.
+            var last = previous?.List is null ? Items.Last : previous;
             if (last is not null && last.Value.Key <= node.Value.Key)
             {
                 do

@@ -338,7 +338,7 @@ namespace BRARETIA.Sys
 			if(date != DateTime.MinValue)
 				newText = date.ToString("dd.MM.yyyy");
 
-			return ALBELOR.Model.Tools.ConcatString(newText, " ", text?.Trim())?.Trim();
+			return ACL.Model.Tools.ConcatString(newText, " ", text?.Trim())?.Trim();
 		}
 
 		/// <summary>
