@@ -36,16 +36,6 @@ namespace BRARETIA.GoogleAPI
       Longitude = location.Lng;
     }
 
-    public static implicit operator Location(Coordinate coord)
-    {
-      return new Location(coord);
-    }
-
-    public static implicit operator Coordinate(Location location)
-    {
-      return new Coordinate(location);
-    }
-
     /// <summary>
     /// Return a string with the latitude,longitude pair.
     /// </summary>

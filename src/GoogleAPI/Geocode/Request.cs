@@ -12,7 +12,10 @@ namespace BRARETIA.GoogleAPI.Geocode
 {
     public class Request
     {
-        private const string URL = "http://maps.google.com/maps/api/geocode/";
+        /// <summary>
+        /// Basisadresse des Dienstes (Einstellung); Vorgabe ist die Adresse des Anbieters.
+        /// </summary>
+        public static string URL { get; set; } = "http://maps.google.com/maps/api/geocode/";
 
         /// <summary>
         /// One shared client is used for all requests so connections are reused. The 30 second

@@ -14,7 +14,10 @@ namespace BRARETIA.GoogleAPI.StaticMap
     /// </summary>
     public class Request
     {
-        private const string URL = "http://maps.google.com/maps/api/staticmap?";
+        /// <summary>
+        /// Basisadresse des Dienstes (Einstellung); Vorgabe ist die Adresse des Anbieters.
+        /// </summary>
+        public static string URL { get; set; } = "http://maps.google.com/maps/api/staticmap?";
 
         public bool Mobile;
         public string Language;

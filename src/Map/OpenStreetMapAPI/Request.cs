@@ -12,7 +12,10 @@ namespace BRARETIA.Map.OpenStreetMapAPI
         /// CallResponseAsync turns that into null.
         /// </summary>
         static private readonly HttpClient _HttpClient = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
-        private const string URL = "https://nominatim.openstreetmap.org/search?";
+        /// <summary>
+        /// Basisadresse des Dienstes (Einstellung); Vorgabe ist die Adresse des Anbieters.
+        /// </summary>
+        public static string URL { get; set; } = "https://nominatim.openstreetmap.org/search?";
         public string Query { get; set; }
 
         public Languages AcceptLanguage { get; set; } = Languages.de;
