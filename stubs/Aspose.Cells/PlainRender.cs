@@ -102,7 +102,8 @@ namespace Aspose.Cells
                     double x = margin;
                     for (int c = 0; c < columns; c++)
                     {
-                        int fit = Math.Max(1, (int)(widths[c] * scale / (fontSize * 0.5)));
+                        // As in Excel, text runs on over an empty right neighbour and is cut before a filled one.
+                        int fit = c + 1 < columns && row[c + 1].Length > 0 ? Math.Max(1, (int)(widths[c] * scale / (fontSize * 0.5))) : int.MaxValue;
                         for (int l = 0; l < lines[c].Length; l++)
                         {
                             string text = lines[c][l].Length > fit ? lines[c][l].Substring(0, fit) : lines[c][l];
