@@ -37,7 +37,8 @@ namespace BRARETIA.ICD
         /// <summary>
         /// Validierung
         /// </summary>
-        public IValidation LoadValidation { get { return _ICDImport?.LoadValidation; } }
+        public IValidation LoadValidation { get { return _LoadValidation; } }
+        private IValidation _LoadValidation = new Validation();
         /// <summary>
         /// Positionsbeschreibung im Ladevorgang ("Datei [Position]")
         /// </summary>

@@ -143,9 +143,8 @@ namespace BRARETIA.ICD
                 // A colon in the code is written as a slash, e.g. "8000:3" becomes "8000/3", which
                 // is the ddd/d format that IsValidIcdCode expects when the sheet is loaded back.
                 string code = icdClass.Code.Replace(":", "/");
-                // Version is dereferenced here, so a category written from an import without a
-                // version attribute throws.
-                string version = icdImport.Version.ToString();
+                // An import without a version attribute leaves the column empty.
+                string version = icdImport.Version?.ToString();
                 string systematics = icdImport.Title?.Name;
                 // If no title name was loaded, the schema column falls back to "ICD-O-3".
                 if (string.IsNullOrEmpty(systematics))
@@ -174,8 +173,8 @@ namespace BRARETIA.ICD
                     ICDLabel icdLabel = currRubric.Label;
                     string kind = currRubric.Kind.ToString();
                     string usage = currRubric.Usage;
-                    // Label is used without a null check, so every rubric must have a label.
-                    string meaning = icdLabel.Text;
+                    // A rubric without a label has no meaning text.
+                    string meaning = icdLabel?.Text;
                     switch (currRubric.Kind)
                     {
                         case ICDRubricKinds.note:

@@ -23,7 +23,7 @@ namespace BRARETIA.ICD
         }
         public ACL.Data.IValidation LoadValidation
         {
-            get { return ICDImport?.LoadValidation; }
+            get { return ICDRubric?.LoadValidation; }
         }
         public string LoadPosition { get; set; }
         public ACL.Data.IValidation CheckValidation

@@ -20,7 +20,7 @@ namespace BRARETIA.ICD
         }
         public ACL.Data.IValidation LoadValidation
         {
-            get { return ICDImport?.LoadValidation; }
+            get { return ICDClass?.LoadValidation; }
         }
         public string LoadPosition { get; set; }
         public ACL.Data.IValidation CheckValidation
@@ -78,9 +78,7 @@ namespace BRARETIA.ICD
                 {
                     case "kind":
                         KindText = BaseImport.DeMask(nodeChild.InnerText, validation);
-                        // This path skips the hyphen replacement, so a child element containing
-                        // "coding-hint" does not parse.
-                        Kind = (ICDRubricKinds)Enum.Parse(typeof(ICDRubricKinds), KindText, true);
+                        Kind = (ICDRubricKinds)Enum.Parse(typeof(ICDRubricKinds), KindText == null ? null : KindText.Replace("coding-hint", "codinghint"), true);
                         break;
                     case "usage":
                         Usage = BaseImport.DeMask(nodeChild.InnerText, validation);

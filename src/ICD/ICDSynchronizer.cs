@@ -302,7 +302,7 @@ namespace BRARETIA.ICD
     /// </summary>
     private List<ICDSyncCode> InterpretTXT(string textFileENG, List<ICDSyncCode> list)
     {
-      List<ICDSyncCode> egredientList = ACL.Sys.IO.ReadTextFile(textFileENG).Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).
+      List<ICDSyncCode> egredientList = ACL.Sys.IO.ReadTextFile(textFileENG).Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).
         Select(line =>
       {
         string[] parts = line.Split(new string[] { "\t" }, StringSplitOptions.RemoveEmptyEntries);
