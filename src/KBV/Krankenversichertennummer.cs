@@ -9,7 +9,7 @@ namespace BRARETIA.KBV
     /// <summary>
     /// Krankenversichertennummer (umfasst EGK und KVK) (Alt und Neu)
     /// </summary>
-    [TestFixture]
+    [TestFixture("")]
     public class Krankenversichertennummer
     {
         /// <summary>

@@ -11,7 +11,7 @@ namespace BRARETIA.KBV
     /// <summary>
     /// Klasse für die Lebenslange Arztnummer LANR
     /// </summary>
-    [TestFixture]
+    [TestFixture("")]
     public class LANR
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace BRARETIA.KBV
 	/// The class doubles as its own NUnit fixture; the fixture needs the constructor below to be
 	/// callable by the runner.
 	/// </summary>
-	[NUnit.Framework.TestFixture]
+	[NUnit.Framework.TestFixture("")]
 	public class Versichertenstatus
 	{
 		#region Props
