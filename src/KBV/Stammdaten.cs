@@ -305,7 +305,7 @@ namespace BRARETIA.KBV
 			string directory_path = GetPathInOveride(name);
 
 			if (Directory.Exists(directory_path))
-				res_path = directory_path;
+				return new FileRessource(directory_path, onRelease);
 
 			if (_ExtractDirectoryCache.TryGetValue(name, out res_path))
 			{
@@ -343,19 +343,21 @@ namespace BRARETIA.KBV
 
 		#region Accessor
 
+		private static object Bereich(string kvBereich) => int.TryParse(kvBereich, out int nr) ? nr : kvBereich;
+
 		public string KTStammLocation => GetFileLocation(KTStammFile);
 
 		public byte[] KTStammData => GetFile(KTStammFile);
 
 		/// <summary>
-		/// Builds a fresh indexer per access. The index is formatted into the name, so "3" becomes
-		/// "KVSpezifika_03.txt" only if it is numeric; a string is inserted as is.
+		/// Builds a fresh indexer per access. A numeric index is formatted into the name, so "3"
+		/// becomes "KVSpezifika_03.txt"; any other string is inserted as is.
 		/// </summary>
 		public IIndexedProperty<string, string> KVSpezifikaLocation
-			=> new IndexedProperty<string, string>(kvBereich => GetFileLocation(string.Format(KVSpezifikaFile, kvBereich)));
+			=> new IndexedProperty<string, string>(kvBereich => GetFileLocation(string.Format(KVSpezifikaFile, Bereich(kvBereich))));
 
 		public IIndexedProperty<string, byte[]> KVSpezifikaData
-			=> new IndexedProperty<string, byte[]>(kvBereich => GetFile(string.Format(KVSpezifikaFile, kvBereich)));
+			=> new IndexedProperty<string, byte[]>(kvBereich => GetFile(string.Format(KVSpezifikaFile, Bereich(kvBereich))));
 
 		public string SDAVLocation => GetFileLocation(SDAVFile);
 
@@ -370,10 +372,10 @@ namespace BRARETIA.KBV
 		public byte[] PLZData => GetFile(PLZFile);
 
 		public IIndexedProperty<string, string> EBMLocation
-			=> new IndexedProperty<string, string>(kvBereich => GetFileLocation(string.Format(EBMFile, kvBereich)));
+			=> new IndexedProperty<string, string>(kvBereich => GetFileLocation(string.Format(EBMFile, Bereich(kvBereich))));
 
 		public IIndexedProperty<string, byte[]> EBMData
-			=> new IndexedProperty<string, byte[]>(kvBereich => GetFile(string.Format(EBMFile, kvBereich)));
+			=> new IndexedProperty<string, byte[]>(kvBereich => GetFile(string.Format(EBMFile, Bereich(kvBereich))));
 
 		public string OmimLocation => GetFileLocation(OmimFile);
 

@@ -421,12 +421,12 @@ namespace BRARETIA.eGK
         }
 
         /// <summary>
-        /// The allgemeine root must carry a CDM_VERSION attribute. If it does not, reading Value
-        /// throws a NullReferenceException. All three documents must be non-null.
+        /// A missing CDM_VERSION attribute on the allgemeine root leaves CdmVersion null. All three
+        /// documents must be non-null.
         /// </summary>
         public EGKarte(XmlDocument allgemeine, XmlDocument persoenliche, XmlDocument geschuetzte)
         {
-            CdmVersion = allgemeine.DocumentElement.Attributes["CDM_VERSION"].Value;
+            CdmVersion = allgemeine.DocumentElement.Attributes["CDM_VERSION"]?.Value;
             Kartentyp = null;
 
             ReadAllgemeineVersicherungsdatenInKVK(allgemeine);

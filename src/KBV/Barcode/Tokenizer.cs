@@ -21,7 +21,7 @@ namespace BRARETIA.KBV.Barcode
 
 		public bool StripPadding { get; set; }
 
-		public bool IsEoL => Text.Length == Index;
+		public bool IsEoL => Text.Length <= Index;
 
 		public int ErrorCount { get; private set; }
 
@@ -68,9 +68,6 @@ namespace BRARETIA.KBV.Barcode
 			}
 			else
 			{
-				// Every fixed-width read counts toward ErrorCount, so in the fixed layout Parser
-				// rejects any text once ErrorCount reaches ErrorThreshold.
-				ErrorCount++;
 				// Clamping lets a short final field be read instead of throwing from Substring.
 				length = Math.Min(length, lengthOfRemainingText);
 
