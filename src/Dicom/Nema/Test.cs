@@ -1,6 +1,5 @@
 using ACL.Sys;
 using Aspose.Cells;
-using Aspose.Words;
 using System;
 using System.Collections.Generic;
 using System.Data;
