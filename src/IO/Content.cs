@@ -522,12 +522,11 @@ namespace BRARETIA.IO
                             // that password must be set before loading.
                             var xmlDecodeInnerText = CryptoAdapter.TextDecode(element.InnerText, XmlCryptoMode, XmlCryptoPassword);
                             // The decrypted text is parsed as markup and replaces the encrypted
-                            // text in the node. Its child nodes are not loaded: every one of them
-                            // is only logged, and reported as an unknown sub element when
-                            // UnknownElementIsLoadError is set.
+                            // text in the node. Its child nodes are loaded like top-level elements.
                             element.InnerXml = xmlDecodeInnerText;
                             foreach (System.Xml.XmlNode node in element.ChildNodes)
                             {
+                                if (LoadXmlElements(node.Name, node, validation)) continue;
                                 var msg = $"{Content.Error_LoadXml_UnknownSubElement} '{node.Name}' in '{element.Name}'";
                                 Log.Log.Warning(msg);
                                 if (UnknownElementIsLoadError && (validation != null))

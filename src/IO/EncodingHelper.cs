@@ -58,7 +58,7 @@ namespace BRARETIA.IO
             return DetectEncoding(stream,
                 new Encoding[] { System.Text.Encoding.ASCII, System.Text.Encoding.UTF8, System.Text.Encoding.Unicode, System.Text.Encoding.UTF32 },
                 // manuelle Konvertierungszeichen
-                new string[] { "ö", "ü", "ä", "Ö", "ü", "Ä", "ß" },
+                new string[] { "ö", "ü", "ä", "Ö", "Ü", "Ä", "ß" },
                 25);
         }
 
@@ -72,7 +72,7 @@ namespace BRARETIA.IO
         {
             return DetectEncoding(stream, toTest,
                 // manuelle Konvertierungszeichen
-                new string[] { "ö", "ü", "ä", "Ö", "ü", "Ä", "ß" },
+                new string[] { "ö", "ü", "ä", "Ö", "Ü", "Ä", "ß" },
                 25);
         }
 

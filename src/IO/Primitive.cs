@@ -86,9 +86,8 @@ namespace BRARETIA.IO
                 BRARETIA.IO.Log.Log.Critical("exception content.loadxml( text ): " + ex.Message, ex);
             }
 
-            // Only the first child of the document is loaded, so a leading declaration or comment
-            // would be the node read instead of the root element.
-            this.LoadXml(xmlDoc.FirstChild, validation);
+            // The root element is loaded, so a leading declaration or comment is skipped.
+            this.LoadXml(xmlDoc.DocumentElement, validation);
         }
 
         public void LoadXml(System.Xml.XmlNode node, IValidation validation)
