@@ -437,8 +437,9 @@ public class ControlLog
 	private ControlLog()
 	{
 		// This is an averaged counter. Because a new instance is built per dump, the first
-		// NextValue on it reads 0.
-		_DiskQueue = new PerformanceCounter("PhysicalDisk", "Avg. Disk Queue Length", "_Total");
+		// NextValue on it reads 0. Performance counters exist on Windows only.
+		if (OperatingSystem.IsWindows())
+			_DiskQueue = new PerformanceCounter("PhysicalDisk", "Avg. Disk Queue Length", "_Total");
 	}
 
 	private void InfoPanel
@@ -471,8 +472,12 @@ public class ControlLog
 		TextInfo(sb, "start", process.StartTime.ToString());
 		TextInfo(sb, "threads", process.Threads.Count.ToString() );
 		TextInfo(sb, "sockets", TcpSocket.OpenSockets.ToString() );
-		TextInfo(sb, "gdi", User32.GetGuiResourcesGDICount(process).ToString() );
-		TextInfo(sb, "user", User32.GetGuiResourcesUserCount(process).ToString() );
+		// GDI and USER handles are counted by user32, which exists on Windows only.
+		if (OperatingSystem.IsWindows())
+		{
+			TextInfo(sb, "gdi", User32.GetGuiResourcesGDICount(process).ToString() );
+			TextInfo(sb, "user", User32.GetGuiResourcesUserCount(process).ToString() );
+		}
 
 		ThreadPool.GetAvailableThreads(out int free_workers, out int free_io_completions);
 
@@ -502,7 +507,8 @@ public class ControlLog
 		MemoryInfo(sb, "physical", status.ullAvailPhys, status.ullTotalPhys );
 		MemoryInfo(sb, "paged", status.ullAvailPageFile, status.ullTotalPageFile );
 		TextInfo(sb, "load", $"{status.dwMemoryLoad}%" );
-		TextInfo(sb, "avg disk queue", this._DiskQueue.NextValue().ToString() );
+		if (this._DiskQueue != null)
+			TextInfo(sb, "avg disk queue", this._DiskQueue.NextValue().ToString() );
 		TextInfo(sb, "pending commits", Workspace.ItemsToCommit.ToString() );
 
 	} // ManagerSystemInfo

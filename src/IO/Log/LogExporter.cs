@@ -741,14 +741,13 @@ namespace BRARETIA.IO.Log {
         }
 
         private static bool CanSend(string smtp, string smtpusername, string smtppassword, bool enableSsl, string from, string recipient, IValidation validation) {
+            validation ??= new Validation();
 
             /* Prüfungen */
             if (string.IsNullOrEmpty(smtp)) {
                 if (validation != null) {
                     validation.Fail("Email", "E-Mail kann nicht verschickt werden, weil kein SMTP-Client vorhanden ist.", "Smtp");
                 }
-                // validation is dereferenced here even though the check above allows null, so a
-                // null validation throws.
                 return validation.Ok;
             }
 

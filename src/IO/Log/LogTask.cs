@@ -346,6 +346,7 @@ namespace BRARETIA.IO.Log
 
             node = xmlDoc.CreateElement("filenamestart");
             node.InnerText = this.FileNameStart;
+            xmlLogTask.AppendChild(node);
 
             comment = xmlDoc.CreateComment(
                 "Period gibt an wann der Logger eine neue Datei anlegen soll.");
@@ -366,6 +367,7 @@ namespace BRARETIA.IO.Log
 
             node = xmlDoc.CreateElement("filenameend");
             node.InnerText = this.FileNameEnd;
+            xmlLogTask.AppendChild(node);
         }
 
         /// <summary>
@@ -558,6 +560,7 @@ namespace BRARETIA.IO.Log
 
             node = xmlDoc.CreateElement("filenamestart");
             node.InnerText = this.FileNameStart;
+            xmlLogTask.AppendChild(node);
 
             comment = xmlDoc.CreateComment(
                 "Period gibt an wann der Logger eine neue Datei anlegen soll.");
@@ -578,6 +581,7 @@ namespace BRARETIA.IO.Log
 
             node = xmlDoc.CreateElement("filenameend");
             node.InnerText = this.FileNameEnd;
+            xmlLogTask.AppendChild(node);
         }
 
         protected override bool LoadXmlElements(string name, XmlNode element)

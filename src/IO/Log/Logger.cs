@@ -316,6 +316,9 @@ namespace BRARETIA.IO.Log
             System.Xml.XmlComment nameCommentOutputToConsole = doc.CreateComment("Output to Console.");
             ACL.Sys.XmlPosElement nameOutputToConsole = (ACL.Sys.XmlPosElement)doc.CreateElement("outputtoconsole");
             nameOutputToConsole.InnerText = (this.OutputToConsole).ToString().ToLower();
+            System.Xml.XmlComment nameCommentOutputToOtel = doc.CreateComment("Output to OpenTelemetry (otelendpoint, otelauth).");
+            ACL.Sys.XmlPosElement nameOutputToOtel = (ACL.Sys.XmlPosElement)doc.CreateElement("outputtootel");
+            nameOutputToOtel.InnerText = (this.OutputToOtel).ToString().ToLower();
 
             System.Xml.XmlComment nameCommentAutoExportInterval = doc.CreateComment("Auto Export Interval in ms.");
             System.Xml.XmlComment nameCommentAutoExportInterval2 = doc.CreateComment("Gibt die Zeitspanne für Durchläufe in ms an.");
@@ -342,6 +345,10 @@ namespace BRARETIA.IO.Log
                 xmlLogger.AppendChild(nameOutputToDebug);
                 xmlLogger.AppendChild(nameCommentOutputToConsole);
                 xmlLogger.AppendChild(nameOutputToConsole);
+                xmlLogger.AppendChild(nameCommentOutputToOtel);
+                xmlLogger.AppendChild(nameOutputToOtel);
+                Content.GenElement(doc, xmlLogger, "otelendpoint", this.OtelEndpoint);
+                Content.GenElement(doc, xmlLogger, "otelauth", this.OtelAuth);
                 xmlLogger.AppendChild(nameCommentAutoExportInterval);
                 xmlLogger.AppendChild(nameCommentAutoExportInterval2);
                 xmlLogger.AppendChild(nameAutoExportInterval);
@@ -372,6 +379,10 @@ namespace BRARETIA.IO.Log
             xmlCrypt.AppendChild(nameOutputToDebug);
             xmlCrypt.AppendChild(nameCommentOutputToConsole);
             xmlCrypt.AppendChild(nameOutputToConsole);
+            xmlCrypt.AppendChild(nameCommentOutputToOtel);
+            xmlCrypt.AppendChild(nameOutputToOtel);
+            Content.GenElement(doc, xmlCrypt, "otelendpoint", this.OtelEndpoint);
+            Content.GenElement(doc, xmlCrypt, "otelauth", this.OtelAuth);
             xmlCrypt.AppendChild(nameCommentAutoExportInterval);
             xmlCrypt.AppendChild(nameCommentAutoExportInterval2);
             xmlCrypt.AppendChild(nameAutoExportInterval);
@@ -910,7 +921,7 @@ namespace BRARETIA.IO.Log
             // Lower AuditLevels values are compared as more severe here. A stack trace is captured
             // for the StackTraceLevel itself and everything below it in this ordering. Skipping
             // one frame leaves this method out of the trace.
-            if (level <= this.StackTraceLevel)
+            if (this.StackTraceLevel != null && level <= this.StackTraceLevel)
             {
                 System.Diagnostics.StackTrace stackframe = new System.Diagnostics.StackTrace(1, true);
                 stackTrace = stackframe.ToString();
