@@ -173,7 +173,7 @@ namespace BRARETIA.IO.Config {
             // produce a link.
             if (string.IsNullOrEmpty(Address))
                return null;
-            return ACL.Net.GoogleAPI.Query.GetLinkString(ACL.Net.GoogleAPI.Query.GetQueryString(Street, null, Postcode, City));
+            return BRARETIA.GoogleAPI.Query.GetLinkString(BRARETIA.GoogleAPI.Query.GetQueryString(Street, null, Postcode, City));
          }
       }
 
