@@ -71,8 +71,9 @@ namespace BRARETIA.Tests.Mail
             StringAssert.Contains("Ungültige E-Mail-Adresse im Feld TO", v.FailList.Single().Message);
         }
 
-        /// <summary>A 4xx reply is retried until MaxSendingRetries is used up, a 5xx reply is final at once.</summary>
+        /// <summary>A 4xx reply or a dropped connection is retried until MaxSendingRetries is used up, a 5xx reply is final at once.</summary>
         [TestCase("421 busy", 0, true)]
+        [TestCase(null, 0, true)]
         [TestCase("554 no service", 3, false)]
         public void SendMail_RetriesTransientErrorsOnly(string greeting, int retries, bool transient)
         {
@@ -82,6 +83,7 @@ namespace BRARETIA.Tests.Mail
             var server = Task.Run(() =>
             {
                 using var client = listener.AcceptTcpClient();
+                if (greeting == null) return;
                 var stream = client.GetStream();
                 stream.Write(Encoding.ASCII.GetBytes(greeting + "\r\n"));
                 stream.ReadByte();

@@ -292,9 +292,10 @@ namespace BRARETIA.IO.Mail {
             // Order matters: SmtpFailedRecipientsException derives from SmtpException and must
             // match first, or a 4xx status would make a bad-recipient error retryable. Only
             // SmtpException status codes 400 to 499 count as temporary. IO and socket errors are
-            // always retried, and every other exception is final.
+            // always retried, also when SmtpClient wraps them, and every other exception is final.
             return ex switch {
                 SmtpFailedRecipientsException => false,
+                SmtpException { InnerException: IOException or SocketException } => true,
                 SmtpException se => (int)se.StatusCode >= 400 && (int)se.StatusCode < 500,
                 IOException => true,
                 SocketException => true,
