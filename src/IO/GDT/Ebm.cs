@@ -44,7 +44,7 @@ namespace BRARETIA.IO.GDT
         {
             IEnumerable<Bewertung> bewertungen;
 
-            var kv = gnr.kv.FirstOrDefault(k => k.V == kvBereich);
+            var kv = gnr.kv?.FirstOrDefault(k => k.V == kvBereich);
             if (kv != null)
             {
                 bewertungen = kv.kv_bewertung_liste;

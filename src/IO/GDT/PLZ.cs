@@ -52,12 +52,12 @@ namespace BRARETIA.IO.GDT
         public string Satzart { get { return _Satzart; } set { _Satzart = GDTMapper.Map(value); } }
 
         /// <summary>
-        /// The postal code is mapped as non-free text and limited to 5 characters, the region and
-        /// district codes below to 2.
+        /// The postal code is mapped without lowercasing and limited to 5 characters, the region
+        /// and district codes below to 2.
         /// </summary>
-        public string Postleitzahl { get { return _Postleitzahl; } set { _Postleitzahl = GDTMapper.Map(value, isFreitext: false, max: 5); } }
+        public string Postleitzahl { get { return _Postleitzahl; } set { _Postleitzahl = GDTMapper.Map(value, false, 5); } }
 
-        public string KVBereich { get { return _KVBereich; } set { _KVBereich = GDTMapper.Map(value, isFreitext: false, max: 2); } }
+        public string KVBereich { get { return _KVBereich; } set { _KVBereich = GDTMapper.Map(value, false, 2); } }
 
         public string KVBereichBedeutung
         {
@@ -69,7 +69,7 @@ namespace BRARETIA.IO.GDT
             }
         }
 
-        public string Bezirksstelle { get { return _Bezirksstelle; } set { _Bezirksstelle = GDTMapper.Map(value, isFreitext: false, max: 2); } }
+        public string Bezirksstelle { get { return _Bezirksstelle; } set { _Bezirksstelle = GDTMapper.Map(value, false, 2); } }
 
         public string BezirksstelleBedeutung
         {

@@ -101,10 +101,7 @@ namespace BRARETIA.IO.XDT
                             string info = $"{".loadxml() unknown subelement"} '{childItem.Name}' in '{element.Name}'";
                             BRARETIA.IO.Log.Log.Warning(info);
 
-                            // Nested unknown elements are checked against
-                            // Content.UnknownElementIsLoadError, not the Ehd flag that the top
-                            // level uses.
-                            if (Content.UnknownElementIsLoadError && validation != null)
+                            if (Ehd.UnknownElementIsLoadError && validation != null)
                                 validation.Fail(this, GetType().FullName + info);
                         }
                     }
@@ -121,7 +118,7 @@ namespace BRARETIA.IO.XDT
                             string info = $"{".loadxml() unknown subelement"} '{childItem.Name}' in '{element.Name}'";
                             BRARETIA.IO.Log.Log.Warning(info);
 
-                            if (Content.UnknownElementIsLoadError && validation != null)
+                            if (Ehd.UnknownElementIsLoadError && validation != null)
                                 validation.Fail(this, GetType().FullName + info);
                         }
                     }
@@ -140,7 +137,7 @@ namespace BRARETIA.IO.XDT
                             string info = $"{".loadxml() unknown subelement"} '{childItem.Name}' in '{element.Name}'";
                             BRARETIA.IO.Log.Log.Warning(info);
 
-                            if (Content.UnknownElementIsLoadError && validation != null)
+                            if (Ehd.UnknownElementIsLoadError && validation != null)
                                 validation.Fail(this, GetType().FullName + info);
                         }
                     }

@@ -487,7 +487,7 @@ namespace BRARETIA.IO.XDT
             if (element == null) { return false; }
             switch (name?.ToLower())
             {
-                case "provider.type_cd_typ":
+                case "provider.type_cd":
                     this.Typ = new ProviderTypeCDTyp();
                     Typ.LoadXml( element, validation );
                     return true;
@@ -1058,7 +1058,7 @@ namespace BRARETIA.IO.XDT
                     telecom.LoadXml( element, validation );
                     TelecomList.Add( telecom );
                     return true;
-                case "localheader":
+                case "local_header":
                     var localHeader = new LocalHeaderTyp();
                     localHeader.LoadXml( element, validation );
                     LocalHeaderList.Add( localHeader );
