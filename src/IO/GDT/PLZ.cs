@@ -64,8 +64,8 @@ namespace BRARETIA.IO.GDT
             get
             {
                 // Returns null when the region code has no entry in the lookup.
-                var curr = BRARETIA.IO.GDT.KVBereich.Get(KVBereich);
-                return (curr != null) ? curr.Bedeutung : null;
+                var curr = BRARETIA.KBV.KVSchluessel.GetKVSchluessel(KVBereich);
+                return (curr != null) ? curr.Name : null;
             }
         }
 
@@ -75,8 +75,8 @@ namespace BRARETIA.IO.GDT
         {
             get
             {
-                var bezirk = KVBezirksstelle.Get(Bezirksstelle);
-                return (bezirk != null) ? bezirk.Bedeutung : null;
+                var bezirk = BRARETIA.KBV.KVSchluessel.GetKVSchluessel(Bezirksstelle);
+                return (bezirk != null) ? bezirk.Name : null;
             }
         }
 
