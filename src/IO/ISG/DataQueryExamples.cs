@@ -8,6 +8,10 @@ namespace BRARETIA.IO.ISG
     /// </summary>
     public abstract class DataQueryExamples
     {
+        /// <summary>
+        /// The server the examples post to; a run points it at its own server.
+        /// </summary>
+        public static string Url { get; set; } = "http://localhost:12346";
 
         public static void Example1()
         {
@@ -16,11 +20,11 @@ namespace BRARETIA.IO.ISG
             // The called AE is always "ISP". It is set by the caller.
             var calledAE = "ISP"; // immer ISP, wird im Aufrufer festgelegt
             var user = "admin";
-            var pwd = "<PASSWORD>";
+            var pwd = "PASSWORD";
 
             // The IP or server name of the machine that runs IDS7. The port will probably need to
             // be changed.
-            var url = "http://localhost:12346"; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
+            var url = Url; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
 
             // The values are put into the attributes without XML escaping. A quote or "&" in them
             // would break the document.
@@ -39,9 +43,9 @@ namespace BRARETIA.IO.ISG
             var callingAE = "LaborXYZ"; // der Krankenhasname
             var calledAE = "ISP"; // immer ISP, wird im Aufrufer festgelegt
             var user = "admin";
-            var pwd = "<PASSWORD>";
+            var pwd = "PASSWORD";
 
-            var url = "http://localhost:12346"; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
+            var url = Url; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
 
             var referrer = $"<DDiXContent callingAE=\"{callingAE}\" calledAE=\"{calledAE}\" user=\"{user}\" pwd=\"{pwd}\">";
 
@@ -59,9 +63,9 @@ namespace BRARETIA.IO.ISG
             var callingAE = "LaborXYZ"; // der Krankenhasname
             var calledAE = "ISP"; // immer ISP, wird im Aufrufer festgelegt
             var user = "admin";
-            var pwd = "<PASSWORD>";
+            var pwd = "PASSWORD";
 
-            var url = "http://localhost:12346"; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
+            var url = Url; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
 
             var referrer = $"<DDiXContent callingAE=\"{callingAE}\" calledAE=\"{calledAE}\" user=\"{user}\" pwd=\"{pwd}\">";
 
@@ -76,9 +80,9 @@ namespace BRARETIA.IO.ISG
             var callingAE = "LaborXYZ"; // der Krankenhasname
             var calledAE = "ISP"; // immer ISP, wird im Aufrufer festgelegt
             var user = "admin";
-            var pwd = "<PASSWORD>";
+            var pwd = "PASSWORD";
 
-            var url = "http://localhost:12346"; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
+            var url = Url; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
 
             var referrer = $"<DDiXContent callingAE=\"{callingAE}\" calledAE=\"{calledAE}\" user=\"{user}\" pwd=\"{pwd}\">";
 
@@ -94,9 +98,9 @@ namespace BRARETIA.IO.ISG
             var callingAE = "LaborXYZ"; // der Krankenhasname
             var calledAE = "ISP"; // immer ISP, wird im Aufrufer festgelegt
             var user = "admin";
-            var pwd = "<PASSWORD>";
+            var pwd = "PASSWORD";
 
-            var url = "http://localhost:12346"; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
+            var url = Url; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
 
             var referrer = $"<DDiXContent callingAE=\"{callingAE}\" calledAE=\"{calledAE}\" user=\"{user}\" pwd=\"{pwd}\">";
 
@@ -110,9 +114,9 @@ namespace BRARETIA.IO.ISG
             var callingAE = "LaborXYZ"; // der Krankenhasname
             var calledAE = "ISP"; // immer ISP, wird im Aufrufer festgelegt
             var user = "admin";
-            var pwd = "<PASSWORD>";
+            var pwd = "PASSWORD";
 
-            var url = "http://localhost:12346"; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
+            var url = Url; // Die IP bzw. der Servername auf dem das IDS7 läuft; der Port muss wahrscheinlich angepasst werden
 
             var referrer = $"<DDiXContent callingAE=\"{callingAE}\" calledAE=\"{calledAE}\" user=\"{user}\" pwd=\"{pwd}\">";
 

@@ -129,7 +129,8 @@ public class ISGDataQueryRequest : ISGRequest
                 case "gdatum":
                     // An unparsable date ends up in the catch below, so the attribute counts as
                     // unknown instead of failing the whole load.
-                    DateOfBirth = Content.LoadDateTime(val);
+                    // Read in the ddMMyyyy form that GenXmlElements writes, else in any form the culture reads.
+                    DateOfBirth = DateTime.TryParseExact(val, "ddMMyyyy", null, System.Globalization.DateTimeStyles.None, out var dob) ? dob : Content.LoadDateTime(val);
                     return true;
 
                 case "placerno":
@@ -211,7 +212,7 @@ public class ISGDataQueryRequest : ISGRequest
             case "birthdate":
             case "bdate":
             case "gdatum":
-                DateOfBirth = Content.LoadDateTime(element.InnerText);
+                DateOfBirth = DateTime.TryParseExact(element.InnerText, "ddMMyyyy", null, System.Globalization.DateTimeStyles.None, out var dob) ? dob : Content.LoadDateTime(element.InnerText);
                 return true;
 
             case "placerno":

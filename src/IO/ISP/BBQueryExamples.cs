@@ -7,6 +7,11 @@ namespace BRARETIA.IO.ISP
     public abstract class BBQueryExamples
     {
         /// <summary>
+        /// The server the examples post to; a run points it at its own server.
+        /// </summary>
+        public static string Url { get; set; } = "http://localhost:12346";
+
+        /// <summary>
         /// A request with no data element, i.e. an ID query without any filter.
         /// </summary>
         public static void Example1()
@@ -14,8 +19,8 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
-            string server = "http://localhost:12346";
+            string pwd = "password";
+            string server = Url;
 
             // The envelope is built by string concatenation, so values containing quotes or angle
             // brackets would break the XML.
@@ -38,8 +43,8 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
-            string server = "http://localhost:12346";
+            string pwd = "password";
+            string server = Url;
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
                               "<DDiXContent callingAE=\"" + CallingAE + "\" calledAE=\"" + CalledAE + "\" user=\"" + user + "\" pwd=\"" + pwd + "\">" +
@@ -61,8 +66,8 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
-            string server = "http://localhost:12346";
+            string pwd = "password";
+            string server = Url;
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
                               "<DDiXContent callingAE=\"" + CallingAE + "\" calledAE=\"" + CalledAE + "\" user=\"" + user + "\" pwd=\"" + pwd + "\">" +
@@ -84,8 +89,8 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
-            string server = "http://localhost:12346";
+            string pwd = "password";
+            string server = Url;
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
                               "<DDiXContent callingAE=\"" + CallingAE + "\" calledAE=\"" + CalledAE + "\" user=\"" + user + "\" pwd=\"" + pwd + "\">" +
@@ -107,8 +112,8 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
-            string server = "http://localhost:12346";
+            string pwd = "password";
+            string server = Url;
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
                               "<DDiXContent callingAE=\"" + CallingAE + "\" calledAE=\"" + CalledAE + "\" user=\"" + user + "\" pwd=\"" + pwd + "\">" +

@@ -16,7 +16,7 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
+            string pwd = "password";
             string server = "http://localhost:12346";
 
             // The empty elements go in as matches with empty values, so they appear in the request
@@ -44,7 +44,7 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
+            string pwd = "password";
             string server = "http://localhost:12346";
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
@@ -70,7 +70,7 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
+            string pwd = "password";
             string server = "http://localhost:12346";
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
@@ -96,7 +96,7 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
+            string pwd = "password";
             string server = "http://localhost:12346";
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +

@@ -18,7 +18,7 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
+            string pwd = "password";
             string server = "http://localhost:12346";
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
@@ -39,7 +39,7 @@ namespace BRARETIA.IO.ISP
             var CallingAE = "LaborXYZ";
             var CalledAE = "ISP";
             string user = "admin";
-            string pwd = "<password>";
+            string pwd = "password";
             string server = "http://localhost:12346";
 
             string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +

@@ -65,7 +65,6 @@ namespace BRARETIA.IO.ISP
                     case "retrieveid":
                     case "retrieveref":
                     case "name":
-                    case "id":
                     case "ref": RetrieveName = val; return true;
                     // An unknown level is logged and leaves QRLevel null, but the method still
                     // returns true. It fails validation only when

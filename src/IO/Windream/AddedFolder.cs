@@ -74,8 +74,7 @@ public class AddedFolder
 		{
 			xmlAddedFolder.AppendChild(indexValue.GenXml(xmlDoc, "indexvalue"));
 		}
-		// Written as "true" or "false" in lower case; folderCreated has no case when loading, so
-		// reading it back reports an unknown element.
+		// Written as "true" or "false" in lower case.
 		Content.GenElement(xmlDoc, xmlAddedFolder, "folderCreated", FolderCreated.ToString().ToLower());
 	}
 
@@ -137,6 +136,9 @@ public class AddedFolder
 				var indexValue = new IndexValue();
 				indexValue.LoadXml(element, validation);
 				IndexValueList.Add(indexValue);
+				return true;
+			case "foldercreated": 
+				FolderCreated = Content.LoadBool(element.InnerText);
 				return true;
 			// Comments inside the element are skipped so they do not count as unknown elements.
 			case "#comment": 

@@ -37,7 +37,7 @@ namespace BRARETIA.IO.Windream
         {
             if (xmlMoveToArchive == null)
                 return;
-            ((System.Xml.XmlElement)xmlMoveToArchive).SetAttribute("xmlns", "http://oneclicksolutions.de/2009/ws/windream");
+            ((System.Xml.XmlElement)xmlMoveToArchive).SetAttribute("xmlns", "http://vendor.example/2009/ws/windream");
         }
 
         protected virtual void GenXmlElements(ACL.Sys.XmlPosElement xmlMoveToArchive)

@@ -30,7 +30,7 @@ namespace BRARETIA.IO.Windream
         {
             if (xmlMoveToArchiveResponse == null)
                 return;
-            ((System.Xml.XmlElement)xmlMoveToArchiveResponse).SetAttribute("xmlns", "http://oneclicksolutions.de/2009/ws/windream");
+            ((System.Xml.XmlElement)xmlMoveToArchiveResponse).SetAttribute("xmlns", "http://vendor.example/2009/ws/windream");
         }
 
         protected virtual void GenXmlElements(ACL.Sys.XmlPosElement xmlMoveToArchiveResponse)

@@ -16,6 +16,11 @@ namespace BRARETIA.IO.Windream
     {
         #region TESTCALL_getfoldercontents
         /// <summary>
+        /// The service that <see cref="TESTCall"/> posts to; a run points it at its own service.
+        /// </summary>
+        public static string ServiceUrl { get; set; } = "https://203.0.113.10:444/windream7/Service.asmx";
+
+        /// <summary>
         /// Manual test: posts a GetFolderContents request for the root path and writes the raw
         /// reply to the console.
         /// </summary>
@@ -27,8 +32,8 @@ namespace BRARETIA.IO.Windream
             // Sends the body at once instead of waiting for a 100-Continue reply first.
             ServicePointManager.Expect100Continue = false;
 
-            string serverurl="https://203.0.113.10:444/windream7/Service.asmx";
-            string action="http://oneclicksolutions.de/2009/ws/windream/GetFolderContents";
+            string serverurl=ServiceUrl;
+            string action="http://vendor.example/2009/ws/windream/GetFolderContents";
 
             GetFolderContents oControlCall=new GetFolderContents();
             oControlCall.WDPath="\\";
@@ -173,6 +178,8 @@ namespace BRARETIA.IO.Windream
             if (node==null)
                 return;
             
+            // A document (the intended input: declaration and envelope are its children) has no attributes.
+            if (node.Attributes!=null)
             foreach (XmlAttribute xmlAttribute in node.Attributes) {
                 if (!LoadSoapXmlAttributes(xmlAttribute.Name,xmlAttribute.Value,validation)) {
                     string message=".loadxml() unknown attribute '"+xmlAttribute.Name+"'";
