@@ -249,9 +249,9 @@ namespace BRARETIA.IO.HL7
       Assert.AreEqual("PatID", message.PatID);
       Assert.AreEqual("PatName", message.PatName);
       Assert.AreEqual("MessageType", message.MessageType);
-      // Sender is built from MSH sending application and facility joined with '_', not taken from
-      // the DDI Sender field.
-      Assert.AreEqual("MEDOS_MFI", message.Sender);
+      // Sender comes from the DDI Sender field, like the other header values; MSH only fills it
+      // when it is still empty.
+      Assert.AreEqual("Sender", message.Sender);
 
       // The DDI segment feeds message metadata and is not counted in SegmentList; only MSH and EVN
       // remain.

@@ -37,12 +37,12 @@ namespace BRARETIA.IO.HL7
             Assert.AreEqual(0, hL7Field.IntValue);
             Assert.AreEqual(0L, hL7Field.LongValue);
             Assert.AreEqual(string.Empty, hL7Field.Components[0]);
-            // The value "1" parses as every numeric type, but BoolValue is still false for it.
+            // The value "1" parses as every numeric type, and BoolValue reads it as true.
             hL7Field = new HL7Field(null, 2, "1");
             Assert.IsNotNull(hL7Field);
             Assert.AreEqual(2, hL7Field.No);
             Assert.AreEqual("1", hL7Field.Value);
-            Assert.AreEqual(false, hL7Field.BoolValue);
+            Assert.AreEqual(true, hL7Field.BoolValue);
             Assert.AreEqual(DateTime.MinValue, hL7Field.DateTimeValue);
             Assert.AreEqual(1m, hL7Field.DecimalValue);
             Assert.AreEqual((float)1, hL7Field.FloatValue);
@@ -158,7 +158,7 @@ namespace BRARETIA.IO.HL7
             Assert.AreEqual("MD", list[5]);
             // Without a field, no separator is known, so the value comes back unsplit as one
             // element.
-            list = HL7Field.GetComponents(null, "Lustig^Peter^M.^III^Dr^MD");
+            list = HL7Field.GetComponents((HL7Field)null, "Lustig^Peter^M.^III^Dr^MD");
             Assert.AreEqual(1, list.Count);
             Assert.AreEqual("Lustig^Peter^M.^III^Dr^MD", list[0]);
         }
@@ -216,7 +216,7 @@ namespace BRARETIA.IO.HL7
             Assert.AreEqual("Mueller", list[1]);
             Assert.AreEqual("Muller", list[2]);
             // With a null field, the repetition text is returned whole.
-            list = HL7Field.GetRepetions(null, "Müller~Mueller~Muller");
+            list = HL7Field.GetRepetions((HL7Field)null, "Müller~Mueller~Muller");
             Assert.AreEqual(1, list.Count);
             Assert.AreEqual("Müller~Mueller~Muller", list[0]);
         }
@@ -274,7 +274,7 @@ namespace BRARETIA.IO.HL7
             Assert.AreEqual("Mueller", list[1]);
             Assert.AreEqual("Muller", list[2]);
             // With a null field, the sub-component text is returned whole.
-            list = HL7Field.GetSubComponents(null, "Müller&Mueller&Muller");
+            list = HL7Field.GetSubComponents((HL7Field)null, "Müller&Mueller&Muller");
             Assert.AreEqual(1, list.Count);
             Assert.AreEqual("Müller&Mueller&Muller", list[0]);
         }

@@ -1255,7 +1255,7 @@ namespace BRARETIA.IO.HL7
 
 						break;
 					}
-					else if (firstSegment == true && line.Length == 4 && line[3] != BinaryFieldSeparator)
+					else if (firstSegment == true && line.Length >= 4 && line[3] != BinaryFieldSeparator)
 					{
 						if (validation != null)
 							validation.Fail(this, "wrong field separator '" + line + "'");

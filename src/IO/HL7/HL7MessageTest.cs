@@ -20,12 +20,12 @@ namespace BRARETIA.IO.HL7
         {
             // A message constructed from null still carries the default separators, which every
             // escape and split assertion below relies on.
-            HL7Message message = new HL7Message(null);
+            HL7Message message = new HL7Message((Request)null);
             Assert.IsNotNull(message);
-            // ASCII_LF and ASCII_CR are static and checked as char codes, so changing their values
-            // breaks framing that depends on them.
-            Assert.AreEqual((int)'\n', HL7Message.ASCII_LF);					// Bestätigungscharakter für das Empfangen einer Nachricht
-            Assert.AreEqual((int)'\r', HL7Message.ASCII_CR);					// Trennung von Segmenten
+            // The message and segment separators are static and checked as char codes, so changing
+            // their values breaks framing that depends on them.
+            Assert.AreEqual((int)'\n', HL7Message.BinaryMessageSeparator);					// Bestätigungscharakter für das Empfangen einer Nachricht
+            Assert.AreEqual((int)'\r', HL7Message.BinarySegmentSeparator);					// Trennung von Segmenten
             Assert.AreEqual((int)'|', message.BinaryFieldSeparator);			// Default-Trenner HL7: |
             Assert.AreEqual((int)'^', message.BinaryComponentSeparator);		// Default-Unter-Trenner HL7: ^
             Assert.AreEqual((int)'~', message.BinaryRepetionSeparator);			// Default-Wiederhol-Trenner HL7: ~
@@ -79,10 +79,10 @@ namespace BRARETIA.IO.HL7
         [Test]
         public void TestUnescape()
         {
-            HL7Message message = new HL7Message(null);
+            HL7Message message = new HL7Message((Request)null);
             Assert.IsNotNull(message);
-            Assert.AreEqual((int)'\n', HL7Message.ASCII_LF);					// Bestätigungscharakter für das Empfangen einer Nachricht
-            Assert.AreEqual((int)'\r', HL7Message.ASCII_CR);					// Trennung von Segmenten
+            Assert.AreEqual((int)'\n', HL7Message.BinaryMessageSeparator);					// Bestätigungscharakter für das Empfangen einer Nachricht
+            Assert.AreEqual((int)'\r', HL7Message.BinarySegmentSeparator);					// Trennung von Segmenten
             Assert.AreEqual((int)'|', message.BinaryFieldSeparator);			// Default-Trenner HL7: |
             Assert.AreEqual((int)'^', message.BinaryComponentSeparator);		// Default-Unter-Trenner HL7: ^
             Assert.AreEqual((int)'~', message.BinaryRepetionSeparator);			// Default-Wiederhol-Trenner HL7: ~
@@ -132,7 +132,7 @@ namespace BRARETIA.IO.HL7
         [Test]
         public void Components()
         {
-            HL7Message message = new HL7Message(null);
+            HL7Message message = new HL7Message((Request)null);
             Assert.IsNotNull(message);
             Assert.AreEqual((int)'^', message.BinaryComponentSeparator);
 
@@ -165,14 +165,14 @@ namespace BRARETIA.IO.HL7
 
             // Without a message there is no separator to split on, so the whole text comes back as
             // a single element.
-            components = HL7Message.GetComponents(null, "Lustig^Peter^M.^III^Dr^MD");
+            components = HL7Message.GetComponents((HL7Message)null, "Lustig^Peter^M.^III^Dr^MD");
             Assert.AreEqual(1, components.Count);
             Assert.AreEqual("Lustig^Peter^M.^III^Dr^MD", components[0]);
         }
         [Test]
         public void Repetions()
         {
-            HL7Message message = new HL7Message(null);
+            HL7Message message = new HL7Message((Request)null);
             Assert.IsNotNull(message);
             Assert.AreEqual((int)'^', message.BinaryComponentSeparator);
 
@@ -198,14 +198,14 @@ namespace BRARETIA.IO.HL7
             Assert.AreEqual("Muller", repetions[2]);
 
             // Without a message the text is returned whole, the same rule as for components.
-            repetions = HL7Message.GetRepetions(null, "Müller~Mueller~Muller");
+            repetions = HL7Message.GetRepetions((HL7Message)null, "Müller~Mueller~Muller");
             Assert.AreEqual(1, repetions.Count);
             Assert.AreEqual("Müller~Mueller~Muller", repetions[0]);
         }
         [Test]
         public void SubComponents()
         {
-            HL7Message message = new HL7Message(null);
+            HL7Message message = new HL7Message((Request)null);
             Assert.IsNotNull(message);
             Assert.AreEqual((int)'^', message.BinaryComponentSeparator);
 
@@ -231,14 +231,14 @@ namespace BRARETIA.IO.HL7
 
             // Without a message the text is returned whole, the same rule as for components and
             // repetitions.
-            subcomponents = HL7Message.GetSubComponents(null, "Müller&Mueller&Muller");
+            subcomponents = HL7Message.GetSubComponents((HL7Message)null, "Müller&Mueller&Muller");
             Assert.AreEqual(1, subcomponents.Count);
             Assert.AreEqual("Müller&Mueller&Muller", subcomponents[0]);
         }
         [Test]
         public void Clone()
         {
-            HL7Message message = new HL7Message(null);
+            HL7Message message = new HL7Message((Request)null);
             Assert.IsNotNull(message);
             message.AddPatID = "AddPatID1";
             message.CaseNo = "CaseNo1";

@@ -18,8 +18,8 @@ namespace BRARETIA.IO.HL7.DataStructures
             Assert.IsNotNull(message);
             // These checks pin the default delimiters the expected strings rely on: '^' (94) for
             // components; any other default would make every expected value below wrong.
-            Assert.That((int)HL7Message.BinaryEndLine, Is.EqualTo(10));
-            Assert.That((int)HL7Message.BinaryMessageSeparator, Is.EqualTo(13));
+            Assert.That((int)HL7Message.BinaryMessageSeparator, Is.EqualTo(10));
+            Assert.That((int)HL7Message.BinarySegmentSeparator, Is.EqualTo(13));
             Assert.That((int)message.BinaryFieldSeparator, Is.EqualTo(124));
             Assert.That((int)message.BinaryComponentSeparator, Is.EqualTo(94));
             Assert.That((int)message.BinaryRepetionSeparator, Is.EqualTo(126));
@@ -58,8 +58,8 @@ namespace BRARETIA.IO.HL7.DataStructures
         {
             var message = new HL7Message();
             Assert.IsNotNull(message);
-            Assert.That((int)HL7Message.BinaryEndLine, Is.EqualTo(10));
-            Assert.That((int)HL7Message.BinaryMessageSeparator, Is.EqualTo(13));
+            Assert.That((int)HL7Message.BinaryMessageSeparator, Is.EqualTo(10));
+            Assert.That((int)HL7Message.BinarySegmentSeparator, Is.EqualTo(13));
             Assert.That((int)message.BinaryFieldSeparator, Is.EqualTo(124));
             Assert.That((int)message.BinaryComponentSeparator, Is.EqualTo(94));
             Assert.That((int)message.BinaryRepetionSeparator, Is.EqualTo(126));

@@ -14,15 +14,14 @@ public class DTTest
 	[Test]
 	public void TestGetFieldValue()
 	{
-		HL7Message hl7message = new HL7Message(null);
+		HL7Message hl7message = new HL7Message((Request)null);
 
 		Assert.IsNotNull(hl7message);
 
-		// The test asserts CR as 0x0A and LF as 0x0D, so these constant names stand for the
-		// opposite bytes from their usual meaning. Any change to either value breaks every fixture
-		// that repeats these checks.
-		Assert.AreEqual(0x0A, HL7Message.CR);
-		Assert.AreEqual(0x0D, HL7Message.LF);
+		// Messages are separated by LF (0x0A) and segments by CR (0x0D). Any change to either
+		// value breaks every fixture that repeats these checks.
+		Assert.AreEqual(0x0A, HL7Message.BinaryMessageSeparator);
+		Assert.AreEqual(0x0D, HL7Message.BinarySegmentSeparator);
 		// Pins the separators of a new message: field |, component ^, repetition ~, escape \ and
 		// subcomponent &. The expected strings in the other tests depend on these.
 		Assert.AreEqual(0x7C, hl7message.BinaryFieldSeparator);
@@ -57,12 +56,12 @@ public class DTTest
 	[Test]
 	public void TestSetFieldValue()
 	{
-		HL7Message hl7message = new HL7Message(null);
+		HL7Message hl7message = new HL7Message((Request)null);
 
 		Assert.IsNotNull(hl7message);
 
-		Assert.AreEqual(0x0A, HL7Message.CR);
-		Assert.AreEqual(0x0D, HL7Message.LF);
+		Assert.AreEqual(0x0A, HL7Message.BinaryMessageSeparator);
+		Assert.AreEqual(0x0D, HL7Message.BinarySegmentSeparator);
 		Assert.AreEqual(0x7C, hl7message.BinaryFieldSeparator);
 		Assert.AreEqual(0x5E, hl7message.BinaryComponentSeparator);
 		Assert.AreEqual(0x7E, hl7message.BinaryRepetionSeparator);
@@ -102,12 +101,12 @@ public class DTMTest
 	[Test]
 	public void TestGetFieldValue()
 	{
-		HL7Message hl7message = new HL7Message(null);
+		HL7Message hl7message = new HL7Message((Request)null);
 
 		Assert.IsNotNull(hl7message);
 
-		Assert.AreEqual(0x0A, HL7Message.CR);
-		Assert.AreEqual(0x0D, HL7Message.LF);
+		Assert.AreEqual(0x0A, HL7Message.BinaryMessageSeparator);
+		Assert.AreEqual(0x0D, HL7Message.BinarySegmentSeparator);
 		Assert.AreEqual(0x7C, hl7message.BinaryFieldSeparator);
 		Assert.AreEqual(0x5E, hl7message.BinaryComponentSeparator);
 		Assert.AreEqual(0x7E, hl7message.BinaryRepetionSeparator);
@@ -147,12 +146,12 @@ public class DTMTest
 	[Test]
 	public void TestSetFieldValue()
 	{
-		HL7Message hl7message = new HL7Message(null);
+		HL7Message hl7message = new HL7Message((Request)null);
 
 		Assert.IsNotNull(hl7message);
 
-		Assert.AreEqual(0x0A, HL7Message.CR);
-		Assert.AreEqual(0x0D, HL7Message.LF);
+		Assert.AreEqual(0x0A, HL7Message.BinaryMessageSeparator);
+		Assert.AreEqual(0x0D, HL7Message.BinarySegmentSeparator);
 		Assert.AreEqual(0x7C, hl7message.BinaryFieldSeparator);
 		Assert.AreEqual(0x5E, hl7message.BinaryComponentSeparator);
 		Assert.AreEqual(0x7E, hl7message.BinaryRepetionSeparator);

@@ -15,8 +15,8 @@ namespace BRARETIA.IO.HL7.DataStructures
         {
             var message = new HL7Message();
             Assert.IsNotNull(message);
-            Assert.That((int)HL7Message.BinaryEndLine, Is.EqualTo(10));
-            Assert.That((int)HL7Message.BinaryMessageSeparator, Is.EqualTo(13));
+            Assert.That((int)HL7Message.BinaryMessageSeparator, Is.EqualTo(10));
+            Assert.That((int)HL7Message.BinarySegmentSeparator, Is.EqualTo(13));
             Assert.That((int)message.BinaryFieldSeparator, Is.EqualTo(124));
             Assert.That((int)message.BinaryComponentSeparator, Is.EqualTo(94));
             Assert.That((int)message.BinaryRepetionSeparator, Is.EqualTo(126));
@@ -90,8 +90,8 @@ namespace BRARETIA.IO.HL7.DataStructures
         {
             var message = new HL7Message();
             Assert.IsNotNull(message);
-            Assert.That((int)HL7Message.BinaryEndLine, Is.EqualTo(10));
-            Assert.That((int)HL7Message.BinaryMessageSeparator, Is.EqualTo(13));
+            Assert.That((int)HL7Message.BinaryMessageSeparator, Is.EqualTo(10));
+            Assert.That((int)HL7Message.BinarySegmentSeparator, Is.EqualTo(13));
             Assert.That((int)message.BinaryFieldSeparator, Is.EqualTo(124));
             Assert.That((int)message.BinaryComponentSeparator, Is.EqualTo(94));
             Assert.That((int)message.BinaryRepetionSeparator, Is.EqualTo(126));

@@ -12,12 +12,12 @@ public class SADTest
 	[Test]
 	public void TestGetFieldValue()
 	{
-		HL7Message hl7message = new HL7Message(null);
+		HL7Message hl7message = new HL7Message((Request)null);
 
 		Assert.IsNotNull(hl7message);
 
-		Assert.AreEqual(0x0A, HL7Message.CR);
-		Assert.AreEqual(0x0D, HL7Message.LF);
+		Assert.AreEqual(0x0A, HL7Message.BinaryMessageSeparator);
+		Assert.AreEqual(0x0D, HL7Message.BinarySegmentSeparator);
 		Assert.AreEqual(0x7C, hl7message.BinaryFieldSeparator);
 		Assert.AreEqual(0x5E, hl7message.BinaryComponentSeparator);
 		Assert.AreEqual(0x7E, hl7message.BinaryRepetionSeparator);
@@ -75,12 +75,12 @@ public class SADTest
 	[Test]
 	public void TestSetFieldValue()
 	{
-		HL7Message hl7message = new HL7Message(null);
+		HL7Message hl7message = new HL7Message((Request)null);
 
 		Assert.IsNotNull(hl7message);
 
-		Assert.AreEqual(0x0A, HL7Message.CR);
-		Assert.AreEqual(0x0D, HL7Message.LF);
+		Assert.AreEqual(0x0A, HL7Message.BinaryMessageSeparator);
+		Assert.AreEqual(0x0D, HL7Message.BinarySegmentSeparator);
 		Assert.AreEqual(0x7C, hl7message.BinaryFieldSeparator);
 		Assert.AreEqual(0x5E, hl7message.BinaryComponentSeparator);
 		Assert.AreEqual(0x7E, hl7message.BinaryRepetionSeparator);
