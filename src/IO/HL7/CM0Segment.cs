@@ -182,5 +182,11 @@ namespace BRARETIA.IO.HL7
             // Field 0 carries the segment name "CM0".
             this.AppendField(new HL7Field((HL7Segment)this, 0, "CM0"));
         }
+
+        public CM0Segment(HL7Segment segment)
+          : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
+        }
     }
 }

@@ -57,5 +57,11 @@ namespace BRARETIA.IO.HL7
             // Field 0 carries the segment name "CM1".
             this.AppendField(new HL7Field((HL7Segment)this, 0, "CM1"));
         }
+
+        public CM1Segment(HL7Segment segment)
+          : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
+        }
     }
 }

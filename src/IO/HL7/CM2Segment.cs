@@ -74,5 +74,11 @@ namespace BRARETIA.IO.HL7
             // Field 0 carries the segment name "CM2".
             this.AppendField(new HL7Field((HL7Segment)this, 0, "CM2"));
         }
+
+        public CM2Segment(HL7Segment segment)
+          : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
+        }
     }
 }

@@ -7,12 +7,17 @@ namespace BRARETIA.IO.HL7
     public class DB1Segment : HL7Segment
     {
         /// <summary>
-        /// Field 0 holds the segment name DB1. Unlike the other segment types here, this one has no
-        /// constructor that wraps an existing segment.
+        /// Field 0 holds the segment name DB1.
         /// </summary>
         public DB1Segment(HL7Message message) : base(message)
         {
             AppendField(new HL7Field(this, 0, "DB1"));
+        }
+
+        public DB1Segment(HL7Segment segment)
+            : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
         }
         /// <summary>Gets or sets the first component of the DB1 segment.</summary>
         public ushort SetID

@@ -277,5 +277,11 @@ namespace BRARETIA.IO.HL7
             // segment.
             AppendField(new HL7Field(this, 0, "DRG"));
         }
+
+        public DRGSegment(HL7Segment segment)
+            : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
+        }
     }
 }

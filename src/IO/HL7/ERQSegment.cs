@@ -80,9 +80,13 @@ namespace BRARETIA.IO.HL7
         public ERQSegment(HL7Message message)
             : base(message)
         {
-            // This class has only the message constructor, so an existing segment cannot be
-            // wrapped as ERQ.
             AppendField(new HL7Field(this, 0, "ERQ"));
+        }
+
+        public ERQSegment(HL7Segment segment)
+            : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
         }
     }
 }

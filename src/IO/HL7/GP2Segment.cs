@@ -324,14 +324,14 @@ namespace BRARETIA.IO.HL7
         {
             get
             {
-                var field = this[13];
+                var field = this[14];
                 if (field == null) return null;
                 return field.Value;
             }
             set
             {
                 var value2 = HL7Field.CutString(value, 4);
-                AppendField(new HL7Field(this, 13, value2));
+                AppendField(new HL7Field(this, 14, value2));
             }
         }
     }

@@ -30,7 +30,7 @@ namespace BRARETIA.IO.HL7
 		internal const string Error_LoadBinary_SegmentFieldSeparator = "wrong field separator";
 		internal const string Error_LoadBinary_SegmentMSH = "MSH-segment too short";
 
-		internal const string BinaryMetainfoPattern = "(?<cross># ){1}(?<metaname>[a-zA-Z]{1,}){1}(?<arrow>[>]{1}){1}(?<metavalue>[\\S\\W]{0,}){1}";
+		internal const string BinaryMetainfoPattern = "^(?<cross># ){1}(?<metaname>[a-zA-Z]{1,}){1}(?<arrow>[>]{1}){1}(?<metavalue>[\\S\\W]{0,}){1}";
 
 		public const string HL7Null = "\"\"";
 		public const string HL7Empty = null;
@@ -954,6 +954,7 @@ namespace BRARETIA.IO.HL7
 			switch (name?.ToLower())
 			{
 				case "header":
+				case "h":
 					foreach (XmlNode child in element.ChildNodes)
 						if (this.LoadXmlElements(child.Name, child, validation) == false)
 						{
@@ -1564,10 +1565,9 @@ namespace BRARETIA.IO.HL7
 				unescapeText = unescapeText.Replace(lineSeparator, '\r');
 
 			Regex lineBreaks = new Regex("(\\r\\n|\\n|\\r)");
-			// All line-break forms are normalised to Environment.NewLine before escaping. Only
-			// "\r\n" is later turned into \.br\, so on a platform whose NewLine is "\n" the breaks
-			// pass through unescaped.
-			unescapeText = lineBreaks.Replace(unescapeText, Environment.NewLine);
+			// All line-break forms are normalised to "\r\n" before escaping, and "\r\n" is later
+			// turned into \.br\.
+			unescapeText = lineBreaks.Replace(unescapeText, "\r\n");
 
 			string esc = BinaryEscapeChar.ToString();
 			StringBuilder result = new StringBuilder(unescapeText);

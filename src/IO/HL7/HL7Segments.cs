@@ -108,11 +108,13 @@ namespace BRARETIA.IO.HL7
 		public string AccidentAddress { get { return this[11]?.Value; } set { var val = HL7Field.CutString(value, 250); AppendField(new HL7Field(this, 11, val)); } }
 		#endregion
 
-		/// <summary>
-		/// This type has only the message constructor, so ConvertTo cannot build it from an
-		/// existing segment and returns null in that case.
-		/// </summary>
 		public ACCSegment(HL7Message message) : base(message) { AppendField(new HL7Field(this, 0, "ACC")); }
+
+		public ACCSegment(HL7Segment segment)
+			: base(segment.Message)
+		{
+			this._FieldDictionary = segment._FieldDictionary;
+		}
 	}
 
 	public class ADDSegment : HL7Segment

@@ -90,6 +90,12 @@ namespace BRARETIA.IO.HL7
         {
             base.AppendField(new HL7Field(this, 0, "NTE"));
         }
+
+        public NTESegment(HL7Segment segment)
+            : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
+        }
     }//	end of class
 
 }

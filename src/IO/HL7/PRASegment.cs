@@ -3,7 +3,7 @@ using System;
 namespace BRARETIA.IO.HL7
 {
 	/// <summary>
-	/// Typed view over a PRA segment; both PrimaryKey and SetID map to field 1.
+	/// Typed view over a PRA segment; PrimaryKey is field 1 and SetID field 12.
 	/// </summary>
 	public class PRASegment : HL7Segment
 	{
@@ -17,8 +17,6 @@ namespace BRARETIA.IO.HL7
 			}
 			set
 			{
-				// Field 1 is also the backing field for SetID below, so setting one replaces the
-				// value the other reads.
 				string v = HL7Field.CutString(value, 250);
 				AppendField(new HL7Field(this, 1, v));
 			}
@@ -181,14 +179,13 @@ namespace BRARETIA.IO.HL7
 		}
 
 		/// <summary>
-		/// Uses the same field 1 as PrimaryKey. A non-numeric key read through this property
-		/// depends on how UShortValue parses it.
+		/// Set ID - PRA, field 12.
 		/// </summary>
 		public ushort SetID
 		{
 			get
 			{
-				HL7Field f = this[1];
+				HL7Field f = this[12];
 				if (f == null) return 0;
 				return f.UShortValue;
 			}
@@ -197,7 +194,7 @@ namespace BRARETIA.IO.HL7
 				ushort v = value;
 				// The value is clamped to 9999 before it is written.
 				if (v > 9999) v = 9999;
-				AppendField(new HL7Field(this, 1, v.ToString()));
+				AppendField(new HL7Field(this, 12, v.ToString()));
 			}
 		}
 

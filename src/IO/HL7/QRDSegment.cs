@@ -326,9 +326,13 @@ namespace BRARETIA.IO.HL7
     public QRDSegment(HL7Message message)
       : base(message)
     {
-      // Only this constructor exists, so a QRD cannot be built around an existing segment's
-      // fields.
       AppendField(new HL7Field(this, 0, "QRD"));
+    }
+
+    public QRDSegment(HL7Segment segment)
+      : base(segment.Message)
+    {
+      this._FieldDictionary = segment._FieldDictionary;
     }
     #endregion
   }

@@ -288,8 +288,14 @@ namespace BRARETIA.IO.HL7
     public QRFSegment(HL7Message message)
       : base(message)
     {
-      // This class has no copy constructor; field 0 is always set to "QRF".
+      // Field 0 is always set to "QRF".
       AppendField(new HL7Field(this, 0, "QRF"));
+    }
+
+    public QRFSegment(HL7Segment segment)
+      : base(segment.Message)
+    {
+      this._FieldDictionary = segment._FieldDictionary;
     }
     #endregion
   }

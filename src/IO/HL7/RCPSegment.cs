@@ -200,8 +200,14 @@ namespace BRARETIA.IO.HL7
     public RCPSegment(HL7Message message)
       : base(message)
     {
-      // Only this constructor exists; "RCP" goes in field 0 so that data fields start at index 1.
+      // "RCP" goes in field 0 so that data fields start at index 1.
       AppendField(new HL7Field(this, 0, "RCP"));
+    }
+
+    public RCPSegment(HL7Segment segment)
+      : base(segment.Message)
+    {
+      this._FieldDictionary = segment._FieldDictionary;
     }
 
     #endregion

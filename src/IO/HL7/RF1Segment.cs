@@ -216,9 +216,13 @@ namespace BRARETIA.IO.HL7
 		public RF1Segment(HL7Message message)
 			: base(message)
 		{
-			// RF1 has no constructor that wraps an existing segment; it can only be built from a
-			// message.
 			AppendField(new HL7Field(this, 0, "RF1"));
+		}
+
+		public RF1Segment(HL7Segment segment)
+			: base(segment.Message)
+		{
+			this._FieldDictionary = segment._FieldDictionary;
 		}
 	}
 }

@@ -167,8 +167,13 @@ namespace BRARETIA.IO.HL7
 		public RXCSegment(HL7Message message)
 			: base(message)
 		{
-			// RXC can only be built from a message; no constructor wraps an existing segment.
 			AppendField(new HL7Field(this, 0, "RXC"));
+		}
+
+		public RXCSegment(HL7Segment segment)
+			: base(segment.Message)
+		{
+			this._FieldDictionary = segment._FieldDictionary;
 		}
 	}
 }

@@ -19,5 +19,11 @@ namespace BRARETIA.IO.HL7 {
             // Position 0 carries the segment name, so the accessors number their fields from 1.
             AppendField(new HL7Field(this, 0, "RXR"));
         }
+
+        public RXRSegment(HL7Segment segment)
+            : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
+        }
     }
 }

@@ -126,5 +126,11 @@ namespace BRARETIA.IO.HL7
         {
             AppendField(new HL7Field(this, 0, "SFT"));
         }
+
+        public SFTSegment(HL7Segment segment)
+            : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
+        }
     }
 }

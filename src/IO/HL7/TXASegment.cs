@@ -628,5 +628,11 @@ namespace BRARETIA.IO.HL7
         {
             AppendField(new HL7Field(this, 0, SegmentType.TXA.ToString()));
         }
+
+        public TXASegment(HL7Segment segment)
+            : base(segment.Message)
+        {
+            this._FieldDictionary = segment._FieldDictionary;
+        }
     }
 }

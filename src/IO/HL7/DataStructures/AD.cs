@@ -185,13 +185,13 @@ namespace BRARETIA.IO.HL7.DataStructures
 			char binarysubcomponentseparator = message.BinarySubComponentSeparator;
 			StringBuilder retval = new StringBuilder();
 
-			// Each component is escaped and followed by one component separator even when it is
+			// Each component, escaped by its own type, is followed by one component separator even when it is
 			// null, so later components keep their position in the output.
 			string data_0 = null;
 			if(this.StreetAddress != null)
 				data_0 = this.StreetAddress.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_0));
+				retval.Append(data_0);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -199,7 +199,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.OtherDesignation != null)
 				data_1 = this.OtherDesignation.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_1));
+				retval.Append(data_1);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -207,7 +207,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.City != null)
 				data_2 = this.City.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_2));
+				retval.Append(data_2);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -215,7 +215,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.StateOrProvince != null)
 				data_3 = this.StateOrProvince.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_3));
+				retval.Append(data_3);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -223,7 +223,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.ZipOrPostalCode != null)
 				data_4 = this.ZipOrPostalCode.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_4));
+				retval.Append(data_4);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -231,7 +231,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.Country != null)
 				data_5 = this.Country.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_5));
+				retval.Append(data_5);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -240,7 +240,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.AddressType != null)
 				data_6 = this.AddressType.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_6));
+				retval.Append(data_6);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -249,7 +249,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				data_7 = this.OtherGeographicDesignation.GetFieldValue(message);
 			{
 				// The last component gets no trailing separator because nothing follows it.
-				retval.Append(message.EscapeText(data_7));
+				retval.Append(data_7);
 			}
 			string ret = retval.ToString();
 			// Trailing separators left by empty tail components are dropped. Example: only
@@ -301,11 +301,11 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(components.Length >= 1)
 			{
 				this.StreetAddress = new ST();
-				// Empty parts are neither unescaped nor passed on; the component keeps its default
+				// Empty parts are not passed on; the component keeps its default
 				// state.
 				if(!string.IsNullOrEmpty(components[0]))
 				{
-					string unesctext = message.UnescapeText(components[0]);
+					string unesctext = components[0];
 					this.StreetAddress.SetFieldValue(message, unesctext);
 				}
 			}
@@ -314,7 +314,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.OtherDesignation = new ST();
 				if(!string.IsNullOrEmpty(components[1]))
 				{
-					string unesctext = message.UnescapeText(components[1]);
+					string unesctext = components[1];
 					this.OtherDesignation.SetFieldValue(message, unesctext);
 				}
 			}
@@ -323,7 +323,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.City = new ST();
 				if(!string.IsNullOrEmpty(components[2]))
 				{
-					string unesctext = message.UnescapeText(components[2]);
+					string unesctext = components[2];
 					this.City.SetFieldValue(message, unesctext);
 				}
 			}
@@ -332,7 +332,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.StateOrProvince = new ST();
 				if(!string.IsNullOrEmpty(components[3]))
 				{
-					string unesctext = message.UnescapeText(components[3]);
+					string unesctext = components[3];
 					this.StateOrProvince.SetFieldValue(message, unesctext);
 				}
 			}
@@ -341,7 +341,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.ZipOrPostalCode = new ST();
 				if(!string.IsNullOrEmpty(components[4]))
 				{
-					string unesctext = message.UnescapeText(components[4]);
+					string unesctext = components[4];
 					this.ZipOrPostalCode.SetFieldValue(message, unesctext);
 				}
 			}
@@ -351,7 +351,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Country = new ID();
 				if(!string.IsNullOrEmpty(components[5]))
 				{
-					string unesctext = message.UnescapeText(components[5]);
+					string unesctext = components[5];
 					this.Country.SetFieldValue(message, unesctext);
 				}
 			}
@@ -360,7 +360,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AddressType = new ID();
 				if(!string.IsNullOrEmpty(components[6]))
 				{
-					string unesctext = message.UnescapeText(components[6]);
+					string unesctext = components[6];
 					this.AddressType.SetFieldValue(message, unesctext);
 				}
 			}
@@ -369,7 +369,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.OtherGeographicDesignation = new ST();
 				if(!string.IsNullOrEmpty(components[7]))
 				{
-					string unesctext = message.UnescapeText(components[7]);
+					string unesctext = components[7];
 					this.OtherGeographicDesignation.SetFieldValue(message, unesctext);
 				}
 			}

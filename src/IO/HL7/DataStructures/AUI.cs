@@ -115,14 +115,14 @@ namespace BRARETIA.IO.HL7.DataStructures
 				data_0 = this.AuthorizationNumber.GetFieldValue(message);
 			// The number is written even when null, followed by a separator, so Date and Source
 			// keep their positions.
-			retval.Append(message.EscapeText(data_0));
+			retval.Append(data_0);
 			retval.Append(binarycomponentseparator);
 
 			string data_1 = null;
 			if(this.Date != null)
 				data_1 = this.Date.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_1));
+				retval.Append(data_1);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -130,7 +130,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.Source != null)
 				data_2 = this.Source.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_2));
+				retval.Append(data_2);
 			}
 			string ret = retval.ToString();
 			// Trailing separators for missing tail components are removed. Example: number "A1"
@@ -176,18 +176,18 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AuthorizationNumber = new ST();
 				if(!string.IsNullOrEmpty(components[0]))
 				{
-					string unesctext = message.UnescapeText(components[0]);
+					string unesctext = components[0];
 					this.AuthorizationNumber.SetFieldValue(message, unesctext);
 				}
 			}
 			if(components.Length > 1)
 			{
-				// Date is parsed as DT from the unescaped text; an empty part leaves a fresh DT
+				// Date is parsed as DT from its part; an empty part leaves a fresh DT
 				// with no value set.
 				this.Date = new DT();
 				if(!string.IsNullOrEmpty(components[1]))
 				{
-					string unesctext = message.UnescapeText(components[1]);
+					string unesctext = components[1];
 					this.Date.SetFieldValue(message, unesctext);
 				}
 			}
@@ -196,7 +196,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Source = new ST();
 				if(!string.IsNullOrEmpty(components[2]))
 				{
-					string unesctext = message.UnescapeText(components[2]);
+					string unesctext = components[2];
 					this.Source.SetFieldValue(message, unesctext);
 				}
 			}

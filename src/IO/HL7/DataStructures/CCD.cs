@@ -87,7 +87,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			string data_0 = null;
 			if(this.InvocationEvent != null)
 				data_0 = this.InvocationEvent.GetFieldValue(message);
-			retval.Append(message.EscapeText(data_0));
+			retval.Append(data_0);
 			retval.Append(binarycomponentseparator);
 
 			string data_1 = null;
@@ -134,7 +134,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.InvocationEvent = new ID();
 				if(!string.IsNullOrEmpty(components[0]))
 				{
-					string unesctext = message.UnescapeText(components[0]);
+					string unesctext = components[0];
 					this.InvocationEvent.SetFieldValue(message, unesctext);
 				}
 			}

@@ -78,16 +78,16 @@ namespace BRARETIA.IO.HL7.DataStructures
 			string data_0 = null;
 			if(this.SensitivityCorrectionFactor != null)
 				data_0 = this.SensitivityCorrectionFactor.GetFieldValue(message);
-			// Every number is escaped and placed with a separator so Baseline and TimeSkew keep
+			// Every number is placed with a separator so Baseline and TimeSkew keep
 			// index 1 and 2.
-			retval.Append(message.EscapeText(data_0));
+			retval.Append(data_0);
 			retval.Append(binarycomponentseparator);
 
 			string data_1 = null;
 			if(this.Baseline != null)
 				data_1 = this.Baseline.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_1));
+				retval.Append(data_1);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -95,7 +95,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.TimeSkew != null)
 				data_2 = this.TimeSkew.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_2));
+				retval.Append(data_2);
 			}
 
 			string ret = retval.ToString();
@@ -142,7 +142,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.SensitivityCorrectionFactor = new NM();
 				if(!string.IsNullOrEmpty(components[0]))
 				{
-					string unesctext = message.UnescapeText(components[0]);
+					string unesctext = components[0];
 					this.SensitivityCorrectionFactor.SetFieldValue(message, unesctext);
 				}
 			}
@@ -151,7 +151,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Baseline = new NM();
 				if(!string.IsNullOrEmpty(components[1]))
 				{
-					string unesctext = message.UnescapeText(components[1]);
+					string unesctext = components[1];
 					this.Baseline.SetFieldValue(message, unesctext);
 				}
 			}
@@ -160,7 +160,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.TimeSkew = new NM();
 				if(!string.IsNullOrEmpty(components[2]))
 				{
-					string unesctext = message.UnescapeText(components[2]);
+					string unesctext = components[2];
 					this.TimeSkew.SetFieldValue(message, unesctext);
 				}
 			}

@@ -148,7 +148,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.ChannelSamplingFrequency != null)
 				data_4 = this.ChannelSamplingFrequency.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_4));
+				retval.Append(data_4);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -244,9 +244,9 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.ChannelSamplingFrequency = new NM();
 				if(!string.IsNullOrEmpty(components[4]))
 				{
-					// Only the NM part is unescaped; the composite parts go through the separator
+					// The NM part is passed on as it is; the composite parts go through the separator
 					// swap instead.
-					string unesctext = message.UnescapeText(components[4]);
+					string unesctext = components[4];
 					this.ChannelSamplingFrequency.SetFieldValue(message, unesctext);
 				}
 			}

@@ -182,16 +182,16 @@ namespace BRARETIA.IO.HL7.DataStructures
 			string data_0 = null;
 			if(this.Identifier != null)
 				data_0 = this.Identifier.GetFieldValue(message);
-			// Each component is escaped and followed by a separator, even when null, so the
+			// Each component, escaped by its own type, is followed by a separator, even when null, so the
 			// alternate triplet stays at indices 3 to 5.
-			retval.Append(message.EscapeText(data_0));
+			retval.Append(data_0);
 			retval.Append(binarycomponentseparator);
 
 			string data_1 = null;
 			if(this.Text != null)
 				data_1 = this.Text.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_1));
+				retval.Append(data_1);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -199,7 +199,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.CodingSystem != null)
 				data_2 = this.CodingSystem.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_2));
+				retval.Append(data_2);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -207,7 +207,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.AlternateIdentifier != null)
 				data_3 = this.AlternateIdentifier.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_3));
+				retval.Append(data_3);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -215,7 +215,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.AlternateText != null)
 				data_4 = this.AlternateText.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_4));
+				retval.Append(data_4);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -225,7 +225,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				// The last component has no trailing separator; the trim below removes any left by
 				// empty components before it.
-				retval.Append(message.EscapeText(data_5));
+				retval.Append(data_5);
 			}
 			string ret = retval.ToString();
 			// Example: Identifier "X", Text "Y", with the other four empty, gives "X^Y^^^^",
@@ -275,11 +275,11 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(components.Length >= 1)
 			{
 				this.Identifier = new ST();
-				// Empty parts skip unescaping and SetFieldValue, so no empty string is pushed into
+				// Empty parts skip SetFieldValue, so no empty string is pushed into
 				// the component.
 				if(!string.IsNullOrEmpty(components[0]))
 				{
-					string unesctext = message.UnescapeText(components[0]);
+					string unesctext = components[0];
 					this.Identifier.SetFieldValue(message, unesctext);
 				}
 			}
@@ -288,7 +288,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Text = new ST();
 				if(!string.IsNullOrEmpty(components[1]))
 				{
-					string unesctext = message.UnescapeText(components[1]);
+					string unesctext = components[1];
 					this.Text.SetFieldValue(message, unesctext);
 				}
 			}
@@ -297,7 +297,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.CodingSystem = new ID();
 				if(!string.IsNullOrEmpty(components[2]))
 				{
-					string unesctext = message.UnescapeText(components[2]);
+					string unesctext = components[2];
 					this.CodingSystem.SetFieldValue(message, unesctext);
 				}
 			}
@@ -306,7 +306,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AlternateIdentifier = new ST();
 				if(!string.IsNullOrEmpty(components[3]))
 				{
-					string unesctext = message.UnescapeText(components[3]);
+					string unesctext = components[3];
 					this.AlternateIdentifier.SetFieldValue(message, unesctext);
 				}
 			}
@@ -315,7 +315,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AlternateText = new ST();
 				if(!string.IsNullOrEmpty(components[4]))
 				{
-					string unesctext = message.UnescapeText(components[4]);
+					string unesctext = components[4];
 					this.AlternateText.SetFieldValue(message, unesctext);
 				}
 			}
@@ -324,7 +324,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AlternateCodingSystem = new ID();
 				if(!string.IsNullOrEmpty(components[5]))
 				{
-					string unesctext = message.UnescapeText(components[5]);
+					string unesctext = components[5];
 					this.AlternateCodingSystem.SetFieldValue(message, unesctext);
 				}
 			}

@@ -163,14 +163,14 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.Identifier != null)
 				data_0 = this.Identifier.GetFieldValue(message);
 			// Each component keeps its position through a separator, even when empty.
-			retval.Append(message.EscapeText(data_0));
+			retval.Append(data_0);
 			retval.Append(binarycomponentseparator);
 
 			string data_1 = null;
 			if(this.FormattedText != null)
 				data_1 = this.FormattedText.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_1));
+				retval.Append(data_1);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -178,7 +178,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.CodingSystem != null)
 				data_2 = this.CodingSystem.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_2));
+				retval.Append(data_2);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -186,7 +186,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.AlternateIdentifier != null)
 				data_3 = this.AlternateIdentifier.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_3));
+				retval.Append(data_3);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -194,7 +194,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.AlternateFormattedText != null)
 				data_4 = this.AlternateFormattedText.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_4));
+				retval.Append(data_4);
 				retval.Append(binarycomponentseparator);
 			}
 
@@ -202,7 +202,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			if(this.AlternateCodingSystem != null)
 				data_5 = this.AlternateCodingSystem.GetFieldValue(message);
 			{
-				retval.Append(message.EscapeText(data_5));
+				retval.Append(data_5);
 			}
 			string ret = retval.ToString();
 			// Trailing separators are trimmed. Example: only Identifier "X" set gives "X^^^^^",
@@ -251,7 +251,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Identifier = new ST();
 				if(!string.IsNullOrEmpty(components[0]))
 				{
-					string unesctext = message.UnescapeText(components[0]);
+					string unesctext = components[0];
 					this.Identifier.SetFieldValue(message, unesctext);
 				}
 			}
@@ -260,7 +260,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.FormattedText = new FT();
 				if(!string.IsNullOrEmpty(components[1]))
 				{
-					string unesctext = message.UnescapeText(components[1]);
+					string unesctext = components[1];
 					this.FormattedText.SetFieldValue(message, unesctext);
 				}
 			}
@@ -269,7 +269,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.CodingSystem = new ID();
 				if(!string.IsNullOrEmpty(components[2]))
 				{
-					string unesctext = message.UnescapeText(components[2]);
+					string unesctext = components[2];
 					this.CodingSystem.SetFieldValue(message, unesctext);
 				}
 			}
@@ -278,7 +278,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AlternateIdentifier = new ST();
 				if(!string.IsNullOrEmpty(components[3]))
 				{
-					string unesctext = message.UnescapeText(components[3]);
+					string unesctext = components[3];
 					this.AlternateIdentifier.SetFieldValue(message, unesctext);
 				}
 			}
@@ -289,7 +289,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AlternateFormattedText = new FT();
 				if(!string.IsNullOrEmpty(components[4]))
 				{
-					string unesctext = message.UnescapeText(components[4]);
+					string unesctext = components[4];
 					this.AlternateFormattedText.SetFieldValue(message, unesctext);
 				}
 			}
@@ -298,7 +298,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AlternateCodingSystem = new ID();
 				if(!string.IsNullOrEmpty(components[5]))
 				{
-					string unesctext = message.UnescapeText(components[5]);
+					string unesctext = components[5];
 					this.AlternateCodingSystem.SetFieldValue(message, unesctext);
 				}
 			}

@@ -56,9 +56,9 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str0 = Identifier.GetFieldValue(message);
 			}
-			// Each part is escaped on its own so a separator character inside the text cannot be
+			// Each part comes escaped from its own type so a separator character inside the text cannot be
 			// mistaken for a component boundary.
-			sb.Append(message.EscapeText(str0));
+			sb.Append(str0);
 			// A separator follows every part but the last, keeping positions fixed even for empty
 			// parts; the trailing ones are trimmed below.
 			sb.Append(componentSeparator); 
@@ -68,7 +68,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str1 = Text.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str1));
+			sb.Append(str1);
 			sb.Append(componentSeparator); 
 
 			string str2 = null;
@@ -76,7 +76,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str2 = CodingSystem.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str2));
+			sb.Append(str2);
 			sb.Append(componentSeparator); 
 
 			string str3 = null;
@@ -84,7 +84,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str3 = AlternateIdentifier.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str3));
+			sb.Append(str3);
 			sb.Append(componentSeparator); 
 
 			string str4 = null;
@@ -92,7 +92,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str4 = AlternateText.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str4));
+			sb.Append(str4);
 			sb.Append(componentSeparator); 
 
 			string str5 = null;
@@ -100,7 +100,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str5 = AlternateCodingSystem.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str5));
+			sb.Append(str5);
 			sb.Append(componentSeparator); 
 
 			string str6 = null;
@@ -108,7 +108,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str6 = CodingSystemVersionID.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str6));
+			sb.Append(str6);
 			sb.Append(componentSeparator); 
 
 			string str7 = null;
@@ -116,7 +116,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str7 = AlternateCodingSystemVersionID.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str7));
+			sb.Append(str7);
 			sb.Append(componentSeparator); 
 
 			string str8 = null;
@@ -124,7 +124,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str8 = OriginalText.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str8));
+			sb.Append(str8);
 
 			string resultStr = sb.ToString();
 			// Drops empty trailing parts, e.g. "A^B^^^^^^^" becomes "A^B"; an instance whose parts
@@ -175,7 +175,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				Identifier = new ST();
 				if (false == string.IsNullOrEmpty(items[0]))
 				{
-					string str0 = message.UnescapeText(items[0]);
+					string str0 = items[0];
 				 	Identifier.SetFieldValue(message, str0);
 				}
 			}
@@ -184,7 +184,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				Text = new ST();
 				if (false == string.IsNullOrEmpty(items[1]))
 				{
-					string str1 = message.UnescapeText(items[1]);
+					string str1 = items[1];
 				 	Text.SetFieldValue(message, str1);
 				}
 			}
@@ -193,7 +193,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				CodingSystem = new ID();
 				if (false == string.IsNullOrEmpty(items[2]))
 				{
-					string str2 = message.UnescapeText(items[2]);
+					string str2 = items[2];
 				 	CodingSystem.SetFieldValue(message, str2);
 				}
 			}
@@ -202,7 +202,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateIdentifier = new ST();
 				if (false == string.IsNullOrEmpty(items[3]))
 				{
-					string str3 = message.UnescapeText(items[3]);
+					string str3 = items[3];
 				 	AlternateIdentifier.SetFieldValue(message, str3);
 				}
 			}
@@ -211,7 +211,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateText = new ST();
 				if (false == string.IsNullOrEmpty(items[4]))
 				{
-					string str4 = message.UnescapeText(items[4]);
+					string str4 = items[4];
 				 	AlternateText.SetFieldValue(message, str4);
 				}
 			}
@@ -220,7 +220,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateCodingSystem = new ID();
 				if (false == string.IsNullOrEmpty(items[5]))
 				{
-					string str5 = message.UnescapeText(items[5]);
+					string str5 = items[5];
 				 	AlternateCodingSystem.SetFieldValue(message, str5);
 				}
 			}
@@ -229,7 +229,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				CodingSystemVersionID = new ST();
 				if (false == string.IsNullOrEmpty(items[6]))
 				{
-					string str6 = message.UnescapeText(items[6]);
+					string str6 = items[6];
 				 	CodingSystemVersionID.SetFieldValue(message, str6);
 				}
 			}
@@ -238,7 +238,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateCodingSystemVersionID = new ST();
 				if (false == string.IsNullOrEmpty(items[7]))
 				{
-					string str7 = message.UnescapeText(items[7]);
+					string str7 = items[7];
 				 	AlternateCodingSystemVersionID.SetFieldValue(message, str7);
 				}
 			}
@@ -247,7 +247,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				OriginalText = new ST();
 				if (false == string.IsNullOrEmpty(items[8]))
 				{
-					string str8 = message.UnescapeText(items[8]);
+					string str8 = items[8];
 				 	OriginalText.SetFieldValue(message, str8);
 				}
 			}

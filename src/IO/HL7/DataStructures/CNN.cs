@@ -60,7 +60,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str0 = IDNumber.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str0));
+			sb.Append(str0);
 			sb.Append(componentSeparator); 
 
 			string str1 = null;
@@ -79,7 +79,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str2 = GivenName.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str2));
+			sb.Append(str2);
 			sb.Append(componentSeparator); 
 
 			string str3 = null;
@@ -87,7 +87,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str3 = SecondAndFurtherGivenNames.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str3));
+			sb.Append(str3);
 			sb.Append(componentSeparator); 
 
 			string str4 = null;
@@ -95,7 +95,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str4 = Suffix.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str4));
+			sb.Append(str4);
 			sb.Append(componentSeparator); 
 
 			string str5 = null;
@@ -103,7 +103,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str5 = Prefix.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str5));
+			sb.Append(str5);
 			sb.Append(componentSeparator); 
 
 			string str6 = null;
@@ -111,7 +111,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str6 = Degree.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str6));
+			sb.Append(str6);
 			sb.Append(componentSeparator); 
 
 			string str7 = null;
@@ -119,7 +119,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str7 = SourceTable.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str7));
+			sb.Append(str7);
 			sb.Append(componentSeparator); 
 
 			string str8 = null;
@@ -127,7 +127,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str8 = AssigningAuthorityNamespaceID.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str8));
+			sb.Append(str8);
 			sb.Append(componentSeparator); 
 
 			string str9 = null;
@@ -135,7 +135,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str9 = AssigningAuthorityUniversalID.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str9));
+			sb.Append(str9);
 			sb.Append(componentSeparator); 
 
 			string str10 = null;
@@ -143,7 +143,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str10 = AssigningAuthorityUniversalIDType.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str10));
+			sb.Append(str10);
 
 			string resultStr = sb.ToString();
 			// Trailing empty components are removed, e.g. "123^^^" becomes "123".
@@ -191,7 +191,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				IDNumber = new ST();
 				if (false == string.IsNullOrEmpty(items[0]))
 				{
-					string str0 = message.UnescapeText(items[0]);
+					string str0 = items[0];
 				 	IDNumber.SetFieldValue(message, str0);
 				}
 			}
@@ -200,10 +200,10 @@ namespace BRARETIA.IO.HL7.DataStructures
 				FamilyName = new ST();
 				if (false == string.IsNullOrEmpty(items[1]))
 				{
-					// FamilyName is read by unescaping only, without turning subcomponent
+					// FamilyName is handed to its ST as it is, without turning subcomponent
 					// separators back into component separators, so this does not mirror how it is
 					// written.
-					string str1 = message.UnescapeText(items[1]);
+					string str1 = items[1];
 				 	FamilyName.SetFieldValue(message, str1);
 				}
 			}
@@ -212,7 +212,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				GivenName = new ST();
 				if (false == string.IsNullOrEmpty(items[2]))
 				{
-					string str2 = message.UnescapeText(items[2]);
+					string str2 = items[2];
 				 	GivenName.SetFieldValue(message, str2);
 				}
 			}
@@ -221,7 +221,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				SecondAndFurtherGivenNames = new ST();
 				if (false == string.IsNullOrEmpty(items[3]))
 				{
-					string str3 = message.UnescapeText(items[3]);
+					string str3 = items[3];
 				 	SecondAndFurtherGivenNames.SetFieldValue(message, str3);
 				}
 			}
@@ -230,7 +230,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				Suffix = new ST();
 				if (false == string.IsNullOrEmpty(items[4]))
 				{
-					string str4 = message.UnescapeText(items[4]);
+					string str4 = items[4];
 				 	Suffix.SetFieldValue(message, str4);
 				}
 			}
@@ -239,7 +239,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				Prefix = new ST();
 				if (false == string.IsNullOrEmpty(items[5]))
 				{
-					string str5 = message.UnescapeText(items[5]);
+					string str5 = items[5];
 				 	Prefix.SetFieldValue(message, str5);
 				}
 			}
@@ -248,7 +248,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				Degree = new IS();
 				if (false == string.IsNullOrEmpty(items[6]))
 				{
-					string str6 = message.UnescapeText(items[6]);
+					string str6 = items[6];
 				 	Degree.SetFieldValue(message, str6);
 				}
 			}
@@ -257,7 +257,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				SourceTable = new IS();
 				if (false == string.IsNullOrEmpty(items[7]))
 				{
-					string str7 = message.UnescapeText(items[7]);
+					string str7 = items[7];
 				 	SourceTable.SetFieldValue(message, str7);
 				}
 			}
@@ -266,7 +266,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AssigningAuthorityNamespaceID = new IS();
 				if (false == string.IsNullOrEmpty(items[8]))
 				{
-					string str8 = message.UnescapeText(items[8]);
+					string str8 = items[8];
 				 	AssigningAuthorityNamespaceID.SetFieldValue(message, str8);
 				}
 			}
@@ -275,7 +275,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AssigningAuthorityUniversalID = new ST();
 				if (false == string.IsNullOrEmpty(items[9]))
 				{
-					string str9 = message.UnescapeText(items[9]);
+					string str9 = items[9];
 				 	AssigningAuthorityUniversalID.SetFieldValue(message, str9);
 				}
 			}
@@ -284,7 +284,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AssigningAuthorityUniversalIDType = new ID();
 				if (false == string.IsNullOrEmpty(items[10]))
 				{
-					string str10 = message.UnescapeText(items[10]);
+					string str10 = items[10];
 				 	AssigningAuthorityUniversalIDType.SetFieldValue(message, str10);
 				}
 			}

@@ -69,7 +69,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str1 = PriceType.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str1));
+			sb.Append(str1);
 			sb.Append(componentSeparator); 
 
 			string str2 = null;
@@ -77,7 +77,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str2 = FromValue.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str2));
+			sb.Append(str2);
 			sb.Append(componentSeparator); 
 
 			string str3 = null;
@@ -85,7 +85,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str3 = ToValue.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str3));
+			sb.Append(str3);
 			sb.Append(componentSeparator); 
 
 			string str4 = null;
@@ -101,7 +101,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str5 = RangeType.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str5));
+			sb.Append(str5);
 
 			string resultStr = sb.ToString();
 			// Trailing empty components are removed, so a price with no range writes only its
@@ -155,7 +155,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				PriceType = new ID();
 				if (false == string.IsNullOrEmpty(items[1]))
 				{
-					string str1 = message.UnescapeText(items[1]);
+					string str1 = items[1];
 				 	PriceType.SetFieldValue(message, str1);
 				}
 			}
@@ -164,7 +164,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				FromValue = new NM();
 				if (false == string.IsNullOrEmpty(items[2]))
 				{
-					string str2 = message.UnescapeText(items[2]);
+					string str2 = items[2];
 				 	FromValue.SetFieldValue(message, str2);
 				}
 			}
@@ -173,7 +173,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				ToValue = new NM();
 				if (false == string.IsNullOrEmpty(items[3]))
 				{
-					string str3 = message.UnescapeText(items[3]);
+					string str3 = items[3];
 				 	ToValue.SetFieldValue(message, str3);
 				}
 			}
@@ -192,7 +192,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				RangeType = new ID();
 				if (false == string.IsNullOrEmpty(items[5]))
 				{
-					string str5 = message.UnescapeText(items[5]);
+					string str5 = items[5];
 				 	RangeType.SetFieldValue(message, str5);
 				}
 			}

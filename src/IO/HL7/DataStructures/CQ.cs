@@ -55,7 +55,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str0 = Quantity.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str0));
+			sb.Append(str0);
 			sb.Append(componentSeparator); 
 
 			string str1 = null;
@@ -103,7 +103,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				Quantity = new NM();
 				if (false == string.IsNullOrEmpty(items[0]))
 				{
-					string str0 = message.UnescapeText(items[0]);
+					string str0 = items[0];
 				 	Quantity.SetFieldValue(message, str0);
 				}
 			}

@@ -62,9 +62,9 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str0 = ChannelSensitivity.GetFieldValue(message);
 			}
-			// Each part is escaped separately so separator characters in values do not shift later
+			// Each part comes escaped from its own type so separator characters in values do not shift later
 			// positions.
-			sb.Append(message.EscapeText(str0));
+			sb.Append(str0);
 			sb.Append(componentSeparator); 
 
 			string str1 = null;
@@ -72,7 +72,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str1 = UnitOfMeasureIdentifier.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str1));
+			sb.Append(str1);
 			sb.Append(componentSeparator); 
 
 			string str2 = null;
@@ -80,7 +80,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str2 = UnitOfMeasureDescription.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str2));
+			sb.Append(str2);
 			sb.Append(componentSeparator); 
 
 			string str3 = null;
@@ -88,7 +88,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str3 = UnitOfMeasureCodingSystem.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str3));
+			sb.Append(str3);
 			sb.Append(componentSeparator); 
 
 			string str4 = null;
@@ -96,7 +96,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str4 = AlternateUnitOfMeasureIdentifier.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str4));
+			sb.Append(str4);
 			sb.Append(componentSeparator); 
 
 			string str5 = null;
@@ -104,7 +104,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str5 = AlternateUnitOfMeasureDescription.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str5));
+			sb.Append(str5);
 			sb.Append(componentSeparator); 
 
 			string str6 = null;
@@ -112,7 +112,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str6 = AlternateUnitOfMeasureCodingSystem.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str6));
+			sb.Append(str6);
 
 			string resultStr = sb.ToString();
 			// Trailing empty parts are trimmed, e.g. "0^mV^^^^^" becomes "0^mV".
@@ -159,7 +159,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				ChannelSensitivity = new NM();
 				if (false == string.IsNullOrEmpty(items[0]))
 				{
-					string str0 = message.UnescapeText(items[0]);
+					string str0 = items[0];
 				 	ChannelSensitivity.SetFieldValue(message, str0);
 				}
 			}
@@ -168,7 +168,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				UnitOfMeasureIdentifier = new ST();
 				if (false == string.IsNullOrEmpty(items[1]))
 				{
-					string str1 = message.UnescapeText(items[1]);
+					string str1 = items[1];
 				 	UnitOfMeasureIdentifier.SetFieldValue(message, str1);
 				}
 			}
@@ -177,7 +177,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				UnitOfMeasureDescription = new ST();
 				if (false == string.IsNullOrEmpty(items[2]))
 				{
-					string str2 = message.UnescapeText(items[2]);
+					string str2 = items[2];
 				 	UnitOfMeasureDescription.SetFieldValue(message, str2);
 				}
 			}
@@ -186,7 +186,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				UnitOfMeasureCodingSystem = new ID();
 				if (false == string.IsNullOrEmpty(items[3]))
 				{
-					string str3 = message.UnescapeText(items[3]);
+					string str3 = items[3];
 				 	UnitOfMeasureCodingSystem.SetFieldValue(message, str3);
 				}
 			}
@@ -195,7 +195,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateUnitOfMeasureIdentifier = new ST();
 				if (false == string.IsNullOrEmpty(items[4]))
 				{
-					string str4 = message.UnescapeText(items[4]);
+					string str4 = items[4];
 				 	AlternateUnitOfMeasureIdentifier.SetFieldValue(message, str4);
 				}
 			}
@@ -204,7 +204,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateUnitOfMeasureDescription = new ST();
 				if (false == string.IsNullOrEmpty(items[5]))
 				{
-					string str5 = message.UnescapeText(items[5]);
+					string str5 = items[5];
 				 	AlternateUnitOfMeasureDescription.SetFieldValue(message, str5);
 				}
 			}
@@ -213,7 +213,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateUnitOfMeasureCodingSystem = new ID();
 				if (false == string.IsNullOrEmpty(items[6]))
 				{
-					string str6 = message.UnescapeText(items[6]);
+					string str6 = items[6];
 				 	AlternateUnitOfMeasureCodingSystem.SetFieldValue(message, str6);
 				}
 			}

@@ -53,8 +53,8 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str0 = Identifier.GetFieldValue(message);
 			}
-			// Parts are escaped one by one; the separator that follows marks the boundary.
-			sb.Append(message.EscapeText(str0));
+			// Parts come escaped from their own types; the separator that follows marks the boundary.
+			sb.Append(str0);
 			sb.Append(componentSeparator); 
 
 			string str1 = null;
@@ -62,7 +62,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str1 = Text.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str1));
+			sb.Append(str1);
 			sb.Append(componentSeparator); 
 
 			string str2 = null;
@@ -70,7 +70,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str2 = CodingSystem.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str2));
+			sb.Append(str2);
 			sb.Append(componentSeparator); 
 
 			string str3 = null;
@@ -78,7 +78,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str3 = AlternateIdentifier.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str3));
+			sb.Append(str3);
 			sb.Append(componentSeparator); 
 
 			string str4 = null;
@@ -86,7 +86,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str4 = AlternateText.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str4));
+			sb.Append(str4);
 			sb.Append(componentSeparator); 
 
 			string str5 = null;
@@ -94,7 +94,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str5 = AlternateCodingSystem.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str5));
+			sb.Append(str5);
 			sb.Append(componentSeparator); 
 
 			string str6 = null;
@@ -102,7 +102,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str6 = CodingSystemVersionID.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str6));
+			sb.Append(str6);
 			sb.Append(componentSeparator); 
 
 			string str7 = null;
@@ -110,7 +110,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str7 = AlternateCodingSystemVersionID.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str7));
+			sb.Append(str7);
 			sb.Append(componentSeparator); 
 
 			string str8 = null;
@@ -118,7 +118,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				str8 = OriginalText.GetFieldValue(message);
 			}
-			sb.Append(message.EscapeText(str8));
+			sb.Append(str8);
 
 			string resultStr = sb.ToString();
 			// Trailing empty components are dropped, e.g. "X^Y^^^^^^^" becomes "X^Y".
@@ -165,7 +165,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				Identifier = new ST();
 				if (false == string.IsNullOrEmpty(items[0]))
 				{
-					string str0 = message.UnescapeText(items[0]);
+					string str0 = items[0];
 				 	Identifier.SetFieldValue(message, str0);
 				}
 			}
@@ -174,7 +174,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				Text = new ST();
 				if (false == string.IsNullOrEmpty(items[1]))
 				{
-					string str1 = message.UnescapeText(items[1]);
+					string str1 = items[1];
 				 	Text.SetFieldValue(message, str1);
 				}
 			}
@@ -183,7 +183,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				CodingSystem = new ID();
 				if (false == string.IsNullOrEmpty(items[2]))
 				{
-					string str2 = message.UnescapeText(items[2]);
+					string str2 = items[2];
 				 	CodingSystem.SetFieldValue(message, str2);
 				}
 			}
@@ -192,7 +192,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateIdentifier = new ST();
 				if (false == string.IsNullOrEmpty(items[3]))
 				{
-					string str3 = message.UnescapeText(items[3]);
+					string str3 = items[3];
 				 	AlternateIdentifier.SetFieldValue(message, str3);
 				}
 			}
@@ -201,7 +201,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateText = new ST();
 				if (false == string.IsNullOrEmpty(items[4]))
 				{
-					string str4 = message.UnescapeText(items[4]);
+					string str4 = items[4];
 				 	AlternateText.SetFieldValue(message, str4);
 				}
 			}
@@ -210,7 +210,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateCodingSystem = new ID();
 				if (false == string.IsNullOrEmpty(items[5]))
 				{
-					string str5 = message.UnescapeText(items[5]);
+					string str5 = items[5];
 				 	AlternateCodingSystem.SetFieldValue(message, str5);
 				}
 			}
@@ -219,7 +219,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				CodingSystemVersionID = new ST();
 				if (false == string.IsNullOrEmpty(items[6]))
 				{
-					string str6 = message.UnescapeText(items[6]);
+					string str6 = items[6];
 				 	CodingSystemVersionID.SetFieldValue(message, str6);
 				}
 			}
@@ -228,7 +228,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				AlternateCodingSystemVersionID = new ST();
 				if (false == string.IsNullOrEmpty(items[7]))
 				{
-					string str7 = message.UnescapeText(items[7]);
+					string str7 = items[7];
 				 	AlternateCodingSystemVersionID.SetFieldValue(message, str7);
 				}
 			}
@@ -237,7 +237,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				OriginalText = new ST();
 				if (false == string.IsNullOrEmpty(items[8]))
 				{
-					string str8 = message.UnescapeText(items[8]);
+					string str8 = items[8];
 				 	OriginalText.SetFieldValue(message, str8);
 				}
 			}

@@ -92,9 +92,9 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(IDNumber != null)
             v = IDNumber.GetFieldValue(message);
             
-         // Simple components are escaped here; composite components are not, because their own
+         // Simple components are appended as they are, because their own
          // GetFieldValue output already holds escaped text.
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
 
@@ -103,7 +103,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(CheckDigit != null)
             v = CheckDigit.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 3 - CheckDigitScheme
@@ -111,7 +111,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(CheckDigitScheme != null)
             v = CheckDigitScheme.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 4 - AssigningAuthority
@@ -132,7 +132,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(IdentifierTypeCode != null)
             v = IdentifierTypeCode.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 6 - AssigningFacility
@@ -148,7 +148,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(EffectiveDate != null)
             v = EffectiveDate.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 8 - ExpirationDate
@@ -156,7 +156,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(ExpirationDate != null)
             v = ExpirationDate.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 9 - AssigningJurisdiction
@@ -224,7 +224,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             IDNumber = new ST();
             if(!(string.IsNullOrEmpty(fields[0])))
             {
-               string field1 = message.UnescapeText(fields[0]);
+               string field1 = fields[0];
                IDNumber.SetFieldValue(message,field1);
             }
          }
@@ -235,7 +235,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             CheckDigit = new ST();
             if(!(string.IsNullOrEmpty(fields[1])))
             {
-               string field2 = message.UnescapeText(fields[1]);
+               string field2 = fields[1];
                CheckDigit.SetFieldValue(message,field2);
             }
 
@@ -247,7 +247,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             CheckDigitScheme = new ID();
             if(!(string.IsNullOrEmpty(fields[2])))
             {
-               string field3 = message.UnescapeText(fields[2]);
+               string field3 = fields[2];
                CheckDigitScheme.SetFieldValue(message,field3);
             }
          }
@@ -270,7 +270,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             IdentifierTypeCode = new ID();
             if(!(string.IsNullOrEmpty(fields[4])))
             {
-               string field5 = message.UnescapeText(fields[4]);
+               string field5 = fields[4];
                IdentifierTypeCode.SetFieldValue(message,field5);
             }
          }
@@ -291,7 +291,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             EffectiveDate = new DT();
             if(!(string.IsNullOrEmpty(fields[6])))
             {
-               string field7 = message.UnescapeText(fields[6]);
+               string field7 = fields[6];
                EffectiveDate.SetFieldValue(message,field7);
             }
          }
@@ -301,7 +301,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             ExpirationDate = new DT();
             if(!(string.IsNullOrEmpty(fields[7])))
             {
-               string field8 = message.UnescapeText(fields[7]);
+               string field8 = fields[7];
                ExpirationDate.SetFieldValue(message,field8);
             }
          }

@@ -87,7 +87,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(DelayDays != null)
             v = DelayDays.GetFieldValue(message);
             
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 2 - MonetaryAmount
@@ -103,7 +103,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(NumberOfDays != null)
             v = NumberOfDays.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
 
          string result = buffer.ToString();
 
@@ -141,7 +141,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             DelayDays = new NM();
             if(!(string.IsNullOrEmpty(fields[0])))
             {
-               string field1 = message.UnescapeText(fields[0]);
+               string field1 = fields[0];
                DelayDays.SetFieldValue(message,field1);
             }
          }
@@ -166,7 +166,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             NumberOfDays = new NM();
             if(!(string.IsNullOrEmpty(fields[2])))
             {
-               string field3 = message.UnescapeText(fields[2]);
+               string field3 = fields[2];
                NumberOfDays.SetFieldValue(message,field3);
             }
          }

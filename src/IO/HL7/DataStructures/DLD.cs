@@ -67,7 +67,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(DischargeLocation != null)
             v = DischargeLocation.GetFieldValue(message);
             
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 2 - EffectiveDate
@@ -112,7 +112,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             DischargeLocation = new IS();
             if(!(string.IsNullOrEmpty(fields[0])))
             {
-               string field1 = message.UnescapeText(fields[0]);
+               string field1 = fields[0];
                DischargeLocation.SetFieldValue(message,field1);
             }
          }

@@ -74,7 +74,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(LicenseNumber != null)
             v = LicenseNumber.GetFieldValue(message);
             
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 2 - IssuingStateProvinceCountry
@@ -82,7 +82,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(IssuingStateProvinceCountry != null)
             v = IssuingStateProvinceCountry.GetFieldValue(message);
          
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 3 - ExpirationDate
@@ -90,7 +90,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(ExpirationDate != null)
             v = ExpirationDate.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
 
          string result = buffer.ToString();
 
@@ -119,7 +119,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          char binaryComponentSeparator    = message.BinaryComponentSeparator;
          char binarySubComponentSeparator = message.BinarySubComponentSeparator;  //not used in this function
 
-         // Each part is unescaped before the simple type parses it; parts past the third are
+         // Each part is handed to its simple type, which unescapes it; parts past the third are
          // ignored.
          string[] fields = hl7value.Split(binaryComponentSeparator);
 
@@ -129,7 +129,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             LicenseNumber = new ST();
             if(!(string.IsNullOrEmpty(fields[0])))
             {
-               string field1 = message.UnescapeText(fields[0]);
+               string field1 = fields[0];
                LicenseNumber.SetFieldValue(message,field1);
             }
          }
@@ -140,7 +140,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             IssuingStateProvinceCountry = new IS();
             if(!(string.IsNullOrEmpty(fields[1])))
             {
-               string field2 = message.UnescapeText(fields[1]);
+               string field2 = fields[1];
                IssuingStateProvinceCountry.SetFieldValue(message,field2);
             }
          }
@@ -152,7 +152,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             // Empty parts give an empty DT whose Date stays MinValue.
             if(!(string.IsNullOrEmpty(fields[2])))
             {
-               string field3 = message.UnescapeText(fields[2]);
+               string field3 = fields[2];
                ExpirationDate.SetFieldValue(message,field3);
             }
          }

@@ -62,7 +62,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(NumericThreshold != null)
             v = NumericThreshold.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 3 - ChangeComputation
@@ -70,7 +70,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(ChangeComputation != null)
             v = ChangeComputation.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 4 - DaysRetained
@@ -78,7 +78,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(DaysRetained != null)
             v = DaysRetained.GetFieldValue(message);
             
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
 
          string result = buffer.ToString();
 
@@ -131,7 +131,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             NumericThreshold = new NM();
             if(!(string.IsNullOrEmpty(fields[1])))
             {
-               string field2 = message.UnescapeText(fields[1]);
+               string field2 = fields[1];
                NumericThreshold.SetFieldValue(message,field2);
             }
          }
@@ -141,7 +141,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             ChangeComputation = new ID();
             if(!(string.IsNullOrEmpty(fields[2])))
             {
-               string field3 = message.UnescapeText(fields[2]);
+               string field3 = fields[2];
                ChangeComputation.SetFieldValue(message,field3);
             }
          }
@@ -151,7 +151,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             DaysRetained = new NM();
             if(!(string.IsNullOrEmpty(fields[3])))
             {
-               string field4 = message.UnescapeText(fields[3]);
+               string field4 = fields[3];
                DaysRetained.SetFieldValue(message,field4);
             }
          }

@@ -73,9 +73,9 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(DayType != null)
             v = DayType.GetFieldValue(message);
             
-         // Both components go through EscapeText, so separators in a value become escape
+         // Both components come escaped from their own types, so separators in a value become escape
          // sequences, not component breaks.
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
          buffer.Append(binaryComponentSeparator);
 
          //Field 2 NumberOfDays
@@ -83,7 +83,7 @@ namespace BRARETIA.IO.HL7.DataStructures
          if(NumberOfDays != null)
             v = NumberOfDays.GetFieldValue(message);
 
-         buffer.Append(message.EscapeText(v));
+         buffer.Append(v);
 
          string result = buffer.ToString();
 
@@ -121,7 +121,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             DayType = new IS();
             if(!(string.IsNullOrEmpty(fields[0])))
             {
-               string field1 = message.UnescapeText(fields[0]);
+               string field1 = fields[0];
                DayType.SetFieldValue(message,field1);
             }
          }
@@ -134,7 +134,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             // back.
             if(!(string.IsNullOrEmpty(fields[1])))
             {
-               string field2 = message.UnescapeText(fields[1]);
+               string field2 = fields[1];
                NumberOfDays.SetFieldValue(message,field2);
             }
          }

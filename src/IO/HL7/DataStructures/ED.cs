@@ -103,9 +103,9 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = TypeOfData.GetFieldValue(message);
             }
-            // Simple components are escaped here so that a separator inside the text cannot be
+            // Simple components come escaped from their own types so that a separator inside the text cannot be
             // read as a boundary.
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -113,7 +113,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = DataSubtype.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -121,7 +121,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = Encoding.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -129,7 +129,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = Data.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
 
             string result = sb.ToString();
 
@@ -187,7 +187,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 TypeOfData = new ID();
                 if (!String.IsNullOrEmpty(components[1]))
                 {
-                    string val = message.UnescapeText(components[1]);
+                    string val = components[1];
                     TypeOfData.SetFieldValue(message, val);
                 }
             }
@@ -197,7 +197,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 DataSubtype = new ID();
                 if (!String.IsNullOrEmpty(components[2]))
                 {
-                    string val = message.UnescapeText(components[2]);
+                    string val = components[2];
                     DataSubtype.SetFieldValue(message, val);
                 }
             }
@@ -207,7 +207,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Encoding = new ID();
                 if (!String.IsNullOrEmpty(components[3]))
                 {
-                    string val = message.UnescapeText(components[3]);
+                    string val = components[3];
                     Encoding.SetFieldValue(message, val);
                 }
             }
@@ -217,7 +217,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Data = new TX();
                 if (!String.IsNullOrEmpty(components[4]))
                 {
-                    string val = message.UnescapeText(components[4]);
+                    string val = components[4];
                     Data.SetFieldValue(message, val);
                 }
             }

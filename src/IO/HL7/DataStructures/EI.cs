@@ -124,9 +124,9 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = EntityIdentifier.GetFieldValue(message);
             }
 
-            // Each part is escaped before being joined so a separator inside a value cannot shift
+            // Each part comes escaped from its own type so a separator inside a value cannot shift
             // later components.
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -135,7 +135,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = NamespaceID.GetFieldValue(message);
             }
 
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -144,7 +144,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = UniversalID.GetFieldValue(message);
             }
 
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -153,7 +153,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = UniversalIDType.GetFieldValue(message);
             }
 
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
 
             string result = sb.ToString();
 
@@ -199,7 +199,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // null.
                 if (!String.IsNullOrEmpty(components[0]))
                 {
-                    string val = message.UnescapeText(components[0]);
+                    string val = components[0];
                     EntityIdentifier.SetFieldValue(message, val);
                 }
             }
@@ -210,7 +210,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 NamespaceID = new IS();
                 if (!String.IsNullOrEmpty(components[1]))
                 {
-                    string val = message.UnescapeText(components[1]);
+                    string val = components[1];
                     NamespaceID.SetFieldValue(message, val);
                 }
             }
@@ -219,7 +219,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 UniversalID = new ST();
                 if (!String.IsNullOrEmpty(components[2]))
                 {
-                    string val = message.UnescapeText(components[2]);
+                    string val = components[2];
                     UniversalID.SetFieldValue(message, val);
                 }
             }
@@ -228,7 +228,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 UniversalIDType = new ID();
                 if (!String.IsNullOrEmpty(components[3]))
                 {
-                    string val = message.UnescapeText(components[3]);
+                    string val = components[3];
                     UniversalIDType.SetFieldValue(message, val);
                 }
             }

@@ -86,9 +86,9 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = SegmentID.GetFieldValue(message);
             }
-            // Simple parts are escaped; the coded error part is added unescaped since the CE
+            // Simple parts come escaped from their types; the coded error part is added as the CE
             // encodes itself.
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -96,7 +96,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = SegmentSequence.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -104,7 +104,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = FieldPosition.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -157,7 +157,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SegmentID = new ST();
                 if (!String.IsNullOrEmpty(components[0]))
                 {
-                    string val =  message.UnescapeText(components[0]);
+                    string val =  components[0];
                     SegmentID.SetFieldValue(message, val);
                 }
             }
@@ -166,7 +166,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SegmentSequence = new NM();
                 if (!String.IsNullOrEmpty(components[1]))
                 {
-                    string val = message.UnescapeText(components[1]);
+                    string val = components[1];
                     SegmentSequence.SetFieldValue(message, val);
                 }
             }
@@ -175,7 +175,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FieldPosition = new NM();
                 if (!String.IsNullOrEmpty(components[2]))
                 {
-                    string val =  message.UnescapeText(components[2]);
+                    string val =  components[2];
                     FieldPosition.SetFieldValue(message, val);
                 }
             }

@@ -99,7 +99,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             }
             // Every part is a simple value, so each is escaped and none needs sub-component
             // conversion.
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -107,7 +107,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = SegmentSequence.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -115,7 +115,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = FieldPosition.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -123,7 +123,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = FieldRepetition.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -131,7 +131,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = ComponentNumber.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -139,7 +139,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = SubComponentNumber.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
 
             string result = sb.ToString();
 
@@ -183,7 +183,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SegmentID = new ST();
                 if (!String.IsNullOrEmpty(components[0]))
                 {
-                    string val =  message.UnescapeText(components[0]);
+                    string val =  components[0];
                     SegmentID.SetFieldValue(message, val);
                 }
             }
@@ -194,7 +194,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SegmentSequence = new NM();
                 if (!String.IsNullOrEmpty(components[1]))
                 {
-                    string val = message.UnescapeText(components[1]);
+                    string val = components[1];
                     SegmentSequence.SetFieldValue(message, val);
                 }
             }
@@ -203,7 +203,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FieldPosition = new NM();
                 if (!String.IsNullOrEmpty(components[2]))
                 {
-                    string val =  message.UnescapeText(components[2]);
+                    string val =  components[2];
                     FieldPosition.SetFieldValue(message, val);
                 }
             }
@@ -212,7 +212,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FieldRepetition = new NM();
                 if (!String.IsNullOrEmpty(components[3]))
                 {
-                    string val = message.UnescapeText(components[3]);
+                    string val = components[3];
                     FieldRepetition.SetFieldValue(message, val);
                 }
             }
@@ -221,7 +221,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ComponentNumber = new NM();
                 if (!String.IsNullOrEmpty(components[4]))
                 {
-                    string val =  message.UnescapeText(components[4]);
+                    string val =  components[4];
                     ComponentNumber.SetFieldValue(message, val);
                 }
             }
@@ -230,7 +230,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SubComponentNumber = new NM();
                 if (!String.IsNullOrEmpty(components[5]))
                 {
-                    string val =  message.UnescapeText(components[5]);
+                    string val =  components[5];
                     SubComponentNumber.SetFieldValue(message, val);
                 }
             }

@@ -86,7 +86,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = FinancialClassCode.GetFieldValue(message);
             }
 
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -136,7 +136,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FinancialClassCode = new IS();
                 if (!String.IsNullOrEmpty(components[0]))
                 {
-                    string val =  message.UnescapeText(components[0]);
+                    string val =  components[0];
                     FinancialClassCode.SetFieldValue(message, val);
                 }
             }

@@ -93,7 +93,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = Surname.GetFieldValue(message);
             }
             // Each name part is escaped so a separator in a name cannot split it.
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -101,7 +101,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = OwnSurnamePrefix.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -109,7 +109,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = OwnSurname.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -117,7 +117,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = PartnerSurnamePrefix.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -125,7 +125,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = PartnerSurname.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
 
             string result = sb.ToString();
 
@@ -168,7 +168,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Surname = new ST();
                 if (!String.IsNullOrEmpty(components[0]))
                 {
-                    string val =  message.UnescapeText(components[0]);
+                    string val =  components[0];
                     Surname.SetFieldValue(message, val);
                 }
             }
@@ -179,7 +179,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OwnSurnamePrefix = new ST();
                 if (!String.IsNullOrEmpty(components[1]))
                 {
-                    string val =  message.UnescapeText(components[1]);
+                    string val =  components[1];
                     OwnSurnamePrefix.SetFieldValue(message, val);
                 }
             }
@@ -188,7 +188,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OwnSurname = new ST();
                 if (!String.IsNullOrEmpty(components[2]))
                 {
-                    string val =  message.UnescapeText(components[2]);
+                    string val =  components[2];
                     OwnSurname.SetFieldValue(message, val);
                 }
             }
@@ -197,7 +197,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PartnerSurnamePrefix = new ST();
                 if (!String.IsNullOrEmpty(components[3]))
                 {
-                    string val =  message.UnescapeText(components[3]);
+                    string val =  components[3];
                     PartnerSurnamePrefix.SetFieldValue(message, val);
                 }
             }
@@ -206,7 +206,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PartnerSurname = new ST();
                 if (!String.IsNullOrEmpty(components[4]))
                 {
-                    string val =  message.UnescapeText(components[4]);
+                    string val =  components[4];
                     PartnerSurname.SetFieldValue(message, val);
                 }
             }

@@ -100,7 +100,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = NamespaceID.GetFieldValue(message);
             }
             // Each part is escaped before joining so embedded separators do not shift components.
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -108,7 +108,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = UniversalID.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -116,7 +116,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = UniversalIDType.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
 
             string result = sb.ToString();
 
@@ -158,7 +158,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 NamespaceID = new IS();
                 if (!String.IsNullOrEmpty(components[0]))
                 {
-                    string val =  message.UnescapeText(components[0]);
+                    string val =  components[0];
                     NamespaceID.SetFieldValue(message, val);
                 }
             }
@@ -169,7 +169,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 UniversalID = new ST();
                 if (!String.IsNullOrEmpty(components[1]))
                 {
-                    string val =  message.UnescapeText(components[1]);
+                    string val =  components[1];
                     UniversalID.SetFieldValue(message, val);
                 }
             }
@@ -179,7 +179,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 UniversalIDType = new ID();
                 if (!String.IsNullOrEmpty(components[2]))
                 {
-                    string val =  message.UnescapeText(components[2]);
+                    string val =  components[2];
                     UniversalIDType.SetFieldValue(message, val);
                 }
             }

@@ -98,7 +98,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = CertificationPatientType.GetFieldValue(message);
             }
 
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -107,7 +107,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 val = CertificationRequired.GetFieldValue(message);
             }
 
-            sb.Append(message.EscapeText(val));
+            sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
             val = null;
@@ -157,7 +157,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 CertificationPatientType = new IS();
                 if (!String.IsNullOrEmpty(components[0]))
                 {
-                    string val = message.UnescapeText(components[0]);
+                    string val = components[0];
                     CertificationPatientType.SetFieldValue(message, val);
                 }
             }
@@ -166,7 +166,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 CertificationRequired = new ID();
                 if (!String.IsNullOrEmpty(components[1]))
                 {
-                    string val = message.UnescapeText(components[1]);
+                    string val = components[1];
                     CertificationRequired.SetFieldValue(message, val);
                 }
             }

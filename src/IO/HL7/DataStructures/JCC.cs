@@ -53,24 +53,21 @@ namespace BRARETIA.IO.HL7.DataStructures
             string Code_Val = null;
             if (Code != null)
                 Code_Val = Code.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Code_Val));
+            fieldString.Append(Code_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Class_Val = null;
             if (Class != null)
                 Class_Val = Class.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Class_Val));
+            fieldString.Append(Class_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Description_Val = null;
             if (Description != null)
                 Description_Val = Description.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Description_Val));
+            fieldString.Append(Description_Val);
 
             // Trim any trailing Component Separators
             string value = fieldString.ToString();
@@ -109,7 +106,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Code = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[0]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[0]);
+                    var temp = valueStringComponentBreakApart[0];
                     Code.SetFieldValue(message, temp);
                 }
             }
@@ -119,7 +116,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Class = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[1]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[1]);
+                    var temp = valueStringComponentBreakApart[1];
                     Class.SetFieldValue(message, temp);
                 }
             }
@@ -129,7 +126,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Description = new TX();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[2]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[2]);
+                    var temp = valueStringComponentBreakApart[2];
                     Description.SetFieldValue(message, temp);
                 }
             }

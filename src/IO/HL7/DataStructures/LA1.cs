@@ -61,24 +61,21 @@ namespace BRARETIA.IO.HL7.DataStructures
             string PointOfCare_Val = null;
             if (PointOfCare != null)
                 PointOfCare_Val = PointOfCare.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(PointOfCare_Val));
+            fieldString.Append(PointOfCare_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Room_Val = null;
             if (Room != null)
                 Room_Val = Room.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Room_Val));
+            fieldString.Append(Room_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Bed_Val = null;
             if (Bed != null)
                 Bed_Val = Bed.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Bed_Val));
+            fieldString.Append(Bed_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
@@ -96,32 +93,28 @@ namespace BRARETIA.IO.HL7.DataStructures
             string LocationStatus_Val = null;
             if (LocationStatus != null)
                 LocationStatus_Val = LocationStatus.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(LocationStatus_Val));
+            fieldString.Append(LocationStatus_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string PatientLocationType_Val = null;
             if (PatientLocationType != null)
                 PatientLocationType_Val = PatientLocationType.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(PatientLocationType_Val));
+            fieldString.Append(PatientLocationType_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Building_Val = null;
             if (Building != null)
                 Building_Val = Building.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Building_Val));
+            fieldString.Append(Building_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Floor_Val = null;
             if (Floor != null)
                 Floor_Val = Floor.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Floor_Val));
+            fieldString.Append(Floor_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
@@ -172,7 +165,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PointOfCare = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[0]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[0]);
+                    var temp = valueStringComponentBreakApart[0];
                     PointOfCare.SetFieldValue(message, temp);
                 }
             }
@@ -182,7 +175,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Room = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[1]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[1]);
+                    var temp = valueStringComponentBreakApart[1];
                     Room.SetFieldValue(message, temp);
                 }
             }
@@ -192,7 +185,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Bed = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[2]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[2]);
+                    var temp = valueStringComponentBreakApart[2];
                     Bed.SetFieldValue(message, temp);
                 }
             }
@@ -215,7 +208,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 LocationStatus = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[4]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[4]);
+                    var temp = valueStringComponentBreakApart[4];
                     LocationStatus.SetFieldValue(message, temp);
                 }
             }
@@ -225,7 +218,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PatientLocationType = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[5]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[5]);
+                    var temp = valueStringComponentBreakApart[5];
                     PatientLocationType.SetFieldValue(message, temp);
                 }
             }
@@ -235,7 +228,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Building = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[6]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[6]);
+                    var temp = valueStringComponentBreakApart[6];
                     Building.SetFieldValue(message, temp);
                 }
             }
@@ -245,7 +238,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Floor = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[7]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[7]);
+                    var temp = valueStringComponentBreakApart[7];
                     Floor.SetFieldValue(message, temp);
                 }
             }

@@ -74,24 +74,21 @@ namespace BRARETIA.IO.HL7.DataStructures
             string PointOfCare_Val = null;
             if (PointOfCare != null)
                 PointOfCare_Val = PointOfCare.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(PointOfCare_Val));
+            fieldString.Append(PointOfCare_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Room_Val = null;
             if (Room != null)
                 Room_Val = Room.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Room_Val));
+            fieldString.Append(Room_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Bed_Val = null;
             if (Bed != null)
                 Bed_Val = Bed.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Bed_Val));
+            fieldString.Append(Bed_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
@@ -109,32 +106,28 @@ namespace BRARETIA.IO.HL7.DataStructures
             string LocationStatus_Val = null;
             if (LocationStatus != null)
                 LocationStatus_Val = LocationStatus.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(LocationStatus_Val));
+            fieldString.Append(LocationStatus_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string PatientLocationType_Val = null;
             if (PatientLocationType != null)
                 PatientLocationType_Val = PatientLocationType.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(PatientLocationType_Val));
+            fieldString.Append(PatientLocationType_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Building_Val = null;
             if (Building != null)
                 Building_Val = Building.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Building_Val));
+            fieldString.Append(Building_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Floor_Val = null;
             if (Floor != null)
                 Floor_Val = Floor.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Floor_Val));
+            fieldString.Append(Floor_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
@@ -143,64 +136,56 @@ namespace BRARETIA.IO.HL7.DataStructures
             string StreetAddress_Val = null;
             if (StreetAddress != null)
                 StreetAddress_Val = StreetAddress.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(StreetAddress_Val));
+            fieldString.Append(StreetAddress_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string OtherDesignation_Val = null;
             if (OtherDesignation != null)
                 OtherDesignation_Val = OtherDesignation.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(OtherDesignation_Val));
+            fieldString.Append(OtherDesignation_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string City_Val = null;
             if (City != null)
                 City_Val = City.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(City_Val));
+            fieldString.Append(City_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string StateOrProvince_Val = null;
             if (StateOrProvince != null)
                 StateOrProvince_Val = StateOrProvince.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(StateOrProvince_Val));
+            fieldString.Append(StateOrProvince_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string ZipOrPostalCode_Val = null;
             if (ZipOrPostalCode != null)
                 ZipOrPostalCode_Val = ZipOrPostalCode.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(ZipOrPostalCode_Val));
+            fieldString.Append(ZipOrPostalCode_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Country_Val = null;
             if (Country != null)
                 Country_Val = Country.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Country_Val));
+            fieldString.Append(Country_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string AddressType_Val = null;
             if (AddressType != null)
                 AddressType_Val = AddressType.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(AddressType_Val));
+            fieldString.Append(AddressType_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string OtherGeographicDesignation_Val = null;
             if (OtherGeographicDesignation != null)
                 OtherGeographicDesignation_Val = OtherGeographicDesignation.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(OtherGeographicDesignation_Val));
+            fieldString.Append(OtherGeographicDesignation_Val);
             // A separator follows the last part too; the trim below removes it along with any
             // others at the end.
             fieldString.Append(binComponentSeperator);
@@ -253,7 +238,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PointOfCare = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[0]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[0]);
+                    var temp = valueStringComponentBreakApart[0];
                     PointOfCare.SetFieldValue(message, temp);
                 }
             }
@@ -263,7 +248,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Room = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[1]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[1]);
+                    var temp = valueStringComponentBreakApart[1];
                     Room.SetFieldValue(message, temp);
                 }
             }
@@ -273,7 +258,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Bed = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[2]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[2]);
+                    var temp = valueStringComponentBreakApart[2];
                     Bed.SetFieldValue(message, temp);
                 }
             }
@@ -296,7 +281,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 LocationStatus = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[4]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[4]);
+                    var temp = valueStringComponentBreakApart[4];
                     LocationStatus.SetFieldValue(message, temp);
                 }
             }
@@ -306,7 +291,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PatientLocationType = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[5]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[5]);
+                    var temp = valueStringComponentBreakApart[5];
                     PatientLocationType.SetFieldValue(message, temp);
                 }
             }
@@ -316,7 +301,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Building = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[6]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[6]);
+                    var temp = valueStringComponentBreakApart[6];
                     Building.SetFieldValue(message, temp);
                 }
             }
@@ -326,19 +311,19 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Floor = new IS();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[7]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[7]);
+                    var temp = valueStringComponentBreakApart[7];
                     Floor.SetFieldValue(message, temp);
                 }
             }
 
             if (valueStringComponentBreakApart.Length > 8)
             {
-                // The address parts each occupy their own slot and are unescaped like the simple
+                // The address parts each occupy their own slot and are passed on like the simple
                 // parts, not unpacked like Facility.
                 StreetAddress = new ST();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[8]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[8]);
+                    var temp = valueStringComponentBreakApart[8];
                     StreetAddress.SetFieldValue(message, temp);
                 }
             }
@@ -348,7 +333,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OtherDesignation = new ST();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[9]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[9]);
+                    var temp = valueStringComponentBreakApart[9];
                     OtherDesignation.SetFieldValue(message, temp);
                 }
             }
@@ -358,7 +343,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 City = new ST();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[10]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[10]);
+                    var temp = valueStringComponentBreakApart[10];
                     City.SetFieldValue(message, temp);
                 }
             }
@@ -368,7 +353,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 StateOrProvince = new ST();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[11]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[11]);
+                    var temp = valueStringComponentBreakApart[11];
                     StateOrProvince.SetFieldValue(message, temp);
                 }
             }
@@ -378,7 +363,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ZipOrPostalCode = new ST();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[12]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[12]);
+                    var temp = valueStringComponentBreakApart[12];
                     ZipOrPostalCode.SetFieldValue(message, temp);
                 }
             }
@@ -388,7 +373,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Country = new ID();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[13]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[13]);
+                    var temp = valueStringComponentBreakApart[13];
                     Country.SetFieldValue(message, temp);
                 }
             }
@@ -398,7 +383,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 AddressType = new ID();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[14]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[14]);
+                    var temp = valueStringComponentBreakApart[14];
                     AddressType.SetFieldValue(message, temp);
                 }
             }
@@ -410,7 +395,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OtherGeographicDesignation = new ST();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[15]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[15]);
+                    var temp = valueStringComponentBreakApart[15];
                     OtherGeographicDesignation.SetFieldValue(message, temp);
                 }
             }

@@ -44,48 +44,42 @@ namespace BRARETIA.IO.HL7.DataStructures
             string Sample1FromChannel1_Val = null;
             if (Sample1FromChannel1 != null)
                 Sample1FromChannel1_Val = Sample1FromChannel1.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Sample1FromChannel1_Val));
+            fieldString.Append(Sample1FromChannel1_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Sample1FromChannel2_Val = null;
             if (Sample1FromChannel2 != null)
                 Sample1FromChannel2_Val = Sample1FromChannel2.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Sample1FromChannel2_Val));
+            fieldString.Append(Sample1FromChannel2_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Sample1FromChannelN_Val = null;
             if (Sample1FromChannelN != null)
                 Sample1FromChannelN_Val = Sample1FromChannelN.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Sample1FromChannelN_Val));
+            fieldString.Append(Sample1FromChannelN_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Sample2FromChannel1_Val = null;
             if (Sample2FromChannel1 != null)
                 Sample2FromChannel1_Val = Sample2FromChannel1.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Sample2FromChannel1_Val));
+            fieldString.Append(Sample2FromChannel1_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Sample2FromChannelN_Val = null;
             if (Sample2FromChannelN != null)
                 Sample2FromChannelN_Val = Sample2FromChannelN.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Sample2FromChannelN_Val));
+            fieldString.Append(Sample2FromChannelN_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string SampleNFromChannelN_Val = null;
             if (SampleNFromChannelN != null)
                 SampleNFromChannelN_Val = SampleNFromChannelN.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(SampleNFromChannelN_Val));
+            fieldString.Append(SampleNFromChannelN_Val);
 
             // Trim any trailing Component Separators
             string value = fieldString.ToString();
@@ -128,7 +122,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Sample1FromChannel1 = new NM();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[0]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[0]);
+                    var temp = valueStringComponentBreakApart[0];
                     Sample1FromChannel1.SetFieldValue(message, temp);
                 }
             }
@@ -138,7 +132,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Sample1FromChannel2 = new NM();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[1]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[1]);
+                    var temp = valueStringComponentBreakApart[1];
                     Sample1FromChannel2.SetFieldValue(message, temp);
                 }
             }
@@ -148,7 +142,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Sample1FromChannelN = new NM();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[2]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[2]);
+                    var temp = valueStringComponentBreakApart[2];
                     Sample1FromChannelN.SetFieldValue(message, temp);
                 }
             }
@@ -158,7 +152,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Sample2FromChannel1 = new NM();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[3]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[3]);
+                    var temp = valueStringComponentBreakApart[3];
                     Sample2FromChannel1.SetFieldValue(message, temp);
                 }
             }
@@ -168,7 +162,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Sample2FromChannelN = new NM();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[4]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[4]);
+                    var temp = valueStringComponentBreakApart[4];
                     Sample2FromChannelN.SetFieldValue(message, temp);
                 }
             }
@@ -178,7 +172,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SampleNFromChannelN = new NM();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[5]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[5]);
+                    var temp = valueStringComponentBreakApart[5];
                     SampleNFromChannelN.SetFieldValue(message, temp);
                 }
             }

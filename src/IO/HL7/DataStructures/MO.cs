@@ -57,16 +57,14 @@ namespace BRARETIA.IO.HL7.DataStructures
             string Quantity_Val = null;
             if (Quantity != null)
                 Quantity_Val = Quantity.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Quantity_Val));
+            fieldString.Append(Quantity_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Denomination_Val = null;
             if (Denomination != null)
                 Denomination_Val = Denomination.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Denomination_Val));
+            fieldString.Append(Denomination_Val);
 
             // Trim any trailing Component Separators
             string value = fieldString.ToString();
@@ -105,7 +103,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Quantity = new NM();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[0]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[0]);
+                    var temp = valueStringComponentBreakApart[0];
                     Quantity.SetFieldValue(message, temp);
                 }
             }
@@ -115,7 +113,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Denomination = new ID();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[1]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[1]);
+                    var temp = valueStringComponentBreakApart[1];
                     Denomination.SetFieldValue(message, temp);
                 }
             }

@@ -44,24 +44,21 @@ namespace BRARETIA.IO.HL7.DataStructures
             string Indicator_Val = null;
             if (Indicator != null)
                 Indicator_Val = Indicator.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Indicator_Val));
+            fieldString.Append(Indicator_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Quantity_Val = null;
             if (Quantity != null)
                 Quantity_Val = Quantity.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Quantity_Val));
+            fieldString.Append(Quantity_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string Denomination_Val = null;
             if (Denomination != null)
                 Denomination_Val = Denomination.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(Denomination_Val));
+            fieldString.Append(Denomination_Val);
 
             // Trim any trailing Component Separators
             string value = fieldString.ToString();
@@ -100,7 +97,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Indicator = new ID();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[0]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[0]);
+                    var temp = valueStringComponentBreakApart[0];
                     Indicator.SetFieldValue(message, temp);
                 }
             }
@@ -110,7 +107,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Quantity = new NM();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[1]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[1]);
+                    var temp = valueStringComponentBreakApart[1];
                     Quantity.SetFieldValue(message, temp);
                 }
             }
@@ -120,7 +117,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Denomination = new ID();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[2]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[2]);
+                    var temp = valueStringComponentBreakApart[2];
                     Denomination.SetFieldValue(message, temp);
                 }
             }

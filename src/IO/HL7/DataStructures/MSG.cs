@@ -58,24 +58,21 @@ namespace BRARETIA.IO.HL7.DataStructures
             string MessageCode_Val = null;
             if (MessageCode != null)
                 MessageCode_Val = MessageCode.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(MessageCode_Val));
+            fieldString.Append(MessageCode_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string TriggerEvent_Val = null;
             if (TriggerEvent != null)
                 TriggerEvent_Val = TriggerEvent.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(TriggerEvent_Val));
+            fieldString.Append(TriggerEvent_Val);
             // Append the component separator
             fieldString.Append(binComponentSeperator);
 
             string MessageStructure_Val = null;
             if (MessageStructure != null)
                 MessageStructure_Val = MessageStructure.GetFieldValue(message);
-            // Correct the escape sequences
-            fieldString.Append(message.EscapeText(MessageStructure_Val));
+            fieldString.Append(MessageStructure_Val);
 
             // Trim any trailing Component Separators
             string value = fieldString.ToString();
@@ -114,7 +111,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 MessageCode = new ID();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[0]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[0]);
+                    var temp = valueStringComponentBreakApart[0];
                     MessageCode.SetFieldValue(message, temp);
                 }
             }
@@ -124,7 +121,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 TriggerEvent = new ID();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[1]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[1]);
+                    var temp = valueStringComponentBreakApart[1];
                     TriggerEvent.SetFieldValue(message, temp);
                 }
             }
@@ -134,7 +131,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 MessageStructure = new ID();
                 if (!String.IsNullOrEmpty(valueStringComponentBreakApart[2]))
                 {
-                    var temp = message.UnescapeText(valueStringComponentBreakApart[2]);
+                    var temp = valueStringComponentBreakApart[2];
                     MessageStructure.SetFieldValue(message, temp);
                 }
             }

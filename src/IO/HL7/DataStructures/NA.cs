@@ -64,25 +64,25 @@ namespace BRARETIA.IO.HL7.DataStructures
             string s1 = null;
             if (Value1 != null)
                 s1 = Value1.GetFieldValue(message);
-            hl7.Append(message.EscapeText(s1));
+            hl7.Append(s1);
             hl7.Append(componentSeparator);
 
             string s2 = null;
             if (Value2 != null)
                 s2 = Value2.GetFieldValue(message);
-            hl7.Append(message.EscapeText(s2));
+            hl7.Append(s2);
             hl7.Append(componentSeparator);
 
             string s3 = null;
             if (Value3 != null)
                 s3 = Value3.GetFieldValue(message);
-            hl7.Append(message.EscapeText(s3));
+            hl7.Append(s3);
             hl7.Append(componentSeparator);
 
             string s4 = null;
             if (Value4 != null)
                 s4 = Value4.GetFieldValue(message);
-            hl7.Append(message.EscapeText(s4));
+            hl7.Append(s4);
 
             // Trailing separators are cut so unset tail parts leave nothing; with Value1 = 1 and
             // the rest null, "1^^^" becomes "1".
@@ -125,7 +125,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Value1 = new NM();
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
-                    string token = message.UnescapeText(tokens[0]);
+                    string token = tokens[0];
                     Value1.SetFieldValue(message, token);
                 }
             }
@@ -135,7 +135,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Value2 = new NM();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
-                    string token = message.UnescapeText(tokens[1]);
+                    string token = tokens[1];
                     Value2.SetFieldValue(message, token);
                 }
             }
@@ -145,7 +145,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Value3 = new NM();
                 if (String.IsNullOrEmpty(tokens[2]) == false)
                 {
-                    string token = message.UnescapeText(tokens[2]);
+                    string token = tokens[2];
                     Value3.SetFieldValue(message, token);
                 }
             }
@@ -155,7 +155,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Value4 = new NM();
                 if (String.IsNullOrEmpty(tokens[3]) == false)
                 {
-                    string token = message.UnescapeText(tokens[3]);
+                    string token = tokens[3];
                     Value4.SetFieldValue(message, token);
                 }
             }

@@ -104,7 +104,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             StringBuilder s = new StringBuilder();
 
             // Name, the two timestamps and Facility are composite, so their text has its
-            // separators changed and is not escaped; the plain coded parts are escaped one by one.
+            // separators changed and is not escaped; the plain coded parts come escaped from their types.
             string name = null;
             if (Name != null)
                 name = Name.GetFieldValue(message).Replace(componentSeparator, subcomponentSeparator);
@@ -127,19 +127,19 @@ namespace BRARETIA.IO.HL7.DataStructures
             string pointOfCare = null;
             if (PointOfCare != null)
                 pointOfCare = PointOfCare.GetFieldValue(message);
-            s.Append(message.EscapeText(pointOfCare));
+            s.Append(pointOfCare);
             s.Append(componentSeparator);
 
             string room = null;
             if (Room != null)
                 room = Room.GetFieldValue(message);
-            s.Append(message.EscapeText(room));
+            s.Append(room);
             s.Append(componentSeparator);
 
             string bed = null;
             if (Bed != null)
                 bed = Bed.GetFieldValue(message);
-            s.Append(message.EscapeText(bed));
+            s.Append(bed);
             s.Append(componentSeparator);
 
             string facility = null;
@@ -151,25 +151,25 @@ namespace BRARETIA.IO.HL7.DataStructures
             string locationStatus = null;
             if (LocationStatus != null)
                 locationStatus = LocationStatus.GetFieldValue(message);
-            s.Append(message.EscapeText(locationStatus));
+            s.Append(locationStatus);
             s.Append(componentSeparator);
 
             string patientLocationType = null;
             if (PatientLocationType != null)
                 patientLocationType = PatientLocationType.GetFieldValue(message);
-            s.Append(message.EscapeText(patientLocationType));
+            s.Append(patientLocationType);
             s.Append(componentSeparator);
 
             string building = null;
             if (Building != null)
                 building = Building.GetFieldValue(message);
-            s.Append(message.EscapeText(building));
+            s.Append(building);
             s.Append(componentSeparator);
 
             string floor = null;
             if (Floor != null)
                 floor = Floor.GetFieldValue(message);
-            s.Append(message.EscapeText(floor));
+            s.Append(floor);
 
             // Trailing separators are cut so unset tail parts add nothing; with only Name set the
             // text holds no ^ after it.
@@ -253,7 +253,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PointOfCare = new IS();
                 if (String.IsNullOrEmpty(tokens[3]) == false)
                 {
-                    string token = message.UnescapeText(tokens[3]);
+                    string token = tokens[3];
                     PointOfCare.SetFieldValue(message, token);
                 }
             }
@@ -263,7 +263,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Room = new IS();
                 if (String.IsNullOrEmpty(tokens[4]) == false)
                 {
-                    string token = message.UnescapeText(tokens[4]);
+                    string token = tokens[4];
                     Room.SetFieldValue(message, token);
                 }
             }
@@ -273,7 +273,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Bed = new IS();
                 if (String.IsNullOrEmpty(tokens[5]) == false)
                 {
-                    string token = message.UnescapeText(tokens[5]);
+                    string token = tokens[5];
                     Bed.SetFieldValue(message, token);
                 }
             }
@@ -295,7 +295,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 LocationStatus = new IS();
                 if (String.IsNullOrEmpty(tokens[7]) == false)
                 {
-                    string token = message.UnescapeText(tokens[7]);
+                    string token = tokens[7];
                     LocationStatus.SetFieldValue(message, token);
                 }
             }
@@ -305,7 +305,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PatientLocationType = new IS();
                 if (String.IsNullOrEmpty(tokens[8]) == false)
                 {
-                    string token = message.UnescapeText(tokens[8]);
+                    string token = tokens[8];
                     PatientLocationType.SetFieldValue(message, token);
                 }
             }
@@ -315,7 +315,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Building = new IS();
                 if (String.IsNullOrEmpty(tokens[9]) == false)
                 {
-                    string token = message.UnescapeText(tokens[9]);
+                    string token = tokens[9];
                     Building.SetFieldValue(message, token);
                 }
             }
@@ -325,7 +325,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Floor = new IS();
                 if (String.IsNullOrEmpty(tokens[10]) == false)
                 {
-                    string token = message.UnescapeText(tokens[10]);
+                    string token = tokens[10];
                     Floor.SetFieldValue(message, token);
                 }
             }

@@ -212,7 +212,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 LowValue = new NM();
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
-                    string token = message.UnescapeText(tokens[0]);
+                    string token = tokens[0];
                     LowValue.SetFieldValue(message, token);
                 }
             }
@@ -222,7 +222,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 HighValue = new NM();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
-                    string token = message.UnescapeText(tokens[1]);
+                    string token = tokens[1];
                     HighValue.SetFieldValue(message, token);
                 }
             }

@@ -114,7 +114,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
                     // The code token has its separators swapped back and is not unescaped, which
-                    // matches how it was written; the date token is unescaped.
+                    // matches how it was written; the date token is passed on as it is.
                     string token = tokens[0].Replace(subcomponentSeparator, componentSeparator);
                     OccurrenceCode.SetFieldValue(message, token);
                 }
@@ -125,7 +125,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OccurrenceDate = new DT();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
-                    string token = message.UnescapeText(tokens[1]);
+                    string token = tokens[1];
                     OccurrenceDate.SetFieldValue(message, token);
                 }
             }

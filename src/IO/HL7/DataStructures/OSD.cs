@@ -103,12 +103,12 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             StringBuilder s = new StringBuilder();
 
-            // Each part is plain text, so each is escaped on its own before its separator; no part
+            // Each part is plain text, escaped by its own type, before its separator; no part
             // is nested, so no subcomponent swap is needed here.
             string seq = null;
             if (Sequence != null)
                 seq = Sequence.GetFieldValue(message);
-            s.Append(message.EscapeText(seq));
+            s.Append(seq);
             s.Append(componentSeparator);
 
             // An unset part still writes its separator, so the parts after it keep their
@@ -116,31 +116,31 @@ namespace BRARETIA.IO.HL7.DataStructures
             string placerEntityId = null;
             if (PlacerOrderNumberEntityIdentifier != null)
                 placerEntityId = PlacerOrderNumberEntityIdentifier.GetFieldValue(message);
-            s.Append(message.EscapeText(placerEntityId));
+            s.Append(placerEntityId);
             s.Append(componentSeparator);
 
             string placerNamespace = null;
             if (PlacerOrderNumberNamespaceID != null)
                 placerNamespace = PlacerOrderNumberNamespaceID.GetFieldValue(message);
-            s.Append(message.EscapeText(placerNamespace));
+            s.Append(placerNamespace);
             s.Append(componentSeparator);
 
             string fillerEntityId = null;
             if (FillerOrderNumberEntityIdentifier != null)
                 fillerEntityId = FillerOrderNumberEntityIdentifier.GetFieldValue(message);
-            s.Append(message.EscapeText(fillerEntityId));
+            s.Append(fillerEntityId);
             s.Append(componentSeparator);
 
             string fillerNamespace = null;
             if (FillerOrderNumberNamespaceID != null)
                 fillerNamespace = FillerOrderNumberNamespaceID.GetFieldValue(message);
-            s.Append(message.EscapeText(fillerNamespace));
+            s.Append(fillerNamespace);
             s.Append(componentSeparator);
 
             string scv = null;
             if (SequenceConditionValue != null)
                 scv = SequenceConditionValue.GetFieldValue(message);
-            s.Append(message.EscapeText(scv));
+            s.Append(scv);
             s.Append(componentSeparator);
 
             // MaximumNumberOfRepeats is an NM and always writes a number when set, so a present
@@ -148,31 +148,31 @@ namespace BRARETIA.IO.HL7.DataStructures
             string mnor = null;
             if (MaximumNumberOfRepeats != null)
                 mnor = MaximumNumberOfRepeats.GetFieldValue(message);
-            s.Append(message.EscapeText(mnor));
+            s.Append(mnor);
             s.Append(componentSeparator);
 
             string ponuid = null;
             if (PlacerOrderNumberUniversalID != null)
                 ponuid = PlacerOrderNumberUniversalID.GetFieldValue(message);
-            s.Append(message.EscapeText(ponuid));
+            s.Append(ponuid);
             s.Append(componentSeparator);
 
             string ponuidType = null;
             if (PlacerOrderNumberUniversalIDType != null)
                 ponuidType = PlacerOrderNumberUniversalIDType.GetFieldValue(message);
-            s.Append(message.EscapeText(ponuidType));
+            s.Append(ponuidType);
             s.Append(componentSeparator);
 
             string fonuid = null;
             if (FillerOrderNumberUniversalID != null)
                 fonuid = FillerOrderNumberUniversalID.GetFieldValue(message);
-            s.Append(message.EscapeText(fonuid));
+            s.Append(fonuid);
             s.Append(componentSeparator);
 
             string fonuidType = null;
             if (FillerOrderNumberUniversalIDType != null)
                 fonuidType = FillerOrderNumberUniversalIDType.GetFieldValue(message);
-            s.Append(message.EscapeText(fonuidType));
+            s.Append(fonuidType);
 
             // Trailing separators are cut so a field with only Sequence set gives just that text.
             string str = s.ToString();
@@ -222,7 +222,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // An empty token in range still makes an empty part, so it is not null.
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
-                    string token = message.UnescapeText(tokens[0]);
+                    string token = tokens[0];
                     Sequence.SetFieldValue(message, token);
                 }
             }
@@ -232,7 +232,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PlacerOrderNumberEntityIdentifier = new ST();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
-                    string token = message.UnescapeText(tokens[1]);
+                    string token = tokens[1];
                     PlacerOrderNumberEntityIdentifier.SetFieldValue(message, token);
                 }
             }
@@ -242,7 +242,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PlacerOrderNumberNamespaceID = new IS();
                 if (String.IsNullOrEmpty(tokens[2]) == false)
                 {
-                    string token = message.UnescapeText(tokens[2]);
+                    string token = tokens[2];
                     PlacerOrderNumberNamespaceID.SetFieldValue(message, token);
                 }
             }
@@ -252,7 +252,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FillerOrderNumberEntityIdentifier = new ST();
                 if (String.IsNullOrEmpty(tokens[3]) == false)
                 {
-                    string token = message.UnescapeText(tokens[3]);
+                    string token = tokens[3];
                     FillerOrderNumberEntityIdentifier.SetFieldValue(message, token);
                 }
             }
@@ -262,7 +262,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FillerOrderNumberNamespaceID = new IS();
                 if (String.IsNullOrEmpty(tokens[4]) == false)
                 {
-                    string token = message.UnescapeText(tokens[4]);
+                    string token = tokens[4];
                     FillerOrderNumberNamespaceID.SetFieldValue(message, token);
                 }
             }
@@ -272,7 +272,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SequenceConditionValue = new ST();
                 if (String.IsNullOrEmpty(tokens[5]) == false)
                 {
-                    string token = message.UnescapeText(tokens[5]);
+                    string token = tokens[5];
                     SequenceConditionValue.SetFieldValue(message, token);
                 }
             }
@@ -284,7 +284,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // for a missing position.
                 if (String.IsNullOrEmpty(tokens[6]) == false)
                 {
-                    string token = message.UnescapeText(tokens[6]);
+                    string token = tokens[6];
                     MaximumNumberOfRepeats.SetFieldValue(message, token);
                 }
             }
@@ -294,7 +294,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PlacerOrderNumberUniversalID = new ST();
                 if (String.IsNullOrEmpty(tokens[7]) == false)
                 {
-                    string token = message.UnescapeText(tokens[7]);
+                    string token = tokens[7];
                     PlacerOrderNumberUniversalID.SetFieldValue(message, token);
                 }
             }
@@ -304,7 +304,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PlacerOrderNumberUniversalIDType = new ID();
                 if (String.IsNullOrEmpty(tokens[8]) == false)
                 {
-                    string token = message.UnescapeText(tokens[8]);
+                    string token = tokens[8];
                     PlacerOrderNumberUniversalIDType.SetFieldValue(message, token);
                 }
             }
@@ -314,7 +314,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FillerOrderNumberUniversalID = new ST();
                 if (String.IsNullOrEmpty(tokens[9]) == false)
                 {
-                    string token = message.UnescapeText(tokens[9]);
+                    string token = tokens[9];
                     FillerOrderNumberUniversalID.SetFieldValue(message, token);
                 }
             }
@@ -324,7 +324,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FillerOrderNumberUniversalIDType = new ID();
                 if (String.IsNullOrEmpty(tokens[10]) == false)
                 {
-                    string token = message.UnescapeText(tokens[10]);
+                    string token = tokens[10];
                     FillerOrderNumberUniversalIDType.SetFieldValue(message, token);
                 }
             }

@@ -130,7 +130,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
                     // The code token has its separators swapped back and is not unescaped, which
-                    // matches the writer; the date tokens are unescaped.
+                    // matches the writer; the date tokens are passed on as they are.
                     string token = tokens[0].Replace(subcomponentSeparator, componentSeparator);
                     OccurrenceSpanCode.SetFieldValue(message, token);
                 }
@@ -141,7 +141,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OccurrenceSpanStartDate = new DT();
                 if (String.IsNullOrEmpty(tokens[1]) == false)
                 {
-                    string token = message.UnescapeText( tokens[1] );
+                    string token = tokens[1];
                     OccurrenceSpanStartDate.SetFieldValue(message, token);
                 }
             }
@@ -151,7 +151,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OccurrenceSpanStopDate = new DT();
                 if (String.IsNullOrEmpty(tokens[2]) == false)
                 {
-                    string token = message.UnescapeText( tokens[2] );
+                    string token = tokens[2];
                     OccurrenceSpanStopDate.SetFieldValue(message, token);
                 }
             }

@@ -142,7 +142,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 if (String.IsNullOrEmpty(tokens[0]) == false)
                 {
                     // Composite tokens have their separators swapped back and are not unescaped;
-                    // date tokens are unescaped.
+                    // date tokens are passed on as they are.
                     string token = tokens[0].Replace(subcomponentSeparator, componentSeparator);
                     Privilege.SetFieldValue(message, token);
                 }
@@ -163,7 +163,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ExpirationDate = new DT();
                 if (String.IsNullOrEmpty(tokens[2]) == false)
                 {
-                    string token = message.UnescapeText(tokens[2]);
+                    string token = tokens[2];
                     ExpirationDate.SetFieldValue(message, token);
                 }
             }
@@ -173,7 +173,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ActivationDate = new DT();
                 if (String.IsNullOrEmpty(tokens[3]) == false)
                 {
-                    string token = message.UnescapeText(tokens[3]);
+                    string token = tokens[3];
                     ActivationDate.SetFieldValue(message, token);
                 }
             }

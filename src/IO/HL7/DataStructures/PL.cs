@@ -134,7 +134,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				pointOfCare = this.PointOfCare.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(pointOfCare));
+			buffer.Append(pointOfCare);
 			buffer.Append(componentSeparator);
 
 			string room = null;
@@ -142,7 +142,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				room = this.Room.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(room));
+			buffer.Append(room);
 			buffer.Append(componentSeparator);
 
 			string bed = null;
@@ -150,7 +150,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				bed = this.Bed.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(bed));
+			buffer.Append(bed);
 			buffer.Append(componentSeparator);
 
 			string facility = null;
@@ -170,7 +170,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				locationStatus = this.LocationStatus.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(locationStatus));
+			buffer.Append(locationStatus);
 			buffer.Append(componentSeparator);
 
 			string patientLocationType = null;
@@ -178,7 +178,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				patientLocationType = this.PatientLocationType.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(patientLocationType));
+			buffer.Append(patientLocationType);
 			buffer.Append(componentSeparator);
 
 			string building = null;
@@ -186,7 +186,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				building = this.Building.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(building));
+			buffer.Append(building);
 			buffer.Append(componentSeparator);
 
 			string floor = null;
@@ -194,7 +194,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				floor = this.Floor.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(floor));
+			buffer.Append(floor);
 			buffer.Append(componentSeparator);
 
 			string locationDescription = null;
@@ -202,7 +202,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				locationDescription = this.LocationDescription.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(locationDescription));
+			buffer.Append(locationDescription);
 			buffer.Append(componentSeparator);
 
 			string comprehensiveLocationIdentifier = null;
@@ -278,7 +278,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.PointOfCare = new IS();
 				if (!string.IsNullOrEmpty(list[0]))
 				{
-					string unescapedValue = message.UnescapeText(list[0]);
+					string unescapedValue = list[0];
 					this.PointOfCare.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[0]))
 			}//if(list.Length > 0)
@@ -289,7 +289,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Room = new IS();
 				if (!string.IsNullOrEmpty(list[1]))
 				{
-					string unescapedValue = message.UnescapeText(list[1]);
+					string unescapedValue = list[1];
 					this.Room.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[1]))
 			}//if(list.Length > 1)
@@ -300,7 +300,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Bed = new IS();
 				if (!string.IsNullOrEmpty(list[2]))
 				{
-					string unescapedValue = message.UnescapeText(list[2]);
+					string unescapedValue = list[2];
 					this.Bed.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[2]))
 			}//if(list.Length > 2)
@@ -325,7 +325,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.LocationStatus = new IS();
 				if (!string.IsNullOrEmpty(list[4]))
 				{
-					string unescapedValue = message.UnescapeText(list[4]);
+					string unescapedValue = list[4];
 					this.LocationStatus.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[4]))
 			}//if(list.Length > 4)
@@ -336,7 +336,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.PatientLocationType = new IS();
 				if (!string.IsNullOrEmpty(list[5]))
 				{
-					string unescapedValue = message.UnescapeText(list[5]);
+					string unescapedValue = list[5];
 					this.PatientLocationType.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[5]))
 			}//if(list.Length > 5)
@@ -347,7 +347,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Building = new IS();
 				if (!string.IsNullOrEmpty(list[6]))
 				{
-					string unescapedValue = message.UnescapeText(list[6]);
+					string unescapedValue = list[6];
 					this.Building.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[6]))
 			}//if(list.Length > 6)
@@ -358,7 +358,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.Floor = new IS();
 				if (!string.IsNullOrEmpty(list[7]))
 				{
-					string unescapedValue = message.UnescapeText(list[7]);
+					string unescapedValue = list[7];
 					this.Floor.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[7]))
 			}//if(list.Length > 7)
@@ -369,7 +369,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.LocationDescription = new ST();
 				if (!string.IsNullOrEmpty(list[8]))
 				{
-					string unescapedValue = message.UnescapeText(list[8]);
+					string unescapedValue = list[8];
 					this.LocationDescription.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[8]))
 			}//if(list.Length > 8)

@@ -68,7 +68,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 return(null);
             }
 
-            // Every PLN component is treated as a simple value, so only EscapeText is applied and
+            // Every PLN component is treated as a simple value, so each is appended as its own type escaped it and
             // no sub-component separator is needed.
             char componentSeparator = message.BinaryComponentSeparator;
 
@@ -79,7 +79,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 idNumber = this.IDNumber.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(idNumber));
+            buffer.Append(idNumber);
             buffer.Append(componentSeparator);
 
             string typeOfIDNumber = null;
@@ -87,7 +87,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 typeOfIDNumber = this.TypeOfIDNumber.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(typeOfIDNumber));
+            buffer.Append(typeOfIDNumber);
             buffer.Append(componentSeparator);
 
             string state = null;
@@ -95,7 +95,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 state = this.State.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(state));
+            buffer.Append(state);
             buffer.Append(componentSeparator);
 
             string expirationDate = null;
@@ -103,7 +103,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 expirationDate = this.ExpirationDate.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(expirationDate));
+            buffer.Append(expirationDate);
 
             // Removes trailing empty components. For example, "A123^^^" becomes "A123".
             string value = buffer.ToString();
@@ -149,7 +149,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.IDNumber = new ST();
                 if (!string.IsNullOrEmpty(list[0]))
                 {
-                    string unescapedValue = message.UnescapeText(list[0]);
+                    string unescapedValue = list[0];
                     this.IDNumber.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[0]))
             }//if(list.Length > 0)
@@ -160,7 +160,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.TypeOfIDNumber = new IS();
                 if (!string.IsNullOrEmpty(list[1]))
                 {
-                    string unescapedValue = message.UnescapeText(list[1]);
+                    string unescapedValue = list[1];
                     this.TypeOfIDNumber.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[1]))
             }//if(list.Length > 1)
@@ -171,7 +171,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.State = new ST();
                 if (!string.IsNullOrEmpty(list[2]))
                 {
-                    string unescapedValue = message.UnescapeText(list[2]);
+                    string unescapedValue = list[2];
                     this.State.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[2]))
             }//if(list.Length > 2)
@@ -182,7 +182,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.ExpirationDate = new DT();
                 if (!string.IsNullOrEmpty(list[3]))
                 {
-                    string unescapedValue = message.UnescapeText(list[3]);
+                    string unescapedValue = list[3];
                     this.ExpirationDate.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[3]))
             }//if(list.Length > 3)

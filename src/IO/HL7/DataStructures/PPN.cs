@@ -220,7 +220,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 idNumber = this.IDNumber.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(idNumber));
+            buffer.Append(idNumber);
             buffer.Append(componentSeparator);
 
             string familyName = null;
@@ -238,7 +238,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 givenName = this.GivenName.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(givenName));
+            buffer.Append(givenName);
             buffer.Append(componentSeparator);
 
             string secondAndFurtherGivenName = null;
@@ -246,7 +246,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 secondAndFurtherGivenName = this.SecondAndFurtherGivenNames.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(secondAndFurtherGivenName));
+            buffer.Append(secondAndFurtherGivenName);
             buffer.Append(componentSeparator);
 
             string suffix = null;
@@ -254,7 +254,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 suffix = this.Suffix.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(suffix));
+            buffer.Append(suffix);
             buffer.Append(componentSeparator);
 
             string prefix = null;
@@ -262,7 +262,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 prefix = this.Prefix.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(prefix));
+            buffer.Append(prefix);
             buffer.Append(componentSeparator);
 
             string degree = null;
@@ -270,7 +270,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 degree = this.Degree.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(degree));
+            buffer.Append(degree);
             buffer.Append(componentSeparator);
 
             string sourceTable = null;
@@ -278,7 +278,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 sourceTable = this.SourceTable.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(sourceTable));
+            buffer.Append(sourceTable);
             buffer.Append(componentSeparator);
 
             string assigningAuthority = null;
@@ -295,7 +295,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 nameTypeCode = this.NameTypeCode.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(nameTypeCode));
+            buffer.Append(nameTypeCode);
             buffer.Append(componentSeparator);
 
             string identifierCheckDigit = null;
@@ -303,7 +303,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 identifierCheckDigit = this.IdentifierCheckDigit.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(identifierCheckDigit));
+            buffer.Append(identifierCheckDigit);
             buffer.Append(componentSeparator);
 
             string checkDigitScheme = null;
@@ -311,7 +311,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 checkDigitScheme = this.CheckDigitScheme.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(checkDigitScheme));
+            buffer.Append(checkDigitScheme);
             buffer.Append(componentSeparator);
 
             string identifierTypeCode = null;
@@ -319,7 +319,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 identifierTypeCode = this.IdentifierTypeCode.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(identifierTypeCode));
+            buffer.Append(identifierTypeCode);
             buffer.Append(componentSeparator);
 
             string assigningFacility = null;
@@ -345,7 +345,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 nameRepresentationCode = this.NameRepresentationCode.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(nameRepresentationCode));
+            buffer.Append(nameRepresentationCode);
             buffer.Append(componentSeparator);
 
             string nameContext = null;
@@ -371,7 +371,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 nameAssemblyOrder = this.NameAssemblyOrder.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(nameAssemblyOrder));
+            buffer.Append(nameAssemblyOrder);
             buffer.Append(componentSeparator);
 
             string effectiveDate = null;
@@ -395,7 +395,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 professionalSuffix = this.ProfessionalSuffix.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(professionalSuffix));
+            buffer.Append(professionalSuffix);
             buffer.Append(componentSeparator);
 
             string assigningJurisdiction = null;
@@ -481,7 +481,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.IDNumber = new ST();
                 if (!string.IsNullOrEmpty(list[0]))
                 {
-                    string unescapedValue = message.UnescapeText(list[0]);
+                    string unescapedValue = list[0];
                     this.IDNumber.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[0]))
             }//if(list.Length > 0)
@@ -505,7 +505,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.GivenName = new ST();
                 if (!string.IsNullOrEmpty(list[2]))
                 {
-                    string unescapedValue = message.UnescapeText(list[2]);
+                    string unescapedValue = list[2];
                     this.GivenName.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[2]))
             }//if(list.Length > 2)
@@ -516,7 +516,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.SecondAndFurtherGivenNames = new ST();
                 if (!string.IsNullOrEmpty(list[3]))
                 {
-                    string unescapedValue = message.UnescapeText(list[3]);
+                    string unescapedValue = list[3];
                     this.SecondAndFurtherGivenNames.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[3]))
             }//if(list.Length > 3)
@@ -527,7 +527,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.Suffix = new ST();
                 if (!string.IsNullOrEmpty(list[4]))
                 {
-                    string unescapedValue = message.UnescapeText(list[4]);
+                    string unescapedValue = list[4];
                     this.Suffix.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[4]))
             }//if(list.Length > 4)
@@ -538,7 +538,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.Prefix = new ST();
                 if (!string.IsNullOrEmpty(list[5]))
                 {
-                    string unescapedValue = message.UnescapeText(list[5]);
+                    string unescapedValue = list[5];
                     this.Prefix.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[5]))
             }//if(list.Length > 5)
@@ -549,7 +549,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.Degree = new IS();
                 if (!string.IsNullOrEmpty(list[6]))
                 {
-                    string unescapedValue = message.UnescapeText(list[6]);
+                    string unescapedValue = list[6];
                     this.Degree.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[6]))
             }//if(list.Length > 6)
@@ -560,7 +560,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.SourceTable = new IS();
                 if (!string.IsNullOrEmpty(list[7]))
                 {
-                    string unescapedValue = message.UnescapeText(list[7]);
+                    string unescapedValue = list[7];
                     this.SourceTable.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[7]))
             }//if(list.Length > 7)
@@ -582,7 +582,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.NameTypeCode = new ID();
                 if (!string.IsNullOrEmpty(list[9]))
                 {
-                    string unescapedValue = message.UnescapeText(list[9]);
+                    string unescapedValue = list[9];
                     this.NameTypeCode.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[9]))
             }//if(list.Length > 9)
@@ -593,7 +593,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.IdentifierCheckDigit = new ST();
                 if (!string.IsNullOrEmpty(list[10]))
                 {
-                    string unescapedValue = message.UnescapeText(list[10]);
+                    string unescapedValue = list[10];
                     this.IdentifierCheckDigit.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[10]))
             }//if(list.Length > 10)
@@ -604,7 +604,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.CheckDigitScheme = new ID();
                 if (!string.IsNullOrEmpty(list[11]))
                 {
-                    string unescapedValue = message.UnescapeText(list[11]);
+                    string unescapedValue = list[11];
                     this.CheckDigitScheme.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[11]))
             }//if(list.Length > 11)
@@ -615,7 +615,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.IdentifierTypeCode = new ID();
                 if (!string.IsNullOrEmpty(list[12]))
                 {
-                    string unescapedValue = message.UnescapeText(list[12]);
+                    string unescapedValue = list[12];
                     this.IdentifierTypeCode.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[12]))
             }//if(list.Length > 12)
@@ -649,7 +649,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.NameRepresentationCode = new ID();
                 if (!string.IsNullOrEmpty(list[15]))
                 {
-                    string unescapedValue = message.UnescapeText(list[15]);
+                    string unescapedValue = list[15];
                     this.NameRepresentationCode.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[15]))
             }//if(list.Length > 15)
@@ -682,7 +682,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.NameAssemblyOrder = new ID();
                 if (!string.IsNullOrEmpty(list[18]))
                 {
-                    string unescapedValue = message.UnescapeText(list[18]);
+                    string unescapedValue = list[18];
                     this.NameAssemblyOrder.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[18]))
             }//if(list.Length > 18)
@@ -715,7 +715,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.ProfessionalSuffix = new ST();
                 if (!string.IsNullOrEmpty(list[21]))
                 {
-                    string unescapedValue = message.UnescapeText(list[21]);
+                    string unescapedValue = list[21];
                     this.ProfessionalSuffix.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[21]))
             }//if(list.Length > 21)

@@ -80,7 +80,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 subIdentifier = this.SubIdentifier.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(subIdentifier));
+            buffer.Append(subIdentifier);
             buffer.Append(componentSeparator);
 
             string valueDescriptor = null;
@@ -88,7 +88,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 valueDescriptor = this.ValueDescriptor.GetFieldValue(message);
             }
-            buffer.Append(message.EscapeText(valueDescriptor));
+            buffer.Append(valueDescriptor);
             // A separator follows the last component here as well. The trim loop below removes it,
             // along with any empty components before it.
             buffer.Append(componentSeparator);
@@ -146,7 +146,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.SubIdentifier = new ST();
                 if (!string.IsNullOrEmpty(list[1]))
                 {
-                    string unescapedValue = message.UnescapeText(list[1]);
+                    string unescapedValue = list[1];
                     this.SubIdentifier.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[1]))
             }//if(list.Length > 1)
@@ -157,7 +157,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 this.ValueDescriptor = new TX();
                 if (!string.IsNullOrEmpty(list[2]))
                 {
-                    string unescapedValue = message.UnescapeText(list[2]);
+                    string unescapedValue = list[2];
                     this.ValueDescriptor.SetFieldValue(message, unescapedValue);
                 }//if (!string.IsNullOrEmpty(list[2]))
             }//if(list.Length > 2)

@@ -63,7 +63,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				processingType = this.ProcessingID.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(processingType));
+			buffer.Append(processingType);
 			buffer.Append(componentSeparator);
 
 			string processingMode = null;
@@ -71,7 +71,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				processingMode = this.ProcessingMode.GetFieldValue(message);
 			}
-			buffer.Append(message.EscapeText(processingMode));
+			buffer.Append(processingMode);
 
 			// Drops a trailing empty mode. For example, "P^" becomes "P".
 			string value = buffer.ToString();
@@ -112,7 +112,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.ProcessingID = new ID();
 				if (!string.IsNullOrEmpty(list[0]))
 				{
-					string unescapedValue = message.UnescapeText(list[0]);
+					string unescapedValue = list[0];
 					this.ProcessingID.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[0]))
 			}//if(list.Length > 0)
@@ -123,7 +123,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.ProcessingMode = new ID();
 				if (!string.IsNullOrEmpty(list[1]))
 				{
-					string unescapedValue = message.UnescapeText(list[1]);
+					string unescapedValue = list[1];
 					this.ProcessingMode.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[1]))
 			}//if(list.Length > 1)

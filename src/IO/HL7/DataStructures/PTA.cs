@@ -78,7 +78,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				policyType = this.PolicyType.GetFieldValue(message);       
 			}
-			buffer.Append(message.EscapeText(policyType));
+			buffer.Append(policyType);
 			buffer.Append(componentSeparator);
 
 			string amountClass = null;
@@ -86,7 +86,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				amountClass = this.AmountClass.GetFieldValue(message);       
 			}
-			buffer.Append(message.EscapeText(amountClass));
+			buffer.Append(amountClass);
 			buffer.Append(componentSeparator);
 
 			string moneyOrPercentageQuantity = null;
@@ -94,7 +94,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				moneyOrPercentageQuantity = this.MoneyOrPercentageQuantity.GetFieldValue(message);       
 			}
-			buffer.Append(message.EscapeText(moneyOrPercentageQuantity));
+			buffer.Append(moneyOrPercentageQuantity);
 			buffer.Append(componentSeparator);
 
 			string moneyOrPercentage = null;
@@ -148,7 +148,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.PolicyType = new IS();
 				if (!string.IsNullOrEmpty(list[0]))
 				{
-					string unescapedValue = message.UnescapeText(list[0]);
+					string unescapedValue = list[0];
 					this.PolicyType.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[0]))
 			}//if(list.Length > 0)
@@ -159,7 +159,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.AmountClass = new IS();
 				if (!string.IsNullOrEmpty(list[1]))
 				{
-					string unescapedValue = message.UnescapeText(list[1]);
+					string unescapedValue = list[1];
 					this.AmountClass.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[1]))
 			}//if(list.Length > 1)
@@ -170,7 +170,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 				this.MoneyOrPercentageQuantity = new NM();
 				if (!string.IsNullOrEmpty(list[2]))
 				{
-					string unescapedValue = message.UnescapeText(list[2]);
+					string unescapedValue = list[2];
 					this.MoneyOrPercentageQuantity.SetFieldValue(message, unescapedValue);
 				}//if (!string.IsNullOrEmpty(list[2]))
 			}//if(list.Length > 2)

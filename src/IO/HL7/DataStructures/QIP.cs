@@ -78,9 +78,9 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = SegmentFieldName.GetFieldValue(message);
             }
 
-            // Each component is escaped here, after its own serialization, so separator characters
+            // Each component is escaped by its own serialization, so separator characters
             // inside the text cannot split this value when it is parsed again.
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -89,7 +89,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = Values.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
 
             string tmpResultAll = stringBuilder.ToString();
 
@@ -137,7 +137,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[0]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[0]);
+                    string temp = splitComplexValue[0];
                     SegmentFieldName.SetFieldValue(message, temp);
                 }
             }
@@ -150,7 +150,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // empty" apart from "absent".
                 if (!string.IsNullOrEmpty(splitComplexValue[1]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[1]);
+                    string temp = splitComplexValue[1];
                     Values.SetFieldValue(message, temp);
                 }
             }

@@ -76,10 +76,10 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = SegmentFieldName.GetFieldValue(message);
             }
 
-            // Escaping happens per component after its own serialization. Unescaping in
+            // Escaping happens per component in its own serialization. Parsing in
             // SetFieldValue must use the same positions, or the two methods stop mirroring each
             // other.
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -88,7 +88,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = RelationalOperator.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -97,7 +97,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = Value.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -106,7 +106,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = RelationalConjunction.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
 
             string tmpResultAll = stringBuilder.ToString();
 
@@ -155,7 +155,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[0]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[0]);
+                    string temp = splitComplexValue[0];
                     SegmentFieldName.SetFieldValue(message, temp);
                 }
             }
@@ -168,7 +168,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // stays distinct from "absent".
                 if (!string.IsNullOrEmpty(splitComplexValue[1]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[1]);
+                    string temp = splitComplexValue[1];
                     RelationalOperator.SetFieldValue(message, temp);
                 }
             }
@@ -179,7 +179,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[2]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[2]);
+                    string temp = splitComplexValue[2];
                     Value.SetFieldValue(message, temp);
                 }
             }
@@ -190,7 +190,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[3]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[3]);
+                    string temp = splitComplexValue[3];
                     RelationalConjunction.SetFieldValue(message, temp);
                 }
             }

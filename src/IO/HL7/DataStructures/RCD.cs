@@ -71,9 +71,9 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = SegmentFieldName.GetFieldValue(message);
             }
 
-            // Each component is escaped after its own serialization, so separator characters
+            // Each component is escaped by its own serialization, so separator characters
             // inside a value survive a round trip through SetFieldValue.
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -82,7 +82,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = HL7DataType.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -91,7 +91,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = MaximumColumnWidth.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
 
             string tmpResultAll = stringBuilder.ToString();
 
@@ -138,7 +138,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[0]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[0]);
+                    string temp = splitComplexValue[0];
                     SegmentFieldName.SetFieldValue(message, temp);
                 }
             }
@@ -149,7 +149,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[1]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[1]);
+                    string temp = splitComplexValue[1];
                     HL7DataType.SetFieldValue(message, temp);
                 }
             }
@@ -162,7 +162,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // in place.
                 if (!string.IsNullOrEmpty(splitComplexValue[2]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[2]);
+                    string temp = splitComplexValue[2];
                     MaximumColumnWidth.SetFieldValue(message, temp);
                 }
             }

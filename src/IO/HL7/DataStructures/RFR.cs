@@ -87,8 +87,8 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = AdministrativeSex.GetFieldValue(message);
             }
 
-            // Plain text components are escaped. The nested NR components are not.
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            // Plain text components are escaped by their own types. The nested NR components are not.
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -117,7 +117,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = Species.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -126,7 +126,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = Race.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -135,7 +135,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = Conditions.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
 
             string tmpResultAll = stringBuilder.ToString();
 
@@ -201,9 +201,9 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[1]))
                 {
-                    // Plain text components are unescaped before they are stored, mirroring the
+                    // Plain text components are unescaped by their own types, mirroring the
                     // escaping in GetFieldValue.
-                    string temp = message.UnescapeText(splitComplexValue[1]);
+                    string temp = splitComplexValue[1];
                     AdministrativeSex.SetFieldValue(message, temp);
                 }
             }
@@ -238,7 +238,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[4]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[4]);
+                    string temp = splitComplexValue[4];
                     Species.SetFieldValue(message, temp);
                 }
             }
@@ -249,7 +249,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[5]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[5]);
+                    string temp = splitComplexValue[5];
                     Race.SetFieldValue(message, temp);
                 }
             }
@@ -262,7 +262,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 {
                     // Conditions is the seventh and last component. Any further components are
                     // ignored.
-                    string temp = message.UnescapeText(splitComplexValue[6]);
+                    string temp = splitComplexValue[6];
                     Conditions.SetFieldValue(message, temp);
                 }
             }

@@ -77,9 +77,9 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = RepeatPattern.GetFieldValue(message);
             }
 
-            // Each component is escaped after its own serialization, so delimiter characters in
+            // Each component is escaped by its own serialization, so delimiter characters in
             // the text survive a round trip.
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -88,7 +88,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = ExplicitTimeInterval.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
 
             string tmpResultAll = stringBuilder.ToString();
 
@@ -135,7 +135,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[0]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[0]);
+                    string temp = splitComplexValue[0];
                     RepeatPattern.SetFieldValue(message, temp);
                 }
             }
@@ -148,7 +148,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // but empty.
                 if (!string.IsNullOrEmpty(splitComplexValue[1]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[1]);
+                    string temp = splitComplexValue[1];
                     ExplicitTimeInterval.SetFieldValue(message, temp);
                 }
             }

@@ -90,7 +90,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = RoomType.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -99,7 +99,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = AmountType.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -108,7 +108,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = CoverageAmount.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -169,7 +169,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[0]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[0]);
+                    string temp = splitComplexValue[0];
                     RoomType.SetFieldValue(message, temp);
                 }
             }
@@ -180,7 +180,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[1]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[1]);
+                    string temp = splitComplexValue[1];
                     AmountType.SetFieldValue(message, temp);
                 }
             }
@@ -191,7 +191,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[2]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[2]);
+                    string temp = splitComplexValue[2];
                     CoverageAmount.SetFieldValue(message, temp);
                 }
             }

@@ -78,7 +78,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = Pointer.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -99,7 +99,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = TypeOfData.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -108,7 +108,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = Subtype.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
 
             string tmpResultAll = stringBuilder.ToString();
 
@@ -157,7 +157,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[0]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[0]);
+                    string temp = splitComplexValue[0];
                     Pointer.SetFieldValue(message, temp);
                 }
             }
@@ -182,9 +182,9 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[2]))
                 {
-                    // Plain ID components are unescaped before they are stored, to match the
+                    // Plain ID components are unescaped by their own type, to match the
                     // escaping done on output.
-                    string temp = message.UnescapeText(splitComplexValue[2]);
+                    string temp = splitComplexValue[2];
                     TypeOfData.SetFieldValue(message, temp);
                 }
             }
@@ -195,7 +195,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[3]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[3]);
+                    string temp = splitComplexValue[3];
                     Subtype.SetFieldValue(message, temp);
                 }
             }

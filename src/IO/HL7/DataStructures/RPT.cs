@@ -136,9 +136,9 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = CalendarAlignment.GetFieldValue(message);
             }
 
-            // Simple components are escaped one by one after serialization. Each null component
+            // Simple components come escaped from their own serialization. Each null component
             // still adds an empty slot and a separator, so later components keep their positions.
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -147,7 +147,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = PhaseRangeBeginValue.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -156,7 +156,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = PhaseRangeEndValue.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -165,7 +165,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = PeriodQuantity.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -174,7 +174,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = PeriodUnits.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -183,7 +183,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = InstitutionSpecifiedTime.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -192,7 +192,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = Event.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -201,7 +201,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = EventOffsetQuantity.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -210,7 +210,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = EventOffsetUnits.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -221,7 +221,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = GeneralTimingSpecification.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
 
             string tmpResultAll = stringBuilder.ToString();
 
@@ -293,7 +293,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[1]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[1]);
+                    string temp = splitComplexValue[1];
                     CalendarAlignment.SetFieldValue(message, temp);
                 }
             }
@@ -306,7 +306,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // in place.
                 if (!string.IsNullOrEmpty(splitComplexValue[2]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[2]);
+                    string temp = splitComplexValue[2];
                     PhaseRangeBeginValue.SetFieldValue(message, temp);
                 }
             }
@@ -317,7 +317,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[3]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[3]);
+                    string temp = splitComplexValue[3];
                     PhaseRangeEndValue.SetFieldValue(message, temp);
                 }
             }
@@ -328,7 +328,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[4]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[4]);
+                    string temp = splitComplexValue[4];
                     PeriodQuantity.SetFieldValue(message, temp);
                 }
             }
@@ -339,7 +339,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[5]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[5]);
+                    string temp = splitComplexValue[5];
                     PeriodUnits.SetFieldValue(message, temp);
                 }
             }
@@ -350,7 +350,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[6]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[6]);
+                    string temp = splitComplexValue[6];
                     InstitutionSpecifiedTime.SetFieldValue(message, temp);
                 }
             }
@@ -361,7 +361,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[7]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[7]);
+                    string temp = splitComplexValue[7];
                     Event.SetFieldValue(message, temp);
                 }
             }
@@ -372,7 +372,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[8]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[8]);
+                    string temp = splitComplexValue[8];
                     EventOffsetQuantity.SetFieldValue(message, temp);
                 }
             }
@@ -383,7 +383,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[9]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[9]);
+                    string temp = splitComplexValue[9];
                     EventOffsetUnits.SetFieldValue(message, temp);
                 }
             }
@@ -396,7 +396,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 {
                     // The last component is unescaped like the other simple ones, to match how
                     // GetFieldValue escaped it.
-                    string temp = message.UnescapeText(splitComplexValue[10]);
+                    string temp = splitComplexValue[10];
                     GeneralTimingSpecification.SetFieldValue(message, temp);
                 }
             }

@@ -84,9 +84,9 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = StreetOrMailingAddress.GetFieldValue(message);
             }
 
-            // Each component is escaped after its own serialization, so delimiter characters in
+            // Each component is escaped by its own serialization, so delimiter characters in
             // the address text survive a round trip.
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -95,7 +95,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = StreetName.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
             stringBuilder.Append(binaryComponentSeparator);
 
             tmpResult = null;
@@ -104,7 +104,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 tmpResult = DwellingNumber.GetFieldValue(message);
             }
 
-            stringBuilder.Append(message.EscapeText(tmpResult));
+            stringBuilder.Append(tmpResult);
 
             string tmpResultAll = stringBuilder.ToString();
 
@@ -150,12 +150,12 @@ namespace BRARETIA.IO.HL7.DataStructures
             if (splitComplexValue.Length > 0)
             {
                 // This replaces the empty wrapper created during the reset, so the result is the
-                // same. Only non-empty text is passed on after unescaping.
+                // same. Only non-empty text is passed on.
                 StreetOrMailingAddress = new ST();
 
                 if (!string.IsNullOrEmpty(splitComplexValue[0]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[0]);
+                    string temp = splitComplexValue[0];
                     StreetOrMailingAddress.SetFieldValue(message, temp);
                 }
             }
@@ -166,7 +166,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[1]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[1]);
+                    string temp = splitComplexValue[1];
                     StreetName.SetFieldValue(message, temp);
                 }
             }
@@ -177,7 +177,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
                 if (!string.IsNullOrEmpty(splitComplexValue[2]))
                 {
-                    string temp = message.UnescapeText(splitComplexValue[2]);
+                    string temp = splitComplexValue[2];
                     DwellingNumber.SetFieldValue(message, temp);
                 }
             }

@@ -44,9 +44,9 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 ParameterValueHL7Value = ParameterValue.GetFieldValue(message);
             }
-            // Only the plain string value is escaped here; the coded part was already produced by
+            // The plain string value, like the coded part, was already produced by
             // its own GetFieldValue.
-            HL7Value.Append(message.EscapeText(ParameterValueHL7Value));
+            HL7Value.Append(ParameterValueHL7Value);
 
             String value = HL7Value.ToString();
             // Trailing empty components are dropped, so a class with no value yields just the
@@ -99,7 +99,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ParameterValue = new ST();
                 if (!String.IsNullOrEmpty(hl7values[1]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[1]);
+                    String unescapedHl7Value = hl7values[1];
                     ParameterValue.SetFieldValue(message, unescapedHl7Value);
                 }
             }

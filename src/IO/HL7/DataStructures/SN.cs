@@ -36,7 +36,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 ComparatorHL7Value = Comparator.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(ComparatorHL7Value));
+            HL7Value.Append(ComparatorHL7Value);
             HL7Value.Append(CP);
 
             String Num1HL7Value = null;
@@ -44,7 +44,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 Num1HL7Value = Num1.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(Num1HL7Value));
+            HL7Value.Append(Num1HL7Value);
             HL7Value.Append(CP);
 
             String SeparatorHL7Value = null;
@@ -54,14 +54,14 @@ namespace BRARETIA.IO.HL7.DataStructures
             }
             // No component separator is appended after the separator component, so the separator
             // and the second number are written into the same component.
-            HL7Value.Append(message.EscapeText(SeparatorHL7Value));
+            HL7Value.Append(SeparatorHL7Value);
 
             String Num2HL7Value = null;
             if (Num2 != null)
             {
                 Num2HL7Value = Num2.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(Num2HL7Value));
+            HL7Value.Append(Num2HL7Value);
 
             String value = HL7Value.ToString();
             // Trailing separators left by missing later components are trimmed, so only the
@@ -103,7 +103,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Comparator = new ST();
                 if (!String.IsNullOrEmpty(hl7values[0]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[0]);
+                    String unescapedHl7Value = hl7values[0];
                     Comparator.SetFieldValue(message, unescapedHl7Value);
                 }
             }
@@ -113,7 +113,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Num1 = new NM();
                 if (!String.IsNullOrEmpty(hl7values[1]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[1]);
+                    String unescapedHl7Value = hl7values[1];
                     Num1.SetFieldValue(message, unescapedHl7Value);
                 }
             }
@@ -123,7 +123,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Separator = new ST();
                 if (!String.IsNullOrEmpty(hl7values[2]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[2]);
+                    String unescapedHl7Value = hl7values[2];
                     Separator.SetFieldValue(message, unescapedHl7Value);
                 }
             }
@@ -133,7 +133,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Num2 = new NM();
                 if (!String.IsNullOrEmpty(hl7values[3]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[3]);
+                    String unescapedHl7Value = hl7values[3];
                     Num2.SetFieldValue(message, unescapedHl7Value);
                 }
             }

@@ -40,7 +40,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             }
             // Each component is escaped individually so separator characters in text cannot split
             // the field.
-            HL7Value.Append(message.EscapeText(SpecialtyNameHL7Value));
+            HL7Value.Append(SpecialtyNameHL7Value);
             HL7Value.Append(CP);
 
             String GoverningBoardHL7Value = null;
@@ -48,7 +48,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 GoverningBoardHL7Value = GoverningBoard.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(GoverningBoardHL7Value));
+            HL7Value.Append(GoverningBoardHL7Value);
             HL7Value.Append(CP);
 
             String EligibleOrCertifiedHL7Value = null;
@@ -56,7 +56,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 EligibleOrCertifiedHL7Value = EligibleOrCertified.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(EligibleOrCertifiedHL7Value));
+            HL7Value.Append(EligibleOrCertifiedHL7Value);
             HL7Value.Append(CP);
 
             String DateOfCertificationHL7Value = null;
@@ -64,9 +64,9 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 DateOfCertificationHL7Value = DateOfCertification.GetFieldValue(message);
             }
-            // The date is escaped like the text components, so the date's own output passes
-            // through the same escaping.
-            HL7Value.Append(message.EscapeText(DateOfCertificationHL7Value));
+            // The date is appended like the text components, as the date's own output
+            // wrote it.
+            HL7Value.Append(DateOfCertificationHL7Value);
 
             String value = HL7Value.ToString();
             // Trailing separators are trimmed; with only a specialty name set the output is the
@@ -109,7 +109,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SpecialtyName = new ST();
                 if (!String.IsNullOrEmpty(hl7values[0]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[0]);
+                    String unescapedHl7Value = hl7values[0];
                     SpecialtyName.SetFieldValue(message, unescapedHl7Value);
                 }
             }
@@ -119,7 +119,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 GoverningBoard = new ST();
                 if (!String.IsNullOrEmpty(hl7values[1]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[1]);
+                    String unescapedHl7Value = hl7values[1];
                     GoverningBoard.SetFieldValue(message, unescapedHl7Value);
                 }
             }
@@ -129,19 +129,19 @@ namespace BRARETIA.IO.HL7.DataStructures
                 EligibleOrCertified = new ST();
                 if (!String.IsNullOrEmpty(hl7values[2]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[2]);
+                    String unescapedHl7Value = hl7values[2];
                     EligibleOrCertified.SetFieldValue(message, unescapedHl7Value);
                 }
             }
 
             if (hl7values.Length >= 4)
             {
-                // Component four is parsed as a date after unescaping, mirroring the escape
+                // Component four is parsed as a date, mirroring how it was written
                 // applied when writing.
                 DateOfCertification = new DT();
                 if (!String.IsNullOrEmpty(hl7values[3]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[3]);
+                    String unescapedHl7Value = hl7values[3];
                     DateOfCertification.SetFieldValue(message, unescapedHl7Value);
                 }
             }

@@ -58,8 +58,8 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 SpecimenCollectionMethodHL7Value = SpecimenCollectionMethod.GetFieldValue(message);
             }
-            // The free-text collection method is the only component passed through EscapeText.
-            HL7Value.Append(message.EscapeText(SpecimenCollectionMethodHL7Value));
+            // The free-text collection method is the only component without a separator swap.
+            HL7Value.Append(SpecimenCollectionMethodHL7Value);
             HL7Value.Append(CP);
 
             String BodySiteHL7Value = null;
@@ -159,9 +159,9 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SpecimenCollectionMethod = new TX();
                 if (!String.IsNullOrEmpty(hl7values[2]))
                 {
-                    // The free-text component is unescaped rather than separator-swapped, matching
+                    // The free-text component is passed on rather than separator-swapped, matching
                     // how it was written.
-                    String unescapedHl7Value = message.UnescapeText(hl7values[2]);
+                    String unescapedHl7Value = hl7values[2];
                     SpecimenCollectionMethod.SetFieldValue(message, unescapedHl7Value);
                 }
             }

@@ -33,7 +33,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 SortByFieldHL7Value = SortByField.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(SortByFieldHL7Value));
+            HL7Value.Append(SortByFieldHL7Value);
             HL7Value.Append(CP);
 
             String SequencingHL7Value = null;
@@ -41,7 +41,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 SequencingHL7Value = Sequencing.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(SequencingHL7Value));
+            HL7Value.Append(SequencingHL7Value);
 
             String value = HL7Value.ToString();
             // Trailing separators are trimmed, so a sort field without sequencing is written
@@ -79,7 +79,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SortByField = new ST();
                 if (!String.IsNullOrEmpty(hl7values[0]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[0]);
+                    String unescapedHl7Value = hl7values[0];
                     SortByField.SetFieldValue(message, unescapedHl7Value);
                 }
             }
@@ -91,7 +91,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Sequencing = new ID();
                 if (!String.IsNullOrEmpty(hl7values[1]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[1]);
+                    String unescapedHl7Value = hl7values[1];
                     Sequencing.SetFieldValue(message, unescapedHl7Value);
                 }
             }

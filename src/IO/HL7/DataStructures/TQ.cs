@@ -91,9 +91,9 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 DurationHL7Value = Duration.GetFieldValue(message);
             }
-            // Plain components are escaped; nested composites are written as their own output
+            // Plain components come escaped from their own types; nested composites are written as their own output
             // without extra escaping.
-            HL7Value.Append(message.EscapeText(DurationHL7Value));
+            HL7Value.Append(DurationHL7Value);
             HL7Value.Append(CP);
 
             String StartHL7Value = null;
@@ -119,7 +119,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 PriorityHL7Value = Priority.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(PriorityHL7Value));
+            HL7Value.Append(PriorityHL7Value);
             HL7Value.Append(CP);
 
             String ConditionHL7Value = null;
@@ -127,7 +127,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 ConditionHL7Value = Condition.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(ConditionHL7Value));
+            HL7Value.Append(ConditionHL7Value);
             HL7Value.Append(CP);
 
             String TextHL7Value = null;
@@ -135,7 +135,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 TextHL7Value = Text.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(TextHL7Value));
+            HL7Value.Append(TextHL7Value);
             HL7Value.Append(CP);
 
             String ConjunctionHL7Value = null;
@@ -143,7 +143,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 ConjunctionHL7Value = Conjunction.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(ConjunctionHL7Value));
+            HL7Value.Append(ConjunctionHL7Value);
             HL7Value.Append(CP);
 
             String OrderSequencingHL7Value = null;
@@ -167,7 +167,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 TotalOccurrencesHL7Value = TotalOccurrences.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(TotalOccurrencesHL7Value));
+            HL7Value.Append(TotalOccurrencesHL7Value);
 
             String value = HL7Value.ToString();
             // Trailing empty components are trimmed, so a quantity-only value is written without
@@ -237,7 +237,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Duration = new ST();
                 if (!String.IsNullOrEmpty(hl7values[2]))
                 {
-                    // Unlike the other plain types, this component gets a separator swap instead
+                    // Unlike the other plain types, this component gets a separator swap
                     // of unescaping before parsing.
                     String DurationHL7Value = hl7values[2].Replace(RP, CP);
                     Duration.SetFieldValue(message, DurationHL7Value);

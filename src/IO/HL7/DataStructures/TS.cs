@@ -44,7 +44,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 TimeHL7Value = Time.GetFieldValue(message);
             }
-            HL7Value.Append(message.EscapeText(TimeHL7Value));
+            HL7Value.Append(TimeHL7Value);
 
             // The precision component and its separator are written only when a precision code is
             // present; otherwise the time alone is returned untrimmed.
@@ -60,7 +60,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 {
                     DegreeOfPrecisionHL7Value = DegreeOfPrecision.GetFieldValue(message);
                 }
-                HL7Value.Append(message.EscapeText(DegreeOfPrecisionHL7Value));
+                HL7Value.Append(DegreeOfPrecisionHL7Value);
             }
 
             String value = HL7Value.ToString();
@@ -100,7 +100,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Time = new DTM();
                 if (!String.IsNullOrEmpty(hl7values[0]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[0]);
+                    String unescapedHl7Value = hl7values[0];
                     Time.SetFieldValue(message, unescapedHl7Value);
                 }
             }
@@ -110,7 +110,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 DegreeOfPrecision = new ID();
                 if (!String.IsNullOrEmpty(hl7values[1]))
                 {
-                    String unescapedHl7Value = message.UnescapeText(hl7values[1]);
+                    String unescapedHl7Value = hl7values[1];
                     DegreeOfPrecision.SetFieldValue(message, unescapedHl7Value);
                 }
             }

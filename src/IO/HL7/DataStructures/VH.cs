@@ -92,25 +92,25 @@ namespace BRARETIA.IO.HL7.DataStructures
             // keep their positions.
             temp = null;
             if (StartDayRange != null) temp = StartDayRange.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (EndDayRange != null)  temp = EndDayRange.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (StartHourRange != null) temp = StartHourRange.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (EndHourRange != null) temp = EndHourRange.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
 
 
             // Trailing empty components are trimmed. For example, with '^' as the separator, only
@@ -155,7 +155,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 StartDayRange = new ID();
                 if (!string.IsNullOrEmpty(hl7components[0]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[0]);
+                    string hl7component = hl7components[0];
                     StartDayRange.SetFieldValue(message, hl7component);
                 }
             }
@@ -164,7 +164,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 EndDayRange = new ID();
                 if (!string.IsNullOrEmpty(hl7components[1]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[1]);
+                    string hl7component = hl7components[1];
                     EndDayRange.SetFieldValue(message, hl7component);
                 }
             }
@@ -173,7 +173,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 StartHourRange = new TM();
                 if (!string.IsNullOrEmpty(hl7components[2]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[2]);
+                    string hl7component = hl7components[2];
                     StartHourRange.SetFieldValue(message, hl7component);
                 }
             }
@@ -183,7 +183,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 EndHourRange = new TM();
                 if (!string.IsNullOrEmpty(hl7components[3]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[3]);
+                    string hl7component = hl7components[3];
                     EndHourRange.SetFieldValue(message, hl7component);
                 }
             }

@@ -74,7 +74,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             temp = null;
             if (VersionID != null) temp = VersionID.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
@@ -128,7 +128,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 VersionID = new ID();
                 if (!string.IsNullOrEmpty(hl7components[0]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[0]);
+                    string hl7component = hl7components[0];
                     VersionID.SetFieldValue(message, hl7component);
                 }
             }

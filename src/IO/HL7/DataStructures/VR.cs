@@ -57,14 +57,14 @@ namespace BRARETIA.IO.HL7.DataStructures
             temp = null;
             if (FirstDataCodeValue != null)
                 temp = FirstDataCodeValue.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (LastDataCodeValue != null)
                 temp = LastDataCodeValue.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
 
             // Trailing separators are trimmed. For example, with '^' as the separator, a first
             // value "A" and an empty second value give "A" instead of "A^".
@@ -101,7 +101,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 FirstDataCodeValue = new ST();
                 if (!string.IsNullOrEmpty(hl7components[0]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[0]);
+                    string hl7component = hl7components[0];
                     FirstDataCodeValue.SetFieldValue(message, hl7component);
                 }
             }
@@ -111,7 +111,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 LastDataCodeValue = new ST();
                 if (!string.IsNullOrEmpty(hl7components[1]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[1]);
+                    string hl7component = hl7components[1];
                     LastDataCodeValue.SetFieldValue(message, hl7component);
                 }
             }

@@ -95,13 +95,13 @@ namespace BRARETIA.IO.HL7.DataStructures
             // name stays in the second position.
             temp = null;
             if (ChannelNumber != null) temp = ChannelNumber.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (ChannelName != null) temp = ChannelName.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
 
 
             // A trailing separator left by an empty or null name is trimmed. For example, number
@@ -138,7 +138,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ChannelNumber = new NM();
                 if (!string.IsNullOrEmpty(hl7components[0]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[0]);
+                    string hl7component = hl7components[0];
                     ChannelNumber.SetFieldValue(message, hl7component);
                 }
             }
@@ -148,7 +148,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ChannelName = new ST();
                 if (!string.IsNullOrEmpty(hl7components[1]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[1]);
+                    string hl7component = hl7components[1];
                     ChannelName.SetFieldValue(message, hl7component);
                 }
             }

@@ -66,12 +66,12 @@ namespace BRARETIA.IO.HL7.DataStructures
             // position.
             temp = null;
             if (SourceOneName != null) temp = SourceOneName.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
             temp = null;
             if (SourceTwoName != null) temp = SourceTwoName.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
 
             // Trailing separators are trimmed. For example, with '^', source one "A" and an empty
             // source two give "A".
@@ -107,7 +107,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SourceOneName = new ST();
                 if (!string.IsNullOrEmpty(hl7components[0]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[0]);
+                    string hl7component = hl7components[0];
                     SourceOneName.SetFieldValue(message, hl7component);
                 }
             }
@@ -117,7 +117,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SourceTwoName = new ST();
                 if (!string.IsNullOrEmpty(hl7components[1]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[1]);
+                    string hl7component = hl7components[1];
                     SourceTwoName.SetFieldValue(message, hl7component);
                 }
             }

@@ -299,58 +299,58 @@ namespace BRARETIA.IO.HL7.DataStructures
             // cannot split the field.
             temp = null;
             if (OtherDesignation != null) temp = OtherDesignation.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (City != null) temp = City.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (StateOrProvince != null) temp = StateOrProvince.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
             temp = null;
             if (ZipOrPostalCode != null) temp = ZipOrPostalCode.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (Country != null) temp = Country.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
             temp = null;
             if (AddressType != null) temp = AddressType.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (OtherGeographicDesignation != null) temp = OtherGeographicDesignation.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (CountyParishCode != null) temp = CountyParishCode.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
             temp = null;
             if (CensusTract != null) temp = CensusTract.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (AddressRepresentationCode != null) temp = AddressRepresentationCode.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
@@ -381,35 +381,35 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             temp = null;
             if (TemporaryIndicator != null) temp = TemporaryIndicator.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
             temp = null;
             if (BadAddressIndicator != null) temp = BadAddressIndicator.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (AddressUsage != null) temp = AddressUsage.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (Addressee != null) temp = Addressee.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
             temp = null;
             if (Comment != null) temp = Comment.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
             temp = null;
             if (PreferenceOrder != null) temp = PreferenceOrder.GetFieldValue(message);
-            s.Append(message.EscapeText(temp));
+            s.Append(temp);
             s.Append(componentSeparator);
 
 
@@ -496,9 +496,9 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OtherDesignation = new ST();
                 if (!string.IsNullOrEmpty(hl7components[1]))
                 {
-                    // Simple components are unescaped, which reverses the EscapeText applied when
+                    // Simple components are unescaped by their own types, which reverses their escaping when
                     // writing.
-                    string hl7component = message.UnescapeText(hl7components[1]);
+                    string hl7component = hl7components[1];
                     OtherDesignation.SetFieldValue(message, hl7component);
                 }
             }
@@ -507,7 +507,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 City = new ST();
                 if (!string.IsNullOrEmpty(hl7components[2]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[2]);
+                    string hl7component = hl7components[2];
                     City.SetFieldValue(message, hl7component);
                 }
             }
@@ -517,7 +517,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 StateOrProvince = new ST();
                 if (!string.IsNullOrEmpty(hl7components[3]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[3]);
+                    string hl7component = hl7components[3];
                     StateOrProvince.SetFieldValue(message, hl7component);
                 }
             }
@@ -527,7 +527,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ZipOrPostalCode = new ST();
                 if (!string.IsNullOrEmpty(hl7components[4]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[4]);
+                    string hl7component = hl7components[4];
                     ZipOrPostalCode.SetFieldValue(message, hl7component);
                 }
             }
@@ -537,7 +537,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Country = new ID();
                 if (!string.IsNullOrEmpty(hl7components[5]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[5]);
+                    string hl7component = hl7components[5];
                     Country.SetFieldValue(message, hl7component);
                 }
             }
@@ -547,7 +547,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 AddressType = new ID();
                 if (!string.IsNullOrEmpty(hl7components[6]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[6]);
+                    string hl7component = hl7components[6];
                     AddressType.SetFieldValue(message, hl7component);
                 }
             }
@@ -557,7 +557,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 OtherGeographicDesignation = new ST();
                 if (!string.IsNullOrEmpty(hl7components[7]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[7]);
+                    string hl7component = hl7components[7];
                     OtherGeographicDesignation.SetFieldValue(message, hl7component);
                 }
             }
@@ -567,7 +567,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 CountyParishCode = new IS();
                 if (!string.IsNullOrEmpty(hl7components[8]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[8]);
+                    string hl7component = hl7components[8];
                     CountyParishCode.SetFieldValue(message, hl7component);
                 }
             }
@@ -577,7 +577,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 CensusTract = new IS();
                 if (!string.IsNullOrEmpty(hl7components[9]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[9]);
+                    string hl7component = hl7components[9];
                     CensusTract.SetFieldValue(message, hl7component);
                 }
             }
@@ -587,7 +587,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 AddressRepresentationCode = new ID();
                 if (!string.IsNullOrEmpty(hl7components[10]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[10]);
+                    string hl7component = hl7components[10];
                     AddressRepresentationCode.SetFieldValue(message, hl7component);
                 }
             }
@@ -639,7 +639,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 TemporaryIndicator = new ID();
                 if (!string.IsNullOrEmpty(hl7components[15]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[15]);
+                    string hl7component = hl7components[15];
                     TemporaryIndicator.SetFieldValue(message, hl7component);
                 }
             }
@@ -649,7 +649,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 BadAddressIndicator = new ID();
                 if (!string.IsNullOrEmpty(hl7components[16]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[16]);
+                    string hl7component = hl7components[16];
                     BadAddressIndicator.SetFieldValue(message, hl7component);
                 }
             }
@@ -659,7 +659,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 AddressUsage = new ID();
                 if (!string.IsNullOrEmpty(hl7components[17]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[17]);
+                    string hl7component = hl7components[17];
                     AddressUsage.SetFieldValue(message, hl7component);
                 }
             }
@@ -669,7 +669,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Addressee = new ST();
                 if (!string.IsNullOrEmpty(hl7components[18]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[18]);
+                    string hl7component = hl7components[18];
                     Addressee.SetFieldValue(message, hl7component);
                 }
             }
@@ -679,7 +679,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Comment = new ST();
                 if (!string.IsNullOrEmpty(hl7components[19]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[19]);
+                    string hl7component = hl7components[19];
                     Comment.SetFieldValue(message, hl7component);
                 }
             }
@@ -689,7 +689,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 PreferenceOrder = new NM();
                 if (!string.IsNullOrEmpty(hl7components[20]))
                 {
-                    string hl7component = message.UnescapeText(hl7components[20]);
+                    string hl7component = hl7components[20];
                     PreferenceOrder.SetFieldValue(message, hl7component);
                 }
             }

@@ -76,7 +76,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             // Each component is escaped before the separator is appended, so a separator character
             // inside a value cannot shift the positions of later components.
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             // A separator is written after every component but the last, so the output always
             // holds eleven separators before trimming, keeping each value at its fixed index.
             s.Append(componentstringseparator);
@@ -86,7 +86,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = TelecommunicationUseCode.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (TelecommunicationEquipmentType is not null)
@@ -94,7 +94,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = TelecommunicationEquipmentType.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (EmailAddress is not null)
@@ -102,7 +102,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = EmailAddress.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (CountryCode is not null)
@@ -110,7 +110,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = CountryCode.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (AreaCityCode is not null)
@@ -118,7 +118,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = AreaCityCode.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (LocalNumber is not null)
@@ -126,7 +126,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = LocalNumber.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (Extension is not null)
@@ -134,7 +134,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = Extension.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (AnyText is not null)
@@ -142,7 +142,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = AnyText.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (ExtensionPrefix is not null)
@@ -150,7 +150,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = ExtensionPrefix.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (SpeedDialCode is not null)
@@ -158,7 +158,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 componentvalue = SpeedDialCode.GetFieldValue(message);
             }
 
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
             s.Append(componentstringseparator);
             componentvalue = null;
             if (UnformattedTelephoneNumber is not null)
@@ -168,7 +168,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
             // The last component gets no trailing separator; twelve values need only eleven
             // separators.
-            s.Append(message.EscapeText(componentvalue));
+            s.Append(componentvalue);
 
             var hl7value = s.ToString();
             // Trailing empty components are dropped: with only TelephoneNumber set,
@@ -225,11 +225,11 @@ namespace BRARETIA.IO.HL7.DataStructures
                 // "present but empty" (non-null property) differs from "absent" (null property),
                 // as the tests check.
                 TelephoneNumber = new ST();
-                // Only non-empty text is unescaped and assigned; an empty slot leaves the new
+                // Only non-empty text is assigned; an empty slot leaves the new
                 // object at its default.
                 if (!string.IsNullOrEmpty(components[0]))
                 {
-                    var componentvalue = message.UnescapeText(components[0]);
+                    var componentvalue = components[0];
                     TelephoneNumber.SetFieldValue(message, componentvalue);
                 }
             }
@@ -239,7 +239,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 TelecommunicationUseCode = new ID();
                 if (!string.IsNullOrEmpty(components[1]))
                 {
-                    var componentvalue = message.UnescapeText(components[1]);
+                    var componentvalue = components[1];
                     TelecommunicationUseCode.SetFieldValue(message, componentvalue);
                 }
             }
@@ -249,7 +249,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 TelecommunicationEquipmentType = new ID();
                 if (!string.IsNullOrEmpty(components[2]))
                 {
-                    var componentvalue = message.UnescapeText(components[2]);
+                    var componentvalue = components[2];
                     TelecommunicationEquipmentType.SetFieldValue(message, componentvalue);
                 }
             }
@@ -259,7 +259,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 EmailAddress = new ST();
                 if (!string.IsNullOrEmpty(components[3]))
                 {
-                    var componentvalue = message.UnescapeText(components[3]);
+                    var componentvalue = components[3];
                     EmailAddress.SetFieldValue(message, componentvalue);
                 }
             }
@@ -269,7 +269,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 CountryCode = new NM();
                 if (!string.IsNullOrEmpty(components[4]))
                 {
-                    var componentvalue = message.UnescapeText(components[4]);
+                    var componentvalue = components[4];
                     CountryCode.SetFieldValue(message, componentvalue);
                 }
             }
@@ -279,7 +279,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 AreaCityCode = new NM();
                 if (!string.IsNullOrEmpty(components[5]))
                 {
-                    var componentvalue = message.UnescapeText(components[5]);
+                    var componentvalue = components[5];
                     AreaCityCode.SetFieldValue(message, componentvalue);
                 }
             }
@@ -289,7 +289,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 LocalNumber = new NM();
                 if (!string.IsNullOrEmpty(components[6]))
                 {
-                    var componentvalue = message.UnescapeText(components[6]);
+                    var componentvalue = components[6];
                     LocalNumber.SetFieldValue(message, componentvalue);
                 }
             }
@@ -299,7 +299,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 Extension = new NM();
                 if (!string.IsNullOrEmpty(components[7]))
                 {
-                    var componentvalue = message.UnescapeText(components[7]);
+                    var componentvalue = components[7];
                     Extension.SetFieldValue(message, componentvalue);
                 }
             }
@@ -309,7 +309,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 AnyText = new ST();
                 if (!string.IsNullOrEmpty(components[8]))
                 {
-                    var componentvalue = message.UnescapeText(components[8]);
+                    var componentvalue = components[8];
                     AnyText.SetFieldValue(message, componentvalue);
                 }
             }
@@ -319,7 +319,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 ExtensionPrefix = new ST();
                 if (!string.IsNullOrEmpty(components[9]))
                 {
-                    var componentvalue = message.UnescapeText(components[9]);
+                    var componentvalue = components[9];
                     ExtensionPrefix.SetFieldValue(message, componentvalue);
                 }
             }
@@ -329,7 +329,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 SpeedDialCode = new ST();
                 if (!string.IsNullOrEmpty(components[10]))
                 {
-                    var componentvalue = message.UnescapeText(components[10]);
+                    var componentvalue = components[10];
                     SpeedDialCode.SetFieldValue(message, componentvalue);
                 }
             }
@@ -340,7 +340,7 @@ namespace BRARETIA.IO.HL7.DataStructures
                 UnformattedTelephoneNumber = new ST();
                 if (!string.IsNullOrEmpty(components[11]))
                 {
-                    var componentvalue = message.UnescapeText(components[11]);
+                    var componentvalue = components[11];
                     UnformattedTelephoneNumber.SetFieldValue(message, componentvalue);
                 }
             }

@@ -112,7 +112,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.IDNumber != null) {
                 xcn1 = this.IDNumber.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn1));
+            sb.Append(xcn1);
             sb.Append(componentSeparator);
 
             string xcn2 = null;
@@ -130,42 +130,42 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.GivenName != null) {
                 xcn3 = this.GivenName.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn3));
+            sb.Append(xcn3);
             sb.Append(componentSeparator);
 
             string xcn4 = null;
             if(this.SecondAndFurtherGivenNames != null) {
                 xcn4 = this.SecondAndFurtherGivenNames.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn4));
+            sb.Append(xcn4);
             sb.Append(componentSeparator);
 
             string xcn5 = null;
             if(this.Suffix != null) {
                 xcn5 = this.Suffix.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn5));
+            sb.Append(xcn5);
             sb.Append(componentSeparator);
 
             string xcn6 = null;
             if(this.Prefix != null) {
                 xcn6 = this.Prefix.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn6));
+            sb.Append(xcn6);
             sb.Append(componentSeparator);
 
             string xcn7 = null;
             if(this.Degree != null) {
                 xcn7 = this.Degree.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn7));
+            sb.Append(xcn7);
             sb.Append(componentSeparator);
 
             string xcn8 = null;
             if(this.SourceTable != null) {
                 xcn8 = this.SourceTable.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn8));
+            sb.Append(xcn8);
             sb.Append(componentSeparator);
 
             string xcn9 = null;
@@ -181,28 +181,28 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.NameTypeCode != null) {
                 xcn10 = this.NameTypeCode.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn10));
+            sb.Append(xcn10);
             sb.Append(componentSeparator);
 
             string xcn11 = null;
             if(this.IdentifierCheckDigit != null) {
                 xcn11 = this.IdentifierCheckDigit.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn11));
+            sb.Append(xcn11);
             sb.Append(componentSeparator);
 
             string xcn12 = null;
             if(this.CheckDigitScheme != null) {
                 xcn12 = this.CheckDigitScheme.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn12));
+            sb.Append(xcn12);
             sb.Append(componentSeparator);
 
             string xcn13 = null;
             if(this.IdentifierTypeCode != null) {
                 xcn13 = this.IdentifierTypeCode.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn13));
+            sb.Append(xcn13);
             sb.Append(componentSeparator);
 
             string xcn14 = null;
@@ -217,7 +217,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.NameRepresentationCode != null) {
                 xcn15 = this.NameRepresentationCode.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn15));
+            sb.Append(xcn15);
             sb.Append(componentSeparator);
 
             string xcn16 = null;
@@ -240,7 +240,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.NameAssemblyOrder != null) {
                 xcn18 = this.NameAssemblyOrder.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn18));
+            sb.Append(xcn18);
             sb.Append(componentSeparator);
 
             string xcn19 = null;
@@ -262,7 +262,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.ProfessionalSuffix != null) {
                 xcn21 = this.ProfessionalSuffix.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xcn21));
+            sb.Append(xcn21);
             sb.Append(componentSeparator);
 
             string xcn22 = null;
@@ -345,9 +345,9 @@ namespace BRARETIA.IO.HL7.DataStructures {
                 // empty FN while SecondAndFurtherGivenNames stays null.
                 this.IDNumber = new ST();
                 if(!string.IsNullOrEmpty(parts[0])) {
-                    // Simple text components are unescaped here, which reverses the EscapeText
+                    // Simple text components are unescaped by their own types, which reverses the escaping
                     // applied when encoding.
-                    string s = message.UnescapeText(parts[0]);
+                    string s = parts[0];
                     this.IDNumber.SetFieldValue(message, s);
                 }
             }
@@ -364,42 +364,42 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 3) {
                 this.GivenName = new ST();
                 if(!string.IsNullOrEmpty(parts[2])) {
-                    string s = message.UnescapeText(parts[2]);
+                    string s = parts[2];
                     this.GivenName.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 4) {
                 this.SecondAndFurtherGivenNames = new ST();
                 if(!string.IsNullOrEmpty(parts[3])) {
-                    string s = message.UnescapeText(parts[3]);
+                    string s = parts[3];
                     this.SecondAndFurtherGivenNames.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 5) {
                 this.Suffix = new ST();
                 if(!string.IsNullOrEmpty(parts[4])) {
-                    string s = message.UnescapeText(parts[4]);
+                    string s = parts[4];
                     this.Suffix.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 6) {
                 this.Prefix = new ST();
                 if(!string.IsNullOrEmpty(parts[5])) {
-                    string s = message.UnescapeText(parts[5]);
+                    string s = parts[5];
                     this.Prefix.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 7) {
                 this.Degree = new IS();
                 if(!string.IsNullOrEmpty(parts[6])) {
-                    string s = message.UnescapeText(parts[6]);
+                    string s = parts[6];
                     this.Degree.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 8) {
                 this.SourceTable = new IS();
                 if(!string.IsNullOrEmpty(parts[7])) {
-                    string s = message.UnescapeText(parts[7]);
+                    string s = parts[7];
                     this.SourceTable.SetFieldValue(message, s);
                 }
             }
@@ -415,28 +415,28 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 10) {
                 this.NameTypeCode = new ID();
                 if(!string.IsNullOrEmpty(parts[9])) {
-                    string s = message.UnescapeText(parts[9]);
+                    string s = parts[9];
                     this.NameTypeCode.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 11) {
                 this.IdentifierCheckDigit = new ST();
                 if(!string.IsNullOrEmpty(parts[10])) {
-                    string s = message.UnescapeText(parts[10]);
+                    string s = parts[10];
                     this.IdentifierCheckDigit.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 12) {
                 this.CheckDigitScheme = new ID();
                 if(!string.IsNullOrEmpty(parts[11])) {
-                    string s = message.UnescapeText(parts[11]);
+                    string s = parts[11];
                     this.CheckDigitScheme.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 13) {
                 this.IdentifierTypeCode = new ID();
                 if(!string.IsNullOrEmpty(parts[12])) {
-                    string s = message.UnescapeText(parts[12]);
+                    string s = parts[12];
                     this.IdentifierTypeCode.SetFieldValue(message, s);
                 }
             }
@@ -451,7 +451,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 15) {
                 this.NameRepresentationCode = new ID();
                 if(!string.IsNullOrEmpty(parts[14])) {
-                    string s = message.UnescapeText(parts[14]);
+                    string s = parts[14];
                     this.NameRepresentationCode.SetFieldValue(message, s);
                 }
             }
@@ -475,7 +475,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 18) {
                 this.NameAssemblyOrder = new ID();
                 if(!string.IsNullOrEmpty(parts[17])) {
-                    string s = message.UnescapeText(parts[17]);
+                    string s = parts[17];
                     this.NameAssemblyOrder.SetFieldValue(message, s);
                 }
             }
@@ -496,7 +496,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 21) {
                 this.ProfessionalSuffix = new ST();
                 if(!string.IsNullOrEmpty(parts[20])) {
-                    string s = message.UnescapeText(parts[20]);
+                    string s = parts[20];
                     this.ProfessionalSuffix.SetFieldValue(message, s);
                 }
             }

@@ -69,14 +69,14 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.OrganizationName != null) {
                 xon1 = this.OrganizationName.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xon1));
+            sb.Append(xon1);
             sb.Append(componentSeparator);
 
             string xon2 = null;
             if(this.OrganizationNameTypeCode != null) {
                 xon2 = this.OrganizationNameTypeCode.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xon2));
+            sb.Append(xon2);
             sb.Append(componentSeparator);
 
             string xon3 = null;
@@ -85,21 +85,21 @@ namespace BRARETIA.IO.HL7.DataStructures {
                 // components.
                 xon3 = this.IDNumber.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xon3));
+            sb.Append(xon3);
             sb.Append(componentSeparator);
 
             string xon4 = null;
             if(this.CheckDigit != null) {
                 xon4 = this.CheckDigit.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xon4));
+            sb.Append(xon4);
             sb.Append(componentSeparator);
 
             string xon5 = null;
             if(this.CheckDigitScheme != null) {
                 xon5 = this.CheckDigitScheme.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xon5));
+            sb.Append(xon5);
             sb.Append(componentSeparator);
 
             string xon6 = null;
@@ -116,7 +116,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.IdentifierTypeCode != null) {
                 xon7 = this.IdentifierTypeCode.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xon7));
+            sb.Append(xon7);
             sb.Append(componentSeparator);
 
             string xon8 = null;
@@ -131,14 +131,14 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.NameRepresentationCode != null) {
                 xon9 = this.NameRepresentationCode.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xon9));
+            sb.Append(xon9);
             sb.Append(componentSeparator);
 
             string xon10 = null;
             if(this.OrganizationIdentifier != null) {
                 xon10 = this.OrganizationIdentifier.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xon10));
+            sb.Append(xon10);
 
             // Trailing separators from empty final components are removed. For example, "Acme^^^^"
             // becomes "Acme". Empty positions in the middle are kept.
@@ -185,36 +185,36 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 1) {
                 this.OrganizationName = new ST();
                 if(!string.IsNullOrEmpty(parts[0])) {
-                    string s = message.UnescapeText(parts[0]); ;
+                    string s = parts[0]; ;
                     this.OrganizationName.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 2) {
                 this.OrganizationNameTypeCode = new IS();
                 if(!string.IsNullOrEmpty(parts[1])) {
-                    string s = message.UnescapeText(parts[1]); ;
+                    string s = parts[1]; ;
                     this.OrganizationNameTypeCode.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 3) {
-                // The numeric components are unescaped as text before NM parses them.
+                // The numeric components are passed to NM as they are.
                 this.IDNumber = new NM();
                 if(!string.IsNullOrEmpty(parts[2])) {
-                    string s = message.UnescapeText(parts[2]); ;
+                    string s = parts[2]; ;
                     this.IDNumber.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 4) {
                 this.CheckDigit = new NM();
                 if(!string.IsNullOrEmpty(parts[3])) {
-                    string s = message.UnescapeText(parts[3]); ;
+                    string s = parts[3]; ;
                     this.CheckDigit.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 5) {
                 this.CheckDigitScheme = new ID();
                 if(!string.IsNullOrEmpty(parts[4])) {
-                    string s = message.UnescapeText(parts[4]); ;
+                    string s = parts[4]; ;
                     this.CheckDigitScheme.SetFieldValue(message, s);
                 }
             }
@@ -230,7 +230,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 7) {
                 this.IdentifierTypeCode = new ID();
                 if(!string.IsNullOrEmpty(parts[6])) {
-                    string s = message.UnescapeText(parts[6]); ;
+                    string s = parts[6]; ;
                     this.IdentifierTypeCode.SetFieldValue(message, s);
                 }
             }
@@ -246,14 +246,14 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 9) {
                 this.NameRepresentationCode = new ID();
                 if(!string.IsNullOrEmpty(parts[8])) {
-                    string s = message.UnescapeText(parts[8]); ;
+                    string s = parts[8]; ;
                     this.NameRepresentationCode.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 10) {
                 this.OrganizationIdentifier = new ST();
                 if(!string.IsNullOrEmpty(parts[9])) {
-                    string s = message.UnescapeText(parts[9]); ;
+                    string s = parts[9]; ;
                     this.OrganizationIdentifier.SetFieldValue(message, s);
                 }
             }

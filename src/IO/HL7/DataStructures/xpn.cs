@@ -92,49 +92,49 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.GivenName != null) {
                 xpn2 = this.GivenName.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn2));
+            sb.Append(xpn2);
             sb.Append(componentSeparator);
 
             string xpn3 = null;
             if(this.MiddleName != null) {
                 xpn3 = this.MiddleName.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn3));
+            sb.Append(xpn3);
             sb.Append(componentSeparator);
 
             string xpn4 = null;
             if(this.Suffix != null) {
                 xpn4 = this.Suffix.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn4));
+            sb.Append(xpn4);
             sb.Append(componentSeparator);
 
             string xpn5 = null;
             if(this.Prefix != null) {
                 xpn5 = this.Prefix.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn5));
+            sb.Append(xpn5);
             sb.Append(componentSeparator);
 
             string xpn6 = null;
             if(this.Degree != null) {
                 xpn6 = this.Degree.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn6));
+            sb.Append(xpn6);
             sb.Append(componentSeparator);
 
             string xpn7 = null;
             if(this.NameTypeCode != null) {
                 xpn7 = this.NameTypeCode.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn7));
+            sb.Append(xpn7);
             sb.Append(componentSeparator);
 
             string xpn8 = null;
             if(this.NameRepresentationCode != null) {
                 xpn8 = this.NameRepresentationCode.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn8));
+            sb.Append(xpn8);
             sb.Append(componentSeparator);
 
             string xpn9 = null;
@@ -157,7 +157,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.NameAssemblyOrder != null) {
                 xpn11 = this.NameAssemblyOrder.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn11));
+            sb.Append(xpn11);
             sb.Append(componentSeparator);
 
             string xpn12 = null;
@@ -179,7 +179,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(this.ProfessionalSuffix != null) {
                 xpn14 = this.ProfessionalSuffix.GetFieldValue(message);
             }
-            sb.Append(message.EscapeText(xpn14));
+            sb.Append(xpn14);
 
             // Trailing separators from empty final components are trimmed, so "Smith^John^^^"
             // becomes "Smith^John". Interior empty positions stay because later components depend
@@ -243,51 +243,51 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 2) {
                 this.GivenName = new ST();
                 if(!string.IsNullOrEmpty(parts[1])) {
-                    // Simple text components are unescaped, which reverses EscapeText from
+                    // Simple text components are unescaped by their own types, which reverses the escaping from
                     // encoding.
-                    string s = message.UnescapeText(parts[1]); ;
+                    string s = parts[1]; ;
                     this.GivenName.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 3) {
                 this.MiddleName = new ST();
                 if(!string.IsNullOrEmpty(parts[2])) {
-                    string s = message.UnescapeText(parts[2]); ;
+                    string s = parts[2]; ;
                     this.MiddleName.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 4) {
                 this.Suffix = new ST();
                 if(!string.IsNullOrEmpty(parts[3])) {
-                    string s = message.UnescapeText(parts[3]); ;
+                    string s = parts[3]; ;
                     this.Suffix.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 5) {
                 this.Prefix = new ST();
                 if(!string.IsNullOrEmpty(parts[4])) {
-                    string s = message.UnescapeText(parts[4]); ;
+                    string s = parts[4]; ;
                     this.Prefix.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 6) {
                 this.Degree = new IS();
                 if(!string.IsNullOrEmpty(parts[5])) {
-                    string s = message.UnescapeText(parts[5]); ;
+                    string s = parts[5]; ;
                     this.Degree.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 7) {
                 this.NameTypeCode = new ID();
                 if(!string.IsNullOrEmpty(parts[6])) {
-                    string s = message.UnescapeText(parts[6]); ;
+                    string s = parts[6]; ;
                     this.NameTypeCode.SetFieldValue(message, s);
                 }
             }
             if(parts.Length >= 8) {
                 this.NameRepresentationCode = new ID();
                 if(!string.IsNullOrEmpty(parts[7])) {
-                    string s = message.UnescapeText(parts[7]); ;
+                    string s = parts[7]; ;
                     this.NameRepresentationCode.SetFieldValue(message, s);
                 }
             }
@@ -310,7 +310,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 11) {
                 this.NameAssemblyOrder = new ID();
                 if(!string.IsNullOrEmpty(parts[10])) {
-                    string s = message.UnescapeText(parts[10]); ;
+                    string s = parts[10]; ;
                     this.NameAssemblyOrder.SetFieldValue(message, s);
                 }
             }
@@ -331,7 +331,7 @@ namespace BRARETIA.IO.HL7.DataStructures {
             if(parts.Length >= 14) {
                 this.ProfessionalSuffix = new ST();
                 if(!string.IsNullOrEmpty(parts[13])) {
-                    string s = message.UnescapeText(parts[13]); ;
+                    string s = parts[13]; ;
                     this.ProfessionalSuffix.SetFieldValue(message, s);
                 }
             }
