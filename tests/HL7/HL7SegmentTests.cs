@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using BRARETIA.IO.HL7.DataStructures;
+using BRARETIA.IO.HL7.TableDefinitions;
+using NUnit.Framework;
+
+namespace BRARETIA.IO.HL7.Tests
+{
+    /// <summary>
+    /// Typed segments, field values with escaping, the v2.5 data types and the tables.
+    /// </summary>
+    [TestFixture]
+    public class HL7SegmentTests
+    {
+        [Test]
+        public void TypedSegments_ReplaceTheGenericOnes()
+        {
+            HL7Message message = HL7ContentTests.Load(HL7ContentTests.Oru).FirstMessage;
+            Assert.AreEqual("42", message.MSH.MessageControlID);
+            Assert.AreEqual("M\\T\\ller^Hans", message.PID.PatientName);
+            Assert.AreEqual("Wert # Grenze>5", message.OBXList.Single()[5].Value);
+            Assert.IsInstanceOf<OBXSegment>(message.SegmentList[3]);
+            Assert.AreSame(message.PID, message.SegmentList[1]);
+
+            // Every typed segment can be built over a generic one (ConvertTo needs that).
+            var generic = new HL7Segment(message);
+            generic.LoadBinary("NTE|1||Hinweis", null);
+            Assert.AreEqual("Hinweis", HL7Segment.ConvertTo<NTESegment>(generic).Comment);
+            foreach (Type type in typeof(HL7Segment).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(HL7Segment))))
+                Assert.IsNotNull(type.GetConstructor(new[] { typeof(HL7Segment) }), type.Name);
+
+            // Two properties never share one field.
+            var gp2 = new GP2Segment(message) { CoPayAmount = "10", PayRatePerServiceUnit = "20" };
+            Assert.AreEqual("10", gp2.CoPayAmount);
+            var pra = new PRASegment(message) { PrimaryKey = "K1", SetID = 2 };
+            Assert.AreEqual("K1", pra.PrimaryKey);
+            Assert.AreEqual("PRA|K1|||||||||||2\r", pra.GenBinary());
+        }
+
+        [Test]
+        public void Fields_SplitAndEscapeWithTheMessageDelimiters()
+        {
+            HL7Message message = HL7ContentTests.Load("MSH#?%°!#A\rPID###1?2%3?4!5\r").FirstMessage;
+            HL7Field field = message["PID", 3];
+            CollectionAssert.AreEqual(new[] { "1?2", "3?4!5" }, field.Repetions);
+            CollectionAssert.AreEqual(new[] { "1", "2%3", "4!5" }, field.Components);
+            Assert.AreEqual("a?b%c", HL7Field.SetRepetions(field, new System.Collections.Generic.List<string> { "a?b", "c", "" }));
+
+            // A line break is escaped on every platform, so it can never end the message.
+            Assert.AreEqual("a°.br°b°F°c", message.EscapeText("a\nb#c"));
+            Assert.AreEqual("a\r\nb#c", message.UnescapeText("a°.br°b°F°c"));
+        }
+
+        [Test]
+        public void DataTypes_EscapeOncePerComponent()
+        {
+            var message = new HL7Message();
+            var ce = new CE("A^B", "T&x", "L");
+            Assert.AreEqual("A\\S\\B^T\\T\\x^L", ce.GetFieldValue(message));
+            ce.SetFieldValue(message, "A\\S\\B^t");
+            Assert.AreEqual("A^B", ce.Identifier.StringData);
+
+            var xad = new XAD { StreetAddress = new SAD("Weg 1", "Weg & Co", "1"), City = new ST("Berlin^Mitte") };
+            string text = xad.GetFieldValue(message);
+            Assert.AreEqual("Weg 1&Weg \\T\\ Co&1^^Berlin\\S\\Mitte", text);
+            var back = new XAD();
+            back.SetFieldValue(message, text);
+            Assert.AreEqual("Weg & Co", back.StreetAddress.StreetName.StringData);
+            Assert.AreEqual("Berlin^Mitte", back.City.StringData);
+
+            var xpn = new XPN();
+            xpn.SetFieldValue(message, "M\\T\\ller^Hans");
+            Assert.AreEqual("M&ller", xpn.FamilyName.Surname.StringData);
+            Assert.AreEqual("M\\T\\ller^Hans", xpn.GetFieldValue(message));
+        }
+
+        [Test]
+        public void Tables_FindEntriesByCodeOrDescription()
+        {
+            Assert.AreSame(Table0001.F, Table0001.GetTable0001("f"));
+            Assert.AreSame(Table0001.M, Table0001.GetTable0001("MALE"));
+            Assert.IsNull(Table0001.GetTable0001("xx"));
+
+            foreach (Type type in typeof(Table0001).Assembly.GetTypes().Where(t => t.Namespace == typeof(Table0001).Namespace && t.Name.StartsWith("Table")))
+            {
+                var list = (System.Collections.IEnumerable)type.GetField("List").GetValue(null);
+                object first = list.Cast<object>().First();
+                Assert.AreSame(first, type.GetMethod("Get" + type.Name, new[] { typeof(string) }).Invoke(null, new object[] { first.ToString() }), type.Name);
+            }
+        }
+    }
+}
