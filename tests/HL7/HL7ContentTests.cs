@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using ACL.Data;
 using NUnit.Framework;
+using Stubs.Servers;
 
 namespace BRARETIA.IO.HL7.Tests
 {
@@ -112,6 +113,25 @@ namespace BRARETIA.IO.HL7.Tests
             Assert.AreEqual("99", back.LastMessage.PatID);
             Assert.AreEqual("S", back.LastMessage.Sender);
             Assert.AreEqual("MSH|^~\\&|||||||ACK\r", back.LastMessage.GenBinary(false, '\n', false));
+        }
+
+        [Test]
+        public void TestBinary_PostsToTheDDiXServerAndReadsTheReply()
+        {
+            using (DDiXServer server = DDiXServer.Start().Answer<HL7MessageRequest, HL7MessageResponse>(
+                (request, response) => response.AppendMessage(request.FirstMessage.Clone(true))))
+            {
+                Assert.AreEqual(Oru, HL7Content.TestBinary(Oru, server.Url));
+                Assert.AreEqual("ISG", server.Received.Single().CalledAE);
+                Assert.AreEqual("4711", ((HL7MessageRequest)server.Received.Single().FirstRequest).FirstMessage.PatID);
+            }
+
+            // A host that does not answer gives null.
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Assert.IsNull(HL7Content.TestBinary(Oru, "http://127.0.0.1:" + port));
         }
     }
 }
