@@ -305,8 +305,8 @@ namespace BRARETIA.PDF
                             continue;
                         }
 
-                        // Haetaan kuvan tiedot
-                        iText.Kernel.Pdf.PdfStream imageBytesStream = xObject.GetAsStream(iText.Kernel.Pdf.PdfName.Stream);
+                        // Haetaan kuvan tiedot: the image XObject is itself the stream
+                        iText.Kernel.Pdf.PdfStream imageBytesStream = xObjects.GetAsStream(key);
 
                         if (imageBytesStream == null)
                         {

@@ -547,7 +547,7 @@ namespace BRARETIA.Word
             var endIndex = nodes.IndexOf(end as Node);
             // When start and end are the same paragraph, endIndex equals idx and this range is
             // empty, so nothing is repeated.
-            var oldnodes = nodes.GetRange(idx + 1, endIndex - idx - 1);
+            var oldnodes = nodes.GetRange(idx + 1, Math.Max(0, endIndex - idx - 1));
             var value = GetPropertyValue(dataObj, listsource);
             // A null value removes the section and its content silently. For if/ifnot this means a
             // null condition counts as false.
