@@ -52,7 +52,7 @@ namespace BRARETIA.Word
         /// before "Loop". The longer forms must come before their prefixes; otherwise "LoopStart"
         /// would match as "Loop" and then fail on the required ':'.
         /// </summary>
-        private const string STARTTEXTSECTIONS = "(?<clearsection>StartLoop|Loop|LoopStart|StartFirst|First|FirstStart|StartLast|Last|FirstLast|StartIf|If|IfStart|StartIfNot|IfNot|IfNotStart)";
+        private const string STARTTEXTSECTIONS = "(?<clearsection>StartLoop|Loop|LoopStart|StartFirst|First|FirstStart|StartLast|Last|LastStart|StartIf|If|IfStart|StartIfNot|IfNot|IfNotStart)";
         /// <summary>
         /// The lazy ".*?" stops the property at the first '}', so one paragraph may hold several
         /// placeholders. Only the first start tag in a paragraph decides the section.
@@ -510,8 +510,7 @@ namespace BRARETIA.Word
         }
         /// <summary>
         /// Turns the section keyword into a bare lower-case kind: "StartIfNot" and "IfNotStart"
-        /// both give "ifnot". "FirstLast" is left as "firstlast"; no branch below handles it, so it
-        /// throws for non-list values.
+        /// both give "ifnot".
         /// </summary>
         private static string ReplaceTextmarks_GetSectionName(string startname)
         {
