@@ -1,17 +1,17 @@
 // Stand-in for the HTTP receivers the log sends to: the DDI syslog server that takes
 // SyslogStorage store requests (SendToSyslog) and an OTLP/HTTP collector (outputtootel). It listens
-// on loopback, answers every request with 200 and keeps what arrived.
+// on loopback, answers every request with 200 and keeps what arrived. It is also the loopback
+// listener that the other HTTP stand-ins in this folder build on: they answer in Answer().
 using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
 
-namespace BRARETIA.Servers
+namespace Stubs.Servers
 {
-    public sealed class LoopbackHttpServer : IDisposable
+    public class LoopbackHttpServer : IDisposable
     {
         public sealed class Received
         {
@@ -24,44 +24,59 @@ namespace BRARETIA.Servers
 
         private readonly HttpListener _Listener = new HttpListener();
 
+        public int Port { get; }
+
         /// <summary>Base address, e.g. "http://127.0.0.1:40123/".</summary>
-        public string Url { get; }
+        public virtual string Url => $"http://127.0.0.1:{Port}/";
 
         public BlockingCollection<Received> Requests { get; } = new BlockingCollection<Received>();
 
+        /// <summary>Listens on 127.0.0.1 and a free port (see <see cref="Port"/>).</summary>
         public LoopbackHttpServer()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
 
-            Url = $"http://127.0.0.1:{port}/";
-            _Listener.Prefixes.Add(Url);
+            _Listener.Prefixes.Add($"http://127.0.0.1:{Port}/");
             _Listener.Start();
-            Task.Run(Serve);
+            new System.Threading.Thread(Serve) { IsBackground = true, Name = GetType().Name }.Start();
         }
 
-        private async Task Serve()
+        private void Serve()
         {
-            while (_Listener.IsListening)
+            while (true)
             {
                 HttpListenerContext context;
-                try { context = await _Listener.GetContextAsync(); }
-                catch (Exception) { return; }
-
-                var body = new MemoryStream();
-                context.Request.InputStream.CopyTo(body);
-                Requests.Add(new Received
+                try { context = _Listener.GetContext(); }
+                catch (Exception) { return; }   // stopped
+                try
                 {
-                    Path = context.Request.Url.AbsolutePath,
-                    ContentType = context.Request.ContentType,
-                    Authorization = context.Request.Headers["Authorization"],
-                    Body = body.ToArray(),
-                });
-                context.Response.StatusCode = 200;
-                context.Response.Close();
+                    Answer(context);
+                }
+                catch (Exception e)
+                {
+                    BRARETIA.IO.Log.Log.Warning(GetType().Name + ": " + e.Message);
+                    context.Response.StatusCode = 500;
+                }
+                try { context.Response.Close(); } catch (Exception) { }
             }
+        }
+
+        /// <summary>Answers one request; this one keeps it and answers 200. An exception answers 500.</summary>
+        protected virtual void Answer(HttpListenerContext context)
+        {
+            var body = new MemoryStream();
+            context.Request.InputStream.CopyTo(body);
+            Requests.Add(new Received
+            {
+                Path = context.Request.Url.AbsolutePath,
+                ContentType = context.Request.ContentType,
+                Authorization = context.Request.Headers["Authorization"],
+                Body = body.ToArray(),
+            });
+            context.Response.StatusCode = 200;
         }
 
         public void Dispose()

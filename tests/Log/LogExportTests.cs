@@ -2,7 +2,7 @@ using System.Net;
 using System.Net.Sockets;
 using BRARETIA.IO.DDI;
 using BRARETIA.IO.Log;
-using BRARETIA.Servers;
+using Stubs.Servers;
 using netDumbster.smtp;
 using NUnit.Framework;
 

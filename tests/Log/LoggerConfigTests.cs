@@ -2,7 +2,7 @@ using System.Xml;
 using ACL.Cryptography;
 using BRARETIA.IO.DDI;
 using BRARETIA.IO.Log;
-using BRARETIA.Servers;
+using Stubs.Servers;
 using NUnit.Framework;
 
 namespace BRARETIA.Tests.Log

@@ -14,7 +14,7 @@ using BRARETIA.IO;
 
 namespace Stubs.Servers
 {
-    public class DDiXServer : IDisposable
+    public class DDiXServer : LoopbackHttpServer
     {
         /// <summary>Every request document as read, in order.</summary>
         public readonly List<Content> Received = new List<Content>();
@@ -24,27 +24,15 @@ namespace Stubs.Servers
         /// <summary>What to answer, per request class (the most derived class given wins).</summary>
         private readonly Dictionary<Type, Action<Request, Response>> _Answers = new Dictionary<Type, Action<Request, Response>>();
 
-        public int Port { get; }
         /// <summary>The URL to post to, e.g. "http://127.0.0.1:40123" (the examples add "?classname").</summary>
-        public string Url => "http://127.0.0.1:" + Port;
-
-        private readonly HttpListener _Listener = new HttpListener();
+        public override string Url => "http://127.0.0.1:" + Port;
 
         private DDiXServer()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            _Listener.Prefixes.Add(Url + "/");
-            _Listener.Start();
-            new System.Threading.Thread(Serve) { IsBackground = true, Name = "DDiXServer" }.Start();
         }
 
         /// <summary>Starts the server on a free loopback port (see <see cref="Url"/>).</summary>
         public static DDiXServer Start() => new DDiXServer();
-
-        public void Dispose() => _Listener.Close();
 
         /// <summary>
         /// Says what to answer to requests of class <typeparamref name="TRequest"/> (or derived):
@@ -59,30 +47,15 @@ namespace Stubs.Servers
             return this;
         }
 
-        private void Serve()
+        protected override void Answer(HttpListenerContext context)
         {
-            while (true)
-            {
-                HttpListenerContext context;
-                try { context = _Listener.GetContext(); }
-                catch (Exception) { return; }   // stopped
-                try
-                {
-                    string text;
-                    using (var reader = new System.IO.StreamReader(context.Request.InputStream, Encoding.UTF8))
-                        text = reader.ReadToEnd();
-                    lock (Queries) Queries.Add(context.Request.Url.Query);
-                    byte[] answer = Encoding.UTF8.GetBytes(Answer(text).GenXml());
-                    context.Response.ContentType = "application/xml; charset=utf-8";
-                    context.Response.OutputStream.Write(answer, 0, answer.Length);
-                }
-                catch (Exception e)
-                {
-                    BRARETIA.IO.Log.Log.Warning("DDiXServer: " + e.Message);
-                    context.Response.StatusCode = 500;
-                }
-                try { context.Response.Close(); } catch (Exception) { }
-            }
+            string text;
+            using (var reader = new System.IO.StreamReader(context.Request.InputStream, Encoding.UTF8))
+                text = reader.ReadToEnd();
+            lock (Queries) Queries.Add(context.Request.Url.Query);
+            byte[] answer = Encoding.UTF8.GetBytes(Answer(text).GenXml());
+            context.Response.ContentType = "application/xml; charset=utf-8";
+            context.Response.OutputStream.Write(answer, 0, answer.Length);
         }
 
         /// <summary>Reads one request document and builds the response document.</summary>

@@ -20,63 +20,36 @@ using BRARETIA.GoogleAPI.Geocode;
 
 namespace Stubs.Servers
 {
-    public class GoogleMaps : IDisposable
+    public class GoogleMaps : LoopbackHttpServer
     {
         /// <summary>The places geocoding answers from.</summary>
         public readonly List<Result> Results = new List<Result>();
         /// <summary>Every request (path and query) as received, in order.</summary>
         public readonly List<string> Received = new List<string>();
 
-        public int Port { get; }
         /// <summary>Base address of the geocoding service, for Geocode.Request.URL.</summary>
         public string GeocodeURL => $"http://127.0.0.1:{Port}/maps/api/geocode/";
         /// <summary>Base address of the static-map service, for StaticMap.Request.URL.</summary>
         public string StaticMapURL => $"http://127.0.0.1:{Port}/maps/api/staticmap?";
 
-        private readonly HttpListener _Listener = new HttpListener();
-
         private GoogleMaps()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            _Listener.Prefixes.Add($"http://127.0.0.1:{Port}/");
-            _Listener.Start();
-            new System.Threading.Thread(Serve) { IsBackground = true, Name = "GoogleMaps" }.Start();
         }
 
         /// <summary>Starts the server on a free loopback port (see <see cref="Port"/>).</summary>
         public static GoogleMaps Start() => new GoogleMaps();
 
-        public void Dispose() => _Listener.Close();
-
-        private void Serve()
+        protected override void Answer(HttpListenerContext context)
         {
-            while (true)
-            {
-                HttpListenerContext context;
-                try { context = _Listener.GetContext(); }
-                catch (Exception) { return; }   // stopped
-                try
-                {
-                    lock (Received) Received.Add(context.Request.Url.PathAndQuery);
-                    string path = context.Request.Url.AbsolutePath;
-                    var query = context.Request.QueryString;
-                    if (path.StartsWith("/maps/api/geocode/", StringComparison.Ordinal))
-                        Geocode(context.Response, path.Substring("/maps/api/geocode/".Length), query["address"], query["latlng"]);
-                    else if (path == "/maps/api/staticmap")
-                        StaticMap(context.Response, query["size"], query["center"], query["markers"]);
-                    else
-                        context.Response.StatusCode = 404;
-                }
-                catch (Exception e)
-                {
-                    BRARETIA.IO.Log.Log.Warning("GoogleMaps: " + e.Message);
-                    context.Response.StatusCode = 500;
-                }
-                context.Response.Close();
-            }
+            lock (Received) Received.Add(context.Request.Url.PathAndQuery);
+            string path = context.Request.Url.AbsolutePath;
+            var query = context.Request.QueryString;
+            if (path.StartsWith("/maps/api/geocode/", StringComparison.Ordinal))
+                Geocode(context.Response, path.Substring("/maps/api/geocode/".Length), query["address"], query["latlng"]);
+            else if (path == "/maps/api/staticmap")
+                StaticMap(context.Response, query["size"], query["center"], query["markers"]);
+            else
+                context.Response.StatusCode = 404;
         }
 
         private void Geocode(HttpListenerResponse response, string format, string address, string latlng)

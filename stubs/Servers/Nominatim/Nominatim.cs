@@ -14,57 +14,30 @@ using BRARETIA.Map.OpenStreetMapAPI;
 
 namespace Stubs.Servers
 {
-    public class Nominatim : IDisposable
+    public class Nominatim : LoopbackHttpServer
     {
         /// <summary>The places the search answers from.</summary>
         public readonly List<Place> Places = new List<Place>();
         /// <summary>Every request (path and query) as received, in order.</summary>
         public readonly List<string> Received = new List<string>();
 
-        public int Port { get; }
         /// <summary>Base address of the search, for OpenStreetMapAPI.Request.URL.</summary>
         public string SearchURL => $"http://127.0.0.1:{Port}/search?";
 
-        private readonly HttpListener _Listener = new HttpListener();
-
         private Nominatim()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            _Listener.Prefixes.Add($"http://127.0.0.1:{Port}/");
-            _Listener.Start();
-            new System.Threading.Thread(Serve) { IsBackground = true, Name = "Nominatim" }.Start();
         }
 
         /// <summary>Starts the server on a free loopback port (see <see cref="Port"/>).</summary>
         public static Nominatim Start() => new Nominatim();
 
-        public void Dispose() => _Listener.Close();
-
-        private void Serve()
+        protected override void Answer(HttpListenerContext context)
         {
-            while (true)
-            {
-                HttpListenerContext context;
-                try { context = _Listener.GetContext(); }
-                catch (Exception) { return; }   // stopped
-                try
-                {
-                    lock (Received) Received.Add(context.Request.Url.PathAndQuery);
-                    if (context.Request.Url.AbsolutePath == "/search")
-                        Search(context.Response, context.Request.QueryString);
-                    else
-                        context.Response.StatusCode = 404;
-                }
-                catch (Exception e)
-                {
-                    BRARETIA.IO.Log.Log.Warning("Nominatim: " + e.Message);
-                    context.Response.StatusCode = 500;
-                }
-                context.Response.Close();
-            }
+            lock (Received) Received.Add(context.Request.Url.PathAndQuery);
+            if (context.Request.Url.AbsolutePath == "/search")
+                Search(context.Response, context.Request.QueryString);
+            else
+                context.Response.StatusCode = 404;
         }
 
         private void Search(HttpListenerResponse response, System.Collections.Specialized.NameValueCollection query)

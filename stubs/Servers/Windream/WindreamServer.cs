@@ -17,7 +17,7 @@ using BRARETIA.IO.Windream;
 
 namespace Stubs.Servers
 {
-    public class WindreamServer : IDisposable
+    public class WindreamServer : LoopbackHttpServer
     {
         /// <summary>The service namespace of the messages; SOAPAction is this plus "/" and the message name.</summary>
         public const string Namespace = "http://vendor.example/2009/ws/windream";
@@ -29,59 +29,37 @@ namespace Stubs.Servers
         /// <summary>The SOAPAction of each post, in order.</summary>
         public readonly List<string> Actions = new List<string>();
 
-        public int Port { get; }
-        public string Url => "http://127.0.0.1:" + Port + "/windream7/Service.asmx";
+        public override string Url => "http://127.0.0.1:" + Port + "/windream7/Service.asmx";
 
-        private readonly HttpListener _Listener = new HttpListener();
         private int _LastObjectId;
 
         private WindreamServer()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            _Listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
-            _Listener.Start();
-            new System.Threading.Thread(Serve) { IsBackground = true, Name = "WindreamServer" }.Start();
         }
 
         /// <summary>Starts the service on a free loopback port (see <see cref="Url"/>).</summary>
         public static WindreamServer Start() => new WindreamServer();
 
-        public void Dispose() => _Listener.Close();
-
-        private void Serve()
+        protected override void Answer(HttpListenerContext context)
         {
-            while (true)
+            string answer;
+            try
             {
-                HttpListenerContext context;
-                try { context = _Listener.GetContext(); }
-                catch (Exception) { return; }   // stopped
-                string answer;
-                try
-                {
-                    var doc = new XmlPosDocument();
-                    doc.Load(context.Request.InputStream);
-                    string action = context.Request.Headers["SOAPAction"];
-                    lock (Actions) Actions.Add(action);
-                    lock (this) answer = Answer(doc, action).GenSoapXml();
-                }
-                catch (Exception e)
-                {
-                    context.Response.StatusCode = 500;
-                    answer = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><soap:Fault>"
-                        + "<faultcode>soap:Server</faultcode><faultstring>" + System.Security.SecurityElement.Escape(e.Message) + "</faultstring></soap:Fault></soap:Body></soap:Envelope>";
-                }
-                try
-                {
-                    byte[] bytes = Encoding.UTF8.GetBytes(answer);
-                    context.Response.ContentType = "text/xml; charset=utf-8";
-                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    context.Response.Close();
-                }
-                catch (Exception) { }
+                var doc = new XmlPosDocument();
+                doc.Load(context.Request.InputStream);
+                string action = context.Request.Headers["SOAPAction"];
+                lock (Actions) Actions.Add(action);
+                lock (this) answer = Answer(doc, action).GenSoapXml();
             }
+            catch (Exception e)
+            {
+                context.Response.StatusCode = 500;
+                answer = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><soap:Fault>"
+                    + "<faultcode>soap:Server</faultcode><faultstring>" + System.Security.SecurityElement.Escape(e.Message) + "</faultstring></soap:Fault></soap:Body></soap:Envelope>";
+            }
+            byte[] bytes = Encoding.UTF8.GetBytes(answer);
+            context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
         }
 
         /// <summary>Reads one envelope and builds the response message.</summary>
