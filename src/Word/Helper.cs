@@ -52,7 +52,7 @@ namespace BRARETIA.Word
         /// before "Loop". The longer forms must come before their prefixes; otherwise "LoopStart"
         /// would match as "Loop" and then fail on the required ':'.
         /// </summary>
-        private const string STARTTEXTSECTIONS = "(?<clearsection>StartLoop|Loop|LoopStart|StartFirst|First|FirstStart|StartLast|Last|FirstLast|StartIf|If|IfStart|StartIfNot|IfNot|IfNotStart)";
+        private const string STARTTEXTSECTIONS = "(?<clearsection>StartLoop|Loop|LoopStart|StartFirst|First|FirstStart|StartLast|Last|LastStart|StartIf|If|IfStart|StartIfNot|IfNot|IfNotStart)";
         /// <summary>
         /// The lazy ".*?" stops the property at the first '}', so one paragraph may hold several
         /// placeholders. Only the first start tag in a paragraph decides the section.
@@ -510,8 +510,7 @@ namespace BRARETIA.Word
         }
         /// <summary>
         /// Turns the section keyword into a bare lower-case kind: "StartIfNot" and "IfNotStart"
-        /// both give "ifnot". "FirstLast" is left as "firstlast"; no branch below handles it, so it
-        /// throws for non-list values.
+        /// both give "ifnot".
         /// </summary>
         private static string ReplaceTextmarks_GetSectionName(string startname)
         {
@@ -547,7 +546,7 @@ namespace BRARETIA.Word
             var endIndex = nodes.IndexOf(end as Node);
             // When start and end are the same paragraph, endIndex equals idx and this range is
             // empty, so nothing is repeated.
-            var oldnodes = nodes.GetRange(idx + 1, endIndex - idx - 1);
+            var oldnodes = nodes.GetRange(idx + 1, Math.Max(0, endIndex - idx - 1));
             var value = GetPropertyValue(dataObj, listsource);
             // A null value removes the section and its content silently. For if/ifnot this means a
             // null condition counts as false.
