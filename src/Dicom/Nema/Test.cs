@@ -1,5 +1,6 @@
 using ACL.Sys;
 using Aspose.Cells;
+using Aspose.Words;
 using System;
 using System.Collections.Generic;
 using System.Data;
