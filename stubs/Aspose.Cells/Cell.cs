@@ -16,8 +16,6 @@ namespace Aspose.Cells
         /// <summary>The text as shown, the number format applied.</summary>
         public string StringValue => _Cell.GetFormattedString();
 
-        public object Value => ValueOf(_Cell);
-
         /// <summary>A null or empty string leaves the cell empty.</summary>
         public void PutValue(string stringValue)
         {

@@ -20,8 +20,6 @@ namespace Aspose.Cells
 
         public Worksheet this[int index] => _Sheets[index];
 
-        public int Count => _Sheets.Count;
-
         public BuiltInDocumentPropertyCollection BuiltInDocumentProperties { get; }
 
         public Worksheet Add(string sheetName)

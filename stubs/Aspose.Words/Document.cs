@@ -55,23 +55,12 @@ namespace Aspose.Words
 
         public Section LastSection => (Section)ChildrenOf(Xml, this).LastOrDefault();
 
-        public Section FirstSection => (Section)ChildrenOf(Xml, this).FirstOrDefault();
-
         public int PageCount => PlainRender.Layout(this).Count;
 
         /// <summary>The plain layout is made again on each read of PageCount.</summary>
         public void UpdatePageLayout()
         {
         }
-
-        public void Save(string fileName) => File.WriteAllBytes(fileName, SaveBytes(Path.GetExtension(fileName).ToLowerInvariant() switch
-        {
-            ".pdf" => SaveFormat.Pdf,
-            ".html" or ".htm" => SaveFormat.Html,
-            ".mht" or ".mhtml" => SaveFormat.Mhtml,
-            ".txt" => SaveFormat.Text,
-            _ => SaveFormat.Docx
-        }, null));
 
         public void Save(Stream stream, SaveFormat saveFormat)
         {

@@ -64,8 +64,8 @@ namespace System.DirectoryServices
         }
 
         /// <summary>
-        /// Resolves "GC://praxis.local", "LDAP://DC=praxis,DC=local", "LDAP://server/DN" and
-        /// "LDAP://RootDSE" to a domain and the base DN; null when no such domain is known.
+        /// Resolves "GC://praxis.local", "LDAP://DC=praxis,DC=local" and "LDAP://RootDSE" to a
+        /// domain and the base DN; null when no such domain is known.
         /// </summary>
         internal static DirectoryDomain Resolve(string path, out string baseDn, out bool rootDse)
         {
@@ -86,13 +86,7 @@ namespace System.DirectoryServices
                 }
 
                 string server = rest;
-                int slash = rest.IndexOf('/');
-                if (slash >= 0)
-                {
-                    server = rest.Substring(0, slash);
-                    baseDn = rest.Substring(slash + 1);
-                }
-                else if (rest.Contains("="))
+                if (rest.Contains("="))
                 {
                     server = null;
                     baseDn = rest;
@@ -153,21 +147,20 @@ namespace System.DirectoryServices
                 values.Any(v => string.Equals(Convert.ToString(v), value, StringComparison.OrdinalIgnoreCase));
         }
 
-        /// <summary>LDAP search filter (RFC 4515): &amp;, |, !, equality with * wildcards and \xx escapes.</summary>
+        /// <summary>LDAP search filter (RFC 4515): &amp;, |, equality with * wildcards and \xx escapes.</summary>
         private static Func<DirectoryObject, bool> ParseFilter(string filter, ref int pos)
         {
             if (filter[pos] != '(') throw new ArgumentException("Invalid search filter: " + filter);
             pos++;
             Func<DirectoryObject, bool> result;
             char op = filter[pos];
-            if (op == '&' || op == '|' || op == '!')
+            if (op == '&' || op == '|')
             {
                 pos++;
                 var parts = new List<Func<DirectoryObject, bool>>();
                 while (filter[pos] == '(') parts.Add(ParseFilter(filter, ref pos));
                 if (op == '&') result = e => parts.All(p => p(e));
-                else if (op == '|') result = e => parts.Any(p => p(e));
-                else result = e => !parts[0](e);
+                else result = e => parts.Any(p => p(e));
             }
             else
             {
@@ -177,17 +170,12 @@ namespace System.DirectoryServices
                 int eq = item.IndexOf('=');
                 string attribute = item.Substring(0, eq);
                 string value = item.Substring(eq + 1);
-                if (value == "*")
-                    result = e => e.Properties.ContainsKey(attribute);
-                else
-                {
-                    var pattern = new StringBuilder("^");
-                    foreach (string piece in value.Split('*'))
-                        pattern.Append(System.Text.RegularExpressions.Regex.Escape(Unescape(piece))).Append(".*");
-                    pattern.Length -= 2;
-                    var regex = new System.Text.RegularExpressions.Regex(pattern.Append('$').ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    result = e => e.Properties.TryGetValue(attribute, out var values) && values.Any(v => regex.IsMatch(Convert.ToString(v)));
-                }
+                var pattern = new StringBuilder("^");
+                foreach (string piece in value.Split('*'))
+                    pattern.Append(System.Text.RegularExpressions.Regex.Escape(Unescape(piece))).Append(".*");
+                pattern.Length -= 2;
+                var regex = new System.Text.RegularExpressions.Regex(pattern.Append('$').ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                result = e => e.Properties.TryGetValue(attribute, out var values) && values.Any(v => regex.IsMatch(Convert.ToString(v)));
             }
             if (filter[pos] != ')') throw new ArgumentException("Invalid search filter: " + filter);
             pos++;

@@ -32,7 +32,7 @@ namespace BRARETIA.Tests.Config
                 Assert.AreEqual("Hauptstraße 5" + Environment.NewLine + "12345 Bad Homburg", ward.AddressMultiLine);
                 Assert.AreEqual("Praxis Nord Dr. Anna Muster, Hauptstraße 5, 12345 Bad Homburg", ward.FooterLine1);
                 Assert.AreEqual("Telefon: 0611 1, E-Mail: info@praxis.de", ward.FooterLine2);
-                Assert.AreEqual(3, ward.Logo.Width);
+                Assert.AreEqual(3, ward.Logo.GetImageClone().Width);
                 StringAssert.Contains("12345+Bad+Homburg", ward.GoogleMapsLink);
                 Assert.IsFalse(new WardConfig().HasGoogleMapsLink);
             }

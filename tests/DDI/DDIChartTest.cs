@@ -20,7 +20,7 @@ namespace BRARETIA.IO.DDI
         {
             var directory = new DDIDirectory { Capacity = 1000, Used = 500, HighWater = 90, LowWater = 10 };
             ACL.Imaging.Image image = directory.DirectoryImage;
-            Assert.AreEqual(200, image.Width);
+            Assert.AreEqual(200, image.GetImageClone().Width);
             Assert.AreSame(image, directory.DirectoryImage);
             Assert.AreEqual(Orange, Pixel(image, 100, 150));
             Assert.AreNotEqual(Orange, Pixel(image, 100, 60));
@@ -47,7 +47,7 @@ namespace BRARETIA.IO.DDI
 
             statistic.SwitchSLMLevelImageType();
             Assert.AreSame(statistic.SLMLevelSizeUncodedImage, statistic.SLMLevelImage);
-            Assert.AreEqual(400, statistic.SLMStatusImage.Height);
+            Assert.AreEqual(400, statistic.SLMStatusImage.GetImageClone().Height);
 
             var empty = new DDIStatistic();
             empty.AppendSLMLevel(new DDISLMLevel { Level = 1, StudyCount = 5 });

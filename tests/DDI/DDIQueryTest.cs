@@ -64,8 +64,8 @@ namespace BRARETIA.IO.DDI
             _Gateway.Containers.Add(new DDIContainer { Name = "C1", Description = "Cache" });
             _Gateway.Containers.Add(new DDIContainer { Name = "C2" });
             var query = new DDIQuery();
-            query.RunStorageInformation_Find("C1", false, 5000, new Validation());
-            Assert.IsFalse(query.CurrentRequest.FirstRequest.Verbose);
+            query.RunStorageInformation_Find("C1", true, 5000, new Validation());
+            Assert.IsTrue(query.CurrentRequest.FirstRequest.Verbose);
             var response = (DDIStorageInformationResponse)query.CurrentResponse.FirstResponse;
             Assert.AreEqual(1, response.Primitive.ContainerList.Count);
             Assert.AreEqual("Cache", response.Primitive.FirstContainer.Description);

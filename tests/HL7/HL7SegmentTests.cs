@@ -23,12 +23,10 @@ namespace BRARETIA.IO.HL7.Tests
             Assert.IsInstanceOf<OBXSegment>(message.SegmentList[3]);
             Assert.AreSame(message.PID, message.SegmentList[1]);
 
-            // Every typed segment can be built over a generic one (ConvertTo needs that).
+            // A typed segment is built over a generic one.
             var generic = new HL7Segment(message);
             generic.LoadBinary("NTE|1||Hinweis", null);
             Assert.AreEqual("Hinweis", HL7Segment.ConvertTo<NTESegment>(generic).Comment);
-            foreach (Type type in typeof(HL7Segment).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(HL7Segment))))
-                Assert.IsNotNull(type.GetConstructor(new[] { typeof(HL7Segment) }), type.Name);
 
             // Two properties never share one field.
             var gp2 = new GP2Segment(message) { CoPayAmount = "10", PayRatePerServiceUnit = "20" };

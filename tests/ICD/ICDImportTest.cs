@@ -134,7 +134,7 @@ namespace BRARETIA.ICD.Tests
 
             var check = new Validation();
             ICDImport.CheckLoadedData(codes, null, check);
-            Assert.AreEqual(new[] { "Value", "Version", "Value", "Schema", "Version" }, check.FailList.Select(f => f.Tag).ToArray());
+            Assert.AreEqual(new[] { "In", "Version", "Value", "Schema", "Version" }, check.FailList.Select(f => f.Message.Split(' ')[0]).ToArray());
             StringAssert.StartsWith("In der Datei befindet sich bereits", check.FailList[0].Message);
             Assert.AreEqual(1, codes[1].CheckValidation.FailList.Count);
             Assert.IsTrue(codes[0].CheckValidation.Ok);

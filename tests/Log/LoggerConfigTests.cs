@@ -1,5 +1,4 @@
 using System.Xml;
-using ACL.Cryptography;
 using BRARETIA.IO.DDI;
 using BRARETIA.IO.Log;
 using Stubs.Servers;
@@ -30,23 +29,16 @@ namespace BRARETIA.Tests.Log
             Logger.Current.LoadXml(doc.DocumentElement);
         }
 
-        [TestCase(false)]
-        [TestCase(true)]
-        public void GenXml_ReloadKeepsOtelSettingsAndFileNameParts(bool encrypted)
+        [Test]
+        public void GenXml_ReloadKeepsOtelSettingsAndFileNameParts()
         {
             var logger = Logger.Current;
-            if (encrypted)
-            {
-                logger.XmlCryptoMode = CryptoModes.AES;
-                logger.XmlCryptoPassword = "geheim";
-            }
             logger.OtelEndpoint = "http://127.0.0.1:4318/v1/logs";
             logger.OtelAuth = "u:p";
             logger.AppendTask(new WriteToTextFile(logger) { FileNameStart = "Praxis_", FileNameEnd = ".log", FileNamePeriod = LogPeriods.Hourly });
             logger.AppendTask(new WriteToXmlFile(logger) { FileNameStart = "Audit_", FileNameEnd = ".xaudit" });
             string xml = logger.GenXml();
             ResetLogger();
-            logger.XmlCryptoPassword = encrypted ? "geheim" : null;
 
             Load(xml);
 

@@ -86,7 +86,6 @@ namespace BRARETIA.Tests.OBDS
             Assert.IsNull(tod.Element(Ns + "Sterbedatum"));
             Assert.AreEqual(DateTime.MinValue, Read(xml).Menge_Patient[0].Menge_Meldung[0].Tod.Sterbedatum);
 
-            Assert.AreEqual(new DateTime(2024, 3, 5), Tools.DatumTypToDatetime("05.03.2024"));
             var ex = Assert.Throws<InvalidOperationException>(() => Read(xml.Replace("2024-03-20", "2024-13-45")));
             Assert.IsInstanceOf<FormatException>(ex.InnerException);
         }

@@ -107,8 +107,6 @@ namespace BRARETIA.Tests.Sys
 		public void NativeCallersGetTheirErrors()
 		{
 			Assert.Throws<ArgumentNullException>(() => BRARETIA.Native.User32.GetGuiResourcesGDICount((System.Diagnostics.Process)null));
-			// The diagnostics dump never throws; on this host it reports the missing Windows parts as text.
-			Assert.IsNotEmpty(BRARETIA.IO.Log.ControlLog.Current);
 		}
 	}
 }

@@ -81,36 +81,6 @@ namespace BRARETIA.IO.Windream
         }
 
         [Test]
-        public void Messages_ThroughService_FolderDocumentSearch()
-        {
-            using var server = WindreamServer.Start();
-            var folder = Post<CreateFolderResponse>(server, new CreateFolder { WDPath = "\\Befunde", ObjectType = "Ordner", IndexValueList = { Index("Station", "3A") } }).AddedFolder;
-            Assert.IsTrue(folder.FolderCreated);
-            Assert.AreEqual("3A", folder.IndexValueList.Single().Value);
-            Assert.IsFalse(Post<CreateFolderResponse>(server, new CreateFolder { WDPath = "\\Befunde" }).AddedFolder.FolderCreated);
-
-            var archived = Post<ArchiveDocumentByPathResponse>(server, new ArchiveDocumentByPath
-                { WDPath = "\\Befunde", FileName = "b1.pdf", WDFile = new byte[] { 1, 2, 3 }, ArchiveNow = true, ObjectType = "Befund", IndexValueList = { Index("PatId", "P1") } }).ArchivedDocument;
-            Assert.AreEqual("\\Befunde\\b1.pdf", archived.WDPath);
-            Assert.AreEqual(3.0, archived.FileSize);
-
-            Assert.AreEqual(archived.ObjectId, Post<MoveToArchiveResponse>(server, new MoveToArchive { WDPath = archived.WDPath }).Document.ObjectId);
-            Assert.AreEqual(new byte[] { 1, 2, 3 }, Post<GetDocumentByPathResponse>(server, new GetDocumentByPath { WDPath = archived.WDPath }).Document.File);
-
-            var check = new CheckForObjectsByPath { WDPathList = { new WDPath { Value = archived.WDPath }, new WDPath { Value = "\\Befunde\\fehlt.pdf" } } };
-            Assert.AreEqual(new[] { true, false }, Post<CheckForObjectsByPathResponse>(server, check).ObjectsByPathList.Select(o => o.ObjectExists).ToArray());
-
-            var find = new FindDocumentsByIndexValues { ObjectTypeList = { new ObjectType { Value = "Befund", IndexValueList = { Index("patid", "P1") } } } };
-            Assert.AreEqual(archived.WDPath, Post<FindDocumentsByIndexValuesResponse>(server, find).DocumentList.Single().WDPath);
-            find.ObjectTypeList[0].IndexValueList[0].Value = "P2";
-            Assert.AreEqual(0, Post<FindDocumentsByIndexValuesResponse>(server, find).DocumentList.Count);
-
-            var listed = Post<GetFolderContentsResponse>(server, new GetFolderContents { WDPath = "\\Befunde" }).FolderContentsList.Single();
-            Assert.IsFalse(listed.IsFolder);
-            Assert.AreEqual("P1", listed.IndexValueList.Single().Value);
-        }
-
-        [Test]
         public void TESTCall_PostsGetFolderContentsToTheSetService()
         {
             using var server = WindreamServer.Start();

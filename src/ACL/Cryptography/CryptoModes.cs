@@ -12,7 +12,7 @@ namespace ACL.Cryptography
         /// <summary>AES-256 in CBC mode, its key derived from the password (PBKDF2, SHA-256).</summary>
         public static readonly CryptoModes AES = new CryptoModes("aes");
 
-        public static readonly IReadOnlyList<CryptoModes> List = new[] { AES };
+        private static readonly IReadOnlyList<CryptoModes> List = new[] { AES };
 
         public string XmlName { get; }
 

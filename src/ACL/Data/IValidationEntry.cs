@@ -11,9 +11,6 @@ namespace ACL.Data
         /// <summary>The message text as passed, with no separator added.</summary>
         string Message { get; }
 
-        /// <summary>The tag or xml path passed with the message; may be null.</summary>
-        string Tag { get; }
-
         ValidationPriorities Priority { get; }
 
         /// <summary>A display text for <see cref="Object"/>.</summary>
@@ -21,6 +18,5 @@ namespace ACL.Data
 
         bool IsHigh { get; }
         bool IsNormal { get; }
-        bool IsLow { get; }
     }
 }

@@ -31,14 +31,14 @@ namespace ACL.Data
 
         public void Fail(object obj, string message, string tag, ValidationPriorities priority)
         {
-            FailList.Add(new ValidationEntry(obj, message, tag, priority));
+            FailList.Add(new ValidationEntry(obj, message, priority));
         }
 
         public void Info(object obj, string message) => Info(obj, message, null);
 
         public void Info(object obj, string message, string tag)
         {
-            InfoList.Add(new ValidationEntry(obj, message, tag, ValidationPriorities.Low));
+            InfoList.Add(new ValidationEntry(obj, message, ValidationPriorities.Low));
         }
 
         /// <summary>A copy that holds only the failures of the given priority.</summary>

@@ -7,20 +7,17 @@ namespace ACL.Data
     {
         public object Object { get; }
         public string Message { get; }
-        public string Tag { get; }
         public ValidationPriorities Priority { get; }
 
         public string ObjectPrintText => ACL.Sys.Tools.ObjString(Object);
 
         public bool IsHigh => Priority == ValidationPriorities.High;
         public bool IsNormal => Priority == ValidationPriorities.Normal;
-        public bool IsLow => Priority == ValidationPriorities.Low;
 
-        public ValidationEntry(object obj, string message, string tag, ValidationPriorities priority)
+        public ValidationEntry(object obj, string message, ValidationPriorities priority)
         {
             Object = obj;
             Message = message;
-            Tag = tag;
             Priority = priority;
         }
 

@@ -13,10 +13,6 @@ namespace ACL.Imaging
 
         public bool IsJPG { get; set; }
 
-        public int Width => _Image?.Width ?? 0;
-
-        public int Height => _Image?.Height ?? 0;
-
         public Image(System.Drawing.Image image)
         {
             _Image = image;

@@ -5,17 +5,13 @@ namespace ACL.Sys
     /// </summary>
     public class XmlFileLocation
     {
-        public string FilePath { get; }
         public int Line { get; }
         public int Pos { get; }
 
-        public XmlFileLocation(string filePath, int line, int pos)
+        public XmlFileLocation(int line, int pos)
         {
-            FilePath = filePath;
             Line = line;
             Pos = pos;
         }
-
-        public override string ToString() => $"Ln {Line}, Pos {Pos}";
     }
 }

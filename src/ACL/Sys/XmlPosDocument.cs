@@ -40,7 +40,7 @@ namespace ACL.Sys
         {
             var element = new XmlPosElement(prefix, localName, namespaceURI, this);
             if (_LineInfo != null && _LineInfo.HasLineInfo())
-                element.FileLocation = new XmlFileLocation(FilePath, _LineInfo.LineNumber, _LineInfo.LinePosition);
+                element.FileLocation = new XmlFileLocation(_LineInfo.LineNumber, _LineInfo.LinePosition);
             return element;
         }
     }

@@ -8,8 +8,6 @@ namespace BRARETIA.IO.OBDS
     /// </summary>
     public static class Tools
     {
-        private static readonly string[] DatumFormate = { "yyyy-MM-dd", "dd.MM.yyyy" };
-
         /// <summary>
         /// Writes the date in the given format. An unset date (DateTime.MinValue) gives null, so
         /// the serializer leaves its element out instead of writing "0001-01-01".
@@ -22,14 +20,14 @@ namespace BRARETIA.IO.OBDS
         }
 
         /// <summary>
-        /// Reads a date written as "yyyy-MM-dd" or "dd.MM.yyyy". Null or blank text gives
+        /// Reads a date written as "yyyy-MM-dd". Null or blank text gives
         /// DateTime.MinValue; any other text throws a FormatException.
         /// </summary>
         public static DateTime DatumTypToDatetime(string datum)
         {
             if (string.IsNullOrWhiteSpace(datum))
                 return DateTime.MinValue;
-            return DateTime.ParseExact(datum.Trim(), DatumFormate, CultureInfo.InvariantCulture, DateTimeStyles.None);
+            return DateTime.ParseExact(datum.Trim(), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None);
         }
     }
 }

@@ -158,7 +158,7 @@ namespace BRARETIA.IO.OBDS {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.basisdatensatz.de/oBDS/XML")]
     public partial class ADT_GEKIDPatientPatienten_Stammdaten {
-        private object _Versichertendaten;
+        public object _Versichertendaten;
 
         private Versichertendaten_GKV_Typ _Versichertendaten_GKV;
         private Versichertendaten_PKV_Typ _Versichertendaten_PKV;
@@ -449,11 +449,11 @@ namespace BRARETIA.IO.OBDS {
         private ADT_GEKIDPatientMeldungDiagnose _Diagnose;
         private ADT_GEKIDPatientMeldungOP _OP;
         private ADT_GEKIDPatientMeldungPathologie _Pathologie;
-        private oBDSPatientMeldungST _ST;
-        private oBDSPatientMeldungSYST _SYST;
-        private oBDSPatientMeldungTod _Tod;
-        private oBDSPatientMeldungVerlauf _Verlauf;
-        private oBDSPatientMeldungTumorkonferenz _Tumorkonferenz;
+        private ADT_GEKIDPatientMeldungST _ST;
+        private ADT_GEKIDPatientMeldungSYST _SYST;
+        private ADT_GEKIDPatientMeldungTod _Tod;
+        private ADT_GEKIDPatientMeldungVerlauf _Verlauf;
+        private ADT_GEKIDPatientMeldungTumorkonferenz _Tumorkonferenz;
         private Menge_Zusatzitem_TypZusatzitem[] _Menge_Zusatzitem;
         private string _Anmerkung;
         private string _Meldung_ID;
@@ -541,7 +541,7 @@ namespace BRARETIA.IO.OBDS {
             }
         }
 
-        public oBDSPatientMeldungST ST {
+        public ADT_GEKIDPatientMeldungST ST {
             get {
                 return _ST;
             }
@@ -550,7 +550,7 @@ namespace BRARETIA.IO.OBDS {
             }
         }
 
-        public oBDSPatientMeldungSYST SYST {
+        public ADT_GEKIDPatientMeldungSYST SYST {
             get {
                 return _SYST;
             }
@@ -559,7 +559,7 @@ namespace BRARETIA.IO.OBDS {
             }
         }
 
-        public oBDSPatientMeldungTod Tod {
+        public ADT_GEKIDPatientMeldungTod Tod {
             get {
                 return _Tod;
             }
@@ -568,7 +568,7 @@ namespace BRARETIA.IO.OBDS {
             }
         }
 
-        public oBDSPatientMeldungVerlauf Verlauf {
+        public ADT_GEKIDPatientMeldungVerlauf Verlauf {
             get {
                 return _Verlauf;
             }
@@ -577,7 +577,7 @@ namespace BRARETIA.IO.OBDS {
             }
         }
 
-        public oBDSPatientMeldungTumorkonferenz Tumorkonferenz {
+        public ADT_GEKIDPatientMeldungTumorkonferenz Tumorkonferenz {
             get {
                 return _Tumorkonferenz;
             }
@@ -831,7 +831,7 @@ namespace BRARETIA.IO.OBDS {
         private TNM_Typ _TNM;
         private Residualstatus_Typ _Residualstatus;
 
-        private Menge_Weitere_Klassifikation_TypWeitere_Klassifikation[] _Menge_Weitere_Klassifikation;
+        public Menge_Weitere_Klassifikation_TypWeitere_Klassifikation[] _Menge_Weitere_Klassifikation;
 
         private Menge_Genetik_TypGenetische_Variante[] _Menge_Genetik;
         private OP_TypKomplikationen _Komplikationen;
@@ -1023,7 +1023,7 @@ namespace BRARETIA.IO.OBDS {
         private TNM_Typ _cTNM;
         private TNM_Typ _pTNM;
 
-        private R_Typ _Lokale_Beurteilung_Residualstatus;
+        public R_Typ _Lokale_Beurteilung_Residualstatus;
 
         private bool _Lokale_Beurteilung_ResidualstatusSpecified;
         private Menge_Weitere_Klassifikation_TypWeitere_Klassifikation[] _Menge_Weitere_Klassifikation;
@@ -1034,9 +1034,9 @@ namespace BRARETIA.IO.OBDS {
         private Modul_Darm_patho_Typ _Modul_Darm;
         private Modul_Prostata_patho_Typ _Modul_Prostata;
  
-        private Modul_Malignes_Melanom_patho_Typ _Modul_Malignes_Melanom;
+        public Modul_Malignes_Melanom_patho_Typ _Modul_Malignes_Melanom;
 
-        private Modul_DKKR_Typ _Modul_DKKR;
+        public Modul_DKKR_Typ _Modul_DKKR;
 
         private string _Befund_ID;
 

@@ -99,7 +99,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 val = NamespaceID.GetFieldValue(message);
             }
-            // Each part is escaped before joining so embedded separators do not shift components.
+            // Each part comes escaped from its own type so embedded separators do not shift components.
             sb.Append(val);
             sb.Append(hl7ComponentSeparator);
 
