@@ -407,9 +407,8 @@ namespace BRARETIA.GoogleAPI
       foreach (Location location in locationList)
       {
         // Convert the current location to signed integer and multiply by 1e5
-        int lat5 = (int)(location.Lat * 100000.0);
-        // Truncates toward zero rather than rounding.
-        int lng5 = (int)(location.Lng * 100000.0);
+        int lat5 = (int)Math.Round(location.Lat * 100000.0);
+        int lng5 = (int)Math.Round(location.Lng * 100000.0);
 
         // Calculate the change (delta) between our value and the last value
         int deltaLat = lat5 - preLat;
@@ -421,7 +420,7 @@ namespace BRARETIA.GoogleAPI
 
         // Set our previous values to our current
         preLat = lat5;
-        // Stores the truncated integers, not the doubles, so the encoded deltas sum back exactly
+        // Stores the rounded integers, not the doubles, so the encoded deltas sum back exactly
         // to each point.
         preLng = lng5;
       }

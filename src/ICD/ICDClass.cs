@@ -200,6 +200,9 @@ namespace BRARETIA.ICD
                         break;
                 }
             }
+            // The class keeps its own load errors (rubrics and labels included) and hands them on
+            // to the import's load validation too.
+            ICDImport?.LoadValidation?.FailList.AddRange(LoadValidation.FailList);
         }
     }
 }

@@ -197,6 +197,9 @@ namespace BRARETIA.PDF
                     var imageData = iText.IO.Image.ImageDataFactory.Create(imageBytes);
                     var imgWidth = imageData.GetWidth();
                     var imgHeight = imageData.GetHeight();
+                    // ScaleToFit below scales the image up or down to the available space, so the
+                    // position is worked out from the scaled width.
+                    imgWidth *= Math.Min(availableWidth / imgWidth, availableHeight / imgHeight);
 
                     // Calculate position
                     float xPosition = margin;
@@ -205,7 +208,7 @@ namespace BRARETIA.PDF
                     // Center horizontally if image width is less than the available width
                     if (imgWidth < availableWidth)
                     {
-                        // A 300-point-wide image starts at x = (595 − 300) / 2 = 147.5.
+                        // A 300 × 600 image is scaled to 401 × 802 and starts at x = (595 − 401) / 2 = 97.
                         xPosition = (a4Width - imgWidth) / 2;
                     }
 

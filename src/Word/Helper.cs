@@ -1460,7 +1460,7 @@ namespace BRARETIA.Word
                     {
                         foreach (var doc in documentlist)
                         {
-                            using (PdfDocument concatpdf = new PdfDocument(new PdfReader(new MemoryStream(GetPDF(doc)))))
+                            using (PdfDocument concatpdf = new PdfDocument(new PdfReader(new MemoryStream(GetPDF(doc, duplex)))))
                             {
                                 concatpdf.CopyPagesTo(1, concatpdf.GetNumberOfPages(), mergedpdf);
                             }

@@ -52,6 +52,15 @@ namespace BRARETIA.IO.DDI
         }
 
         [Test]
+        public void GenText_SenderWithComma_ReadsBack()
+        {
+            var entry = new DDILogEntry { Date = new DateTime(2024, 3, 5, 14, 7, 9), Level = AuditLevels.Info, Sender = "PACS,Knoten 2", Message = "Studie empfangen" };
+            var read = DDILogEntry.LoadFromText(entry.GenText());
+            Assert.AreEqual("PACS,Knoten 2", read[0].Sender);
+            Assert.AreEqual("Studie empfangen", read[0].Message);
+        }
+
+        [Test]
         public void GenXml_LoadXmlText_AndSimpleEntry_RoundTrip()
         {
             var read = new DDILogEntry();

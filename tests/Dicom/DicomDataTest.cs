@@ -73,5 +73,28 @@ namespace Dicom.Data
                 File.Delete(html);
             }
         }
+
+        [Test]
+        public void ReadXmlUIDs_ResolvesLinkIntoAnotherPartAtURL()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dicom-" + Guid.NewGuid().ToString("N")), url = DicomReader.URL;
+            Directory.CreateDirectory(Path.Combine(dir, "part04"));
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "part04", "part04.xml"), "<book xmlns='http://docbook.org/ns/docbook'><section xml:id='sect_A.4' label='A.4'><title>Verification Service Class</title></section></book>");
+                File.WriteAllText(Path.Combine(dir, "part06.xml"), @"<book xmlns='http://docbook.org/ns/docbook'><chapter xml:id='chapter_A'><table xml:id='table_A-1'><thead/><tbody>
+                   <tr><td>1.2.840.10008.1.1</td><td>Verification SOP Class</td><td>SOP Class</td><td><olink targetdoc='PS3.4' targetptr='sect_A.4' xrefstyle='select: title'/></td></tr></tbody></table></chapter></book>");
+                DicomReader.URL = dir + Path.DirectorySeparatorChar;
+
+                var uids = DicomReader.ReadXmlUIDs(Path.Combine(dir, "part06.xml"));
+                Assert.AreEqual("Verification Service Class", uids["1.2.840.10008.1.1"].Part);
+                Assert.AreEqual("PS3.4#sect_A.4", uids["1.2.840.10008.1.1"].PartLink);
+            }
+            finally
+            {
+                DicomReader.URL = url;
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

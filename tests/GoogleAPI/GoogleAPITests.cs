@@ -116,5 +116,12 @@ namespace BRARETIA.Tests.GoogleAPI
 			Assert.AreEqual("_p~iF~ps|U", list[0].Enc);
 			Assert.IsNull(new LocationList().Enc);
 		}
+
+		[Test]
+		public void Polyline_RoundsToFiveDecimals()
+		{
+			var list = new LocationList { new Location(50.85, 4.35), new Location(48.13743, 11.57549), new Location(47.3769, 8.5417) };
+			Assert.AreEqual("osjuHorpYpxpOifbk@hpsCdpoQ", list.Enc);
+		}
 	}
 }

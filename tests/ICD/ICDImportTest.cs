@@ -102,6 +102,18 @@ namespace BRARETIA.ICD.Tests
         }
 
         [Test]
+        public void LoadValidation_OfTheImportGetsTheClassErrors()
+        {
+            ICDImport import = Load("<ClaML><Class code=\"1\" kind=\"category\"><X/></Class><Class code=\"2\" kind=\"category\" farbe=\"rot\"/>" +
+                "<Class code=\"3\" kind=\"category\"><Rubric kind=\"preferred\"><Label>drei</Label></Rubric></Class></ClaML>", null);
+
+            Assert.AreEqual(new[] { "1", "2" }, import.ClassList_DataError.Select(c => c.Code).ToArray());
+            Assert.AreEqual(2, import.LoadValidation.FailList.Count);
+            StringAssert.Contains("<X> nicht zugelassenes Element", import.LoadValidation.FailList[0].Message);
+            StringAssert.Contains("farbe, rot", import.LoadValidation.FailList[1].Message);
+        }
+
+        [Test]
         public void WriteWorkbook_LoadsBackOneRowPerRubric()
         {
             ICDImport import = Load(ClaML, null);

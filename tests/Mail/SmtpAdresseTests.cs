@@ -19,5 +19,11 @@ namespace BRARETIA.Tests.Mail
             Assert.IsNotNull(bad.Exception);
             Assert.IsTrue(new EmailAddress("anna@praxis.de", "Anna Muster").Equals(named));
         }
+
+        [Test]
+        public void FindEmailAdresses_KeepsLongTopLevelDomain()
+        {
+            CollectionAssert.AreEqual(new[] { "tom@web.info", "info@praxis.museum" }, SmtpAdresse.FindEmailAdresses("An tom@web.info und info@praxis.museum."));
+        }
     }
 }

@@ -95,6 +95,19 @@ namespace BRARETIA.PDF.Tests
         }
 
         [Test]
+        public void ConvertImagetoPdf_CentresTheScaledImage()
+        {
+            foreach (var (bitmap, left, width) in new[] { (new Bitmap(300, 150), 20.0, 555.0), (new Bitmap(300, 600), 97.0, 401.0) })
+                using (var doc = PdfDocument.Open(PdfHelper.ConvertImagetoPdf(Picture(bitmap, ImageFormat.Png))))
+                {
+                    var image = doc.GetPage(1).GetImages().Single();
+                    Assert.AreEqual(left, image.Bounds.Left, 0.5);
+                    Assert.AreEqual(width, image.Bounds.Width, 0.5);
+                    Assert.AreEqual(20, image.Bounds.Bottom, 0.5);
+                }
+        }
+
+        [Test]
         public void ConvertPdftoImages_OneImagePerPage()
         {
             byte[] pdf = PdfHelper.ConcatPDF(new[] { PdfHelper.ConvertTexttoPdf("Seite"), PdfHelper.ConvertTexttoPdf("Seite") });

@@ -173,6 +173,16 @@ namespace BRARETIA.Word.Tests
         }
 
         [Test]
+        public void GetPDF_Duplex_PadsEachDocumentToEvenPages()
+        {
+            var documents = new List<Document> { WordHelper.CreateDocument("Eins"), WordHelper.CreateDocument("A" + ControlChar.PageBreak + "B" + ControlChar.PageBreak + "C") };
+            Assert.AreEqual(3, documents[1].PageCount);
+
+            using (var read = PdfDocument.Open(WordHelper.GetPDF(documents, true)))
+                Assert.AreEqual(6, read.NumberOfPages);
+        }
+
+        [Test]
         public void GetMailMessageBody_EmbedsImages()
         {
             var doc = WordHelper.CreateDocument("Hallo <Welt>");

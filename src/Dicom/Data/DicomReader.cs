@@ -17,6 +17,10 @@ namespace Dicom.Data
         /// </summary>
         private static Dictionary<string, XmlDocument> DOCS = new Dictionary<string, XmlDocument>();
         /// <summary>
+        /// Base address of the standard's docbook part files (setting); the default is NEMA's address.
+        /// </summary>
+        public static string URL { get; set; } = "http://dicom.nema.org/medical/dicom/current/source/docbook/";
+        /// <summary>
         /// One UID merged across the tables. Any field that no table covering this UID supplies
         /// stays null.
         /// </summary>
@@ -73,7 +77,7 @@ namespace Dicom.Data
             {
                 return targetptr.Replace("PS3.", "PS 3.");
             }
-            string fileurl = "http://dicom.nema.org/medical/dicom/current/source/docbook/";
+            string fileurl = URL;
             // targetdoc must be "PS3." followed by a number, or int.Parse throws FormatException.
             // The "00" format pads it, so "PS3.6" gives "06" and the file "part06/part06.xml".
             string docname = int.Parse(targetdoc.Replace("PS3.", "")).ToString("00");

@@ -719,7 +719,7 @@ public class DDILogEntry
       if( destination != null) result.Append( Tools.ObjString( destination));
       result.Append(",");
 
-      result.Append(sender);
+      result.Append( MaskText( sender));
       result.Append(",");
 
       return result.ToString();

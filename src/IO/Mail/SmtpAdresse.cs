@@ -66,7 +66,7 @@ namespace BRARETIA.IO.Mail
 			{
 				return new List<string>();
 			}
-			Regex regex = new Regex("[\\w\\.-]{1,}@[\\w\\.-]{2,}\\.\\w{2,3}");
+			Regex regex = new Regex("[\\w\\.-]{1,}@[\\w\\.-]{2,}\\.\\w{2,}");
 			var adressen = new List<string>();
 			// Regex matches are only candidates and each is revalidated; duplicates are kept in
 			// text order.
