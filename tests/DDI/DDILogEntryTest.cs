@@ -58,6 +58,7 @@ namespace BRARETIA.IO.DDI
             var read = DDILogEntry.LoadFromText(entry.GenText());
             Assert.AreEqual("PACS,Knoten 2", read[0].Sender);
             Assert.AreEqual("Studie empfangen", read[0].Message);
+            Assert.AreEqual("", DDILogEntry.LoadFromText(new DDILogEntry { Level = AuditLevels.Info, Message = "ohne Absender" }.GenText())[0].Sender);
         }
 
         [Test]

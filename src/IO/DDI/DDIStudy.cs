@@ -709,7 +709,7 @@ public class DDILogEntry
       {
       System.Text.StringBuilder result = new StringBuilder();
       // Layout: date, level as a number, destination, sender, each followed by a comma. A null
-      // destination leaves its field empty but keeps the comma.
+      // destination or sender leaves its field empty but keeps the comma.
       result.Append( date.ToString( DateFormat));
       result.Append(",");
 
@@ -719,7 +719,7 @@ public class DDILogEntry
       if( destination != null) result.Append( Tools.ObjString( destination));
       result.Append(",");
 
-      result.Append( MaskText( sender));
+      if( sender != null) result.Append( MaskText( sender));
       result.Append(",");
 
       return result.ToString();
