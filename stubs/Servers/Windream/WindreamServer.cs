@@ -1,9 +1,10 @@
 // Stand-in for the windream DMS web service (windream7/Service.asmx), which the SOAP 1.1 messages
 // of BRARETIA.IO.Windream are written for. A loopback HTTP server on 127.0.0.1 and a free port: it
 // reads each posted envelope with the library's own message classes (LoadSoapXml) and answers with
-// the matching response message (GenSoapXml), from folders and documents that it keeps in memory.
-// A body outside the service namespace, a SOAPAction that does not name the body's message, an
-// unknown message or a path that does not exist is answered with HTTP 500 and a soap:Fault.
+// the matching response message (GenSoapXml), from the folders that it keeps in memory (CreateFolder,
+// GetFolderContents: the messages that TESTCall and its test send). A body outside the service
+// namespace, a SOAPAction that does not name the body's message, an unknown message or a path that
+// does not exist is answered with HTTP 500 and a soap:Fault.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,14 +25,8 @@ namespace Stubs.Servers
 
         /// <summary>The folders (the root "\" is always there); CreateFolder adds to them.</summary>
         public readonly List<AddedFolder> Folders = new List<AddedFolder>();
-        /// <summary>The documents, WDPath being the full path; ArchiveDocumentByPath adds to them.</summary>
-        public readonly List<Document> Documents = new List<Document>();
-        /// <summary>The SOAPAction of each post, in order.</summary>
-        public readonly List<string> Actions = new List<string>();
 
         public override string Url => "http://127.0.0.1:" + Port + "/windream7/Service.asmx";
-
-        private int _LastObjectId;
 
         private WindreamServer()
         {
@@ -47,9 +42,7 @@ namespace Stubs.Servers
             {
                 var doc = new XmlPosDocument();
                 doc.Load(context.Request.InputStream);
-                string action = context.Request.Headers["SOAPAction"];
-                lock (Actions) Actions.Add(action);
-                lock (this) answer = Answer(doc, action).GenSoapXml();
+                lock (this) answer = Answer(doc, context.Request.Headers["SOAPAction"]).GenSoapXml();
             }
             catch (Exception e)
             {
@@ -74,41 +67,6 @@ namespace Stubs.Servers
             var validation = new Validation();
             switch (body.LocalName)
             {
-                case "ArchiveDocumentByPath":
-                    {
-                        var request = Load(new ArchiveDocumentByPath(), envelope, validation);
-                        string path = Combine(request.WDPath, request.FileName);
-                        Document kept = FindDocument(path);
-                        if (kept != null) Documents.Remove(kept);
-                        var document = new Document
-                        {
-                            WDPath = path, ObjectType = request.ObjectType, ObjectId = kept?.ObjectId ?? NewObjectId(),
-                            Version = ((kept == null ? 0 : BRARETIA.IO.Content.LoadInt32(kept.Version)) + 1).ToString(),
-                            FileSize = request.WDFile?.Length ?? 0, File = request.WDFile ?? new byte[0],
-                            DateCreated = kept?.DateCreated ?? Now, DateModified = Now, Owner = "windream", Modifier = "windream",
-                            IndexValueList = request.IndexValueList,
-                        };
-                        Documents.Add(document);
-                        return new ArchiveDocumentByPathResponse
-                        {
-                            ArchivedDocument = new ArchivedDocument
-                            {
-                                WDPath = document.WDPath, DocumentType = document.ObjectType, ObjectId = document.ObjectId, Version = document.Version,
-                                FileSize = document.FileSize, DateCreated = document.DateCreated, DateModified = document.DateModified,
-                                Owner = document.Owner, Modifier = document.Modifier, IndexValueList = document.IndexValueList,
-                            }
-                        };
-                    }
-                case "MoveToArchive":
-                    {
-                        var request = Load(new MoveToArchive(), envelope, validation);
-                        return new MoveToArchiveResponse { Document = FindDocument(request.WDPath, request.Version) ?? throw NotFound(request.WDPath) };
-                    }
-                case "GetDocumentByPath":
-                    {
-                        var request = Load(new GetDocumentByPath(), envelope, validation);
-                        return new GetDocumentByPathResponse { Document = FindDocument(request.WDPath, request.Version) ?? throw NotFound(request.WDPath) };
-                    }
                 case "GetFolderContents":
                     {
                         var request = Load(new GetFolderContents(), envelope, validation);
@@ -122,35 +80,6 @@ namespace Stubs.Servers
                                 DateCreated = folder.DateCreated, DateModified = folder.DateModified, Modifier = folder.Modifier,
                                 IndexValueList = folder.IndexValueList.ToList(),
                             });
-                        foreach (Document document in Documents.Where(d => IsChild(d.WDPath, path)))
-                            response.FolderContentsList.Add(new FolderContents
-                            {
-                                WDPath = document.WDPath, ObjectType = document.ObjectType, ObjectId = document.ObjectId, Version = document.Version,
-                                FileSize = document.FileSize, DateCreated = document.DateCreated, DateModified = document.DateModified,
-                                Owner = document.Owner, Modifier = document.Modifier, IndexValueList = document.IndexValueList,
-                            });
-                        return response;
-                    }
-                case "CheckForObjectsByPath":
-                    {
-                        var request = Load(new CheckForObjectsByPath(), envelope, validation);
-                        var response = new CheckForObjectsByPathResponse();
-                        foreach (WDPath asked in request.WDPathList)
-                        {
-                            Document document = FindDocument(asked.Value, asked.Version);
-                            response.ObjectsByPathList.Add(new ObjectsByPath
-                            {
-                                WDPath = asked.Value, Version = document?.Version ?? asked.Version, ObjectId = document?.ObjectId,
-                                ObjectExists = document != null || FindFolder(asked.Value) != null,
-                            });
-                        }
-                        return response;
-                    }
-                case "FindDocumentsByIndexValues":
-                    {
-                        var request = Load(new FindDocumentsByIndexValues(), envelope, validation);
-                        var response = new FindDocumentsByIndexValuesResponse();
-                        response.DocumentList.AddRange(Documents.Where(d => request.ObjectTypeList.Any(t => Matches(t, d))));
                         return response;
                     }
                 case "CreateFolder":
@@ -184,8 +113,6 @@ namespace Stubs.Servers
 
         private static string Now => DateTime.Now.ToString("s");
 
-        private string NewObjectId() => (++_LastObjectId).ToString();
-
         private static Exception NotFound(string path) => new InvalidOperationException($"object '{path}' not found");
 
         /// <summary>Paths are "\"-separated from the root "\"; no trailing "\"; compared ignoring case.</summary>
@@ -194,8 +121,6 @@ namespace Stubs.Servers
             path = (path ?? "").Replace('/', '\\').TrimEnd('\\');
             return path.StartsWith("\\") ? path : "\\" + path;
         }
-
-        private static string Combine(string folder, string name) => Normalize(Normalize(folder).TrimEnd('\\') + "\\" + name);
 
         private static bool IsChild(string path, string folder)
         {
@@ -208,15 +133,5 @@ namespace Stubs.Servers
         private AddedFolder FindFolder(string path)
             => Normalize(path) == "\\" ? new AddedFolder { WDPath = "\\" }
              : Folders.FirstOrDefault(f => string.Equals(f.WDPath, Normalize(path), StringComparison.OrdinalIgnoreCase));
-
-        private Document FindDocument(string path, string version = null)
-            => Documents.FirstOrDefault(d => string.Equals(d.WDPath, Normalize(path), StringComparison.OrdinalIgnoreCase)
-                                          && (string.IsNullOrEmpty(version) || version == d.Version));
-
-        /// <summary>The object type (when given) and every given index value must match, ignoring case.</summary>
-        private static bool Matches(ObjectType asked, Document document)
-            => (string.IsNullOrEmpty(asked.Value) || string.Equals(asked.Value, document.ObjectType, StringComparison.OrdinalIgnoreCase))
-            && asked.IndexValueList.All(a => document.IndexValueList.Any(i => string.Equals(i.Name, a.Name, StringComparison.OrdinalIgnoreCase)
-                                                                        && string.Equals(i.Value, a.Value, StringComparison.OrdinalIgnoreCase)));
     }
 }
