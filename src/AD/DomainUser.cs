@@ -267,7 +267,7 @@ namespace BRARETIA.AD
                 {
                     // The root is opened with no explicit credentials, so the bind runs as the
                     // current process identity.
-                    root.AuthenticationType = AuthenticationTypes.ReadonlyServer;
+                    root.AuthenticationType = AuthenticationTypes.Secure | AuthenticationTypes.ReadonlyServer;
                     root.Password = null;
                     root.Username = null;
 
@@ -870,7 +870,7 @@ namespace BRARETIA.AD
 
                 using (var _DomainRoot = new DirectoryEntry(_rootPath))
                 {
-                    _DomainRoot.AuthenticationType = AuthenticationTypes.ReadonlyServer;
+                    _DomainRoot.AuthenticationType = AuthenticationTypes.Secure | AuthenticationTypes.ReadonlyServer;
                     _DomainRoot.Password = null;
                     _DomainRoot.Username = null;
 
@@ -1103,7 +1103,7 @@ namespace BRARETIA.AD
 
             using (var _Domain = new DirectoryEntry(domainpath))
             {
-                _Domain.AuthenticationType = AuthenticationTypes.ReadonlyServer;
+                _Domain.AuthenticationType = AuthenticationTypes.Secure | AuthenticationTypes.ReadonlyServer;
                 _Domain.Password = null;
                 _Domain.Username = null;
                 _sb.AppendLine($"{offset}Filter: {filter}");
