@@ -13,6 +13,7 @@ namespace Dicom.Data
             var overlay = new DcmDictionaryEntry("60xx", "3000", "Overlay Data", " ", new[] { new DicomVR("OB"), new DicomVR("OW") }, "1", false);
             Assert.AreEqual(0x60003000u, overlay.Tag);
             Assert.AreEqual(0xFF00FFFFu, overlay.Mask);
+            Assert.AreEqual(0x60003000u, new DcmDictionaryEntry("60XX", "3000", "Overlay Data", "", new[] { new DicomVR("OW") }, "1", false).Tag);
             Assert.AreEqual("(60XX,3000) Overlay Data", overlay.ToString());
             Assert.AreEqual("OB", overlay.DefaultVR.VR);
             Assert.IsFalse(overlay.IsPrivate);

@@ -30,8 +30,8 @@ namespace Dicom.Data
             DisplayTag = DisplayTag.ToUpper();
 
             // Each 'x' digit is read as 0, so group "60xx" gives 0x6000.
-            Group = ushort.Parse(group.Replace('x', '0'), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-            Element = ushort.Parse(element.Replace('x', '0'), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+            Group = ushort.Parse(group.ToLower().Replace('x', '0'), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+            Element = ushort.Parse(element.ToLower().Replace('x', '0'), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
             // Group fills the high 16 bits: 0x6000 and 0x3000 give 0x60003000.
             Tag = ((uint)Group << 16) | Element;
 
