@@ -706,10 +706,10 @@ namespace Dicom.Nema
         sheet.Cells[rowIndex, 7].SetStyle(ddixCid.Name == ghostCid.Name ? green : red);
         sheet.Cells[rowIndex, 8].PutValue(ghostCid.Type);
         sheet.Cells[rowIndex, 8].SetStyle(ddixCid.Type == ghostCid.Type ? green : red);
-        // Old versions in dd.MM.yyyy are turned into yyyyMMdd before comparing, for example
-        // "23.07.2015" becomes "20150723". Other formats are compared as they are and so show red
-        // unless they are identical.
-        var u = ddixCid.Version; if (DateTime.TryParseExact(u, "dd.MM.yyyy", null, DateTimeStyles.None, out var d)) { u = d.ToString("yyyyMMdd"); }
+        // Old versions in yyyy.MM.dd or dd.MM.yyyy are turned into yyyyMMdd before comparing, for
+        // example "2015.07.23" becomes "20150723". Other formats are compared as they are and so
+        // show red unless they are identical.
+        var u = ddixCid.Version; if (DateTime.TryParseExact(u, new[] { "yyyy.MM.dd", "dd.MM.yyyy" }, null, DateTimeStyles.None, out var d)) { u = d.ToString("yyyyMMdd"); }
         sheet.Cells[rowIndex, 9].PutValue(ghostCid.Version);
         sheet.Cells[rowIndex, 9].SetStyle(u == ghostCid.Version ? green : red);
         sheet.Cells[rowIndex, 10].PutValue(ghostCid.Entries.Count);
@@ -1031,7 +1031,7 @@ namespace Dicom.Nema
       {
         var tag = new Tag();
         tag.Datasource = Datasource.DDIX;
-        tag.ID = nTag.Attributes["name"]?.InnerText?.Trim();
+        tag.ID = nTag.Attributes["name"]?.InnerText?.Trim()?.Replace("(", "")?.Replace(")", "")?.Replace(",", "");
         tag.Name = nTag.InnerText?.Trim();
         tag.VR = nTag.Attributes["VR"]?.InnerText?.Trim();
         tag.VM = nTag.Attributes["VM"]?.InnerText?.Trim();
@@ -1065,8 +1065,8 @@ namespace Dicom.Nema
       sheet.Name = "OLD Tags";
       sheet.Cells.ApplyStyle(slateStyle, new StyleFlag() { WrapText = true });
 
-      // Strips the comma, so "0008,0005" becomes "00080005". Tags match only where the old IDs use
-      // the same form.
+      // Strips the comma, so "0008,0005" becomes "00080005", the form the old IDs were brought to
+      // above.
       htmlTags.ForEach(t => t.ID = t.ID?.Replace(",", ""));
 
       var rowIndex = 0;
