@@ -79,7 +79,7 @@ namespace BRARETIA.GoogleAPI.Geocode
                 if (!string.IsNullOrEmpty(Region))
                 {
                     url.Append("region=");
-                    url.Append(Region);
+                    url.Append(HttpUtility.UrlEncode(Region));
                     url.Append("&");
                 }
 
@@ -98,9 +98,9 @@ namespace BRARETIA.GoogleAPI.Geocode
                     url.Append("sensor=");
                     url.Append(Sensor.ToString().ToLower());
                 }
-                // The whole URL is encoded once, after it is assembled, so parameter values are
-                // appended unencoded here. For example, "address=Main St 1" goes out as
-                // "address=Main%20St%201".
+                // Address.Code encodes the address parts and the region is encoded above, because
+                // path encoding leaves the query part as it is. For example, "address=Main St 1"
+                // goes out as "address=Main+St+1".
                 if (url.Length > 0) return HttpUtility.UrlPathEncode(Request.URL + url.ToString());
                 return null;
             }
