@@ -272,7 +272,7 @@ namespace BRARETIA.GoogleAPI
       decimal partsec = Math.Abs(minute - part2) * 60;
       int part3 = (int)partsec;
 
-      return $"{postfix}{part1}° {part2}' {part3}\"";
+      return $"{postfix}{Math.Abs(part1)}° {part2}' {part3}\"";
     }
 
     #endregion  
