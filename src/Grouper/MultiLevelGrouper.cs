@@ -129,8 +129,11 @@ namespace BRARETIA.Grouper {
             var sortiert = InternalSort(inputListT, sortProps);
             // The sorted items are written back by index, so the caller's list instance is
             // reordered in place and not replaced.
-            for (int i = 0; i < sortiert.Count; i++) {
-                inputList[i] = sortiert[i];
+            var j = 0;
+            for (int i = 0; i < inputList.Count; i++) {
+                if (inputList[i] is T) {
+                    inputList[i] = sortiert[j++];
+                }
             }
         }
 

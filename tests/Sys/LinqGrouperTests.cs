@@ -39,6 +39,11 @@ namespace BRARETIA.Tests.Sys
 			var list = Dates.ToList();
 			MultiLevelGrouper.Sort(list, MultiLevelGrouper.GetSortProperties<DateTime>("Day DESC| Month;Year asc").ToArray());
 			CollectionAssert.AreEqual(new[] { Dates[2], Dates[1], Dates[0], Dates[3] }, list);
+
+			// Items of other types keep their places; only the dates are sorted among themselves.
+			var mixed = new System.Collections.ArrayList { "a", Dates[1], 7, Dates[0], Dates[2] };
+			MultiLevelGrouper.Sort<DateTime>(mixed);
+			CollectionAssert.AreEqual(new object[] { "a", Dates[2], 7, Dates[0], Dates[1] }, mixed);
 		}
 
 		[Test]
