@@ -126,7 +126,8 @@ namespace BRARETIA.ICD
 
       ProgressInfo workingInfo = new ProgressInfo(100);
 
-      WriteWorkbook(outputXLS, icdSyncCodeList, workingInfo, validation);
+      if (!AsposeService.SaveWorkbook(GenWorkbook(icdSyncCodeList, workingInfo, validation), outputXLS, validation))
+        throw new IOException("The workbook could not be saved: " + outputXLS + Environment.NewLine + validation.FailText);
     }
 
     #endregion Synchronize

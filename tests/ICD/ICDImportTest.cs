@@ -172,6 +172,8 @@ namespace BRARETIA.ICD.Tests
             StringAssert.StartsWith("Neoplasie, bösartig, Metastase Sekundärtumor", rows[1].Meaning);
             Assert.AreEqual("M", rows[0].Chapter);
             Assert.AreEqual("Small cell [Übersetzung fehlt]", rows[6].Meaning);
+            // a workbook that cannot be saved (no such folder) is not taken for a synchronization
+            Assert.Throws<IOException>(() => new ICDSynchronizer().Synchronize(xml, txt, Path.Combine(_Dir, "fehlt", "sync.xls")));
         }
 
         [Test]
