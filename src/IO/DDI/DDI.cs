@@ -380,7 +380,7 @@ namespace BRARETIA.IO.DDI
             string captionUsed = $"Used{Environment.NewLine}{Used} MB";
             // Bar heights scale linearly with capacity. For example, Used 500 of 1000 gives
             // 196/1000*500 = 98 px.
-            int usedHeight = (int)((double)barCap.Height / maxMB * usedMB);
+            int usedHeight = maxMB > 0 ? (int)((double)barCap.Height / maxMB * usedMB) : 0;
             Rectangle barUsed = new Rectangle(x: barLeft, y: barCap.Bottom - usedHeight, width: barWidth, height: usedHeight);
 
             string captionHigh = $"High{Environment.NewLine}{HighWater}%";
