@@ -424,12 +424,13 @@ namespace BRARETIA.IO.DDI
 		/// Status date ranges are placed on the overall axis from MinStudyDate to MaxStudyDate,
 		/// measured in whole days. Example: a 100-day archive on a 396-pixel frame, with a status
 		/// starting on day 25 and lasting 50 days, gives a left edge 99 pixels in and a width of
-		/// 198 pixels. If the overall span is under one day, days is 0 and the division is
-		/// undefined.
+		/// 198 pixels. If the overall span is under one day, the range covers the full frame width.
 		/// </summary>
 		private System.Drawing.Rectangle GetSLMStatusTimeRect(int count, DateTime min, DateTime max, System.Drawing.Rectangle allRect, int partheight)
 		{
 			float days = StudyDays;
+			if (days <= 0)
+				return new System.Drawing.Rectangle(allRect.Left, (1 * partheight) + (count * 3 * partheight), allRect.Width, 2 * partheight);
 			int locx = allRect.Left;
 			int width;
 			if (min != MinStudyDate)
