@@ -263,13 +263,12 @@ namespace BRARETIA.IO.DOX
             if (applicationA == null) return 1;
             if (applicationB == null) return -1;
 
-            // Hostname is compared ordinally and decides first. SystemDate only breaks ties, and
-            // SystemTime is never considered, so same-day applications on one host compare as
-            // equal.
+            // Hostname is compared ordinally and decides first. The combined SystemDateTime
+            // (date and time of day) only breaks ties.
             int cmpHostname = string.Compare(applicationA.Hostname, applicationB.Hostname, StringComparison.Ordinal);
             if (cmpHostname != 0) return cmpHostname;
 
-            return DateTime.Compare(applicationA.SystemDate, applicationB.SystemDate); 
+            return DateTime.Compare(applicationA.SystemDateTime, applicationB.SystemDateTime); 
         }
         #endregion
     }
