@@ -81,6 +81,17 @@ namespace BRARETIA.IO.DOX
         }
 
         [Test]
+        public void Copy_OfRequestLevel_IsClone()
+        {
+            var content = new DOXContent();
+            content.LoadXmlText("<DDiXContent><request classname='1.2.840.10008.5.1.4.1.2.1.1'><find>" + Tree + "</find></request></DDiXContent>", new Validation());
+            DOXLevel copy = content.RequestFirstLevel.Copy();
+            Assert.IsInstanceOf<DOXPatient>(copy);
+            Assert.AreSame(content.RequestFirstLevel.Parent, copy.Parent);
+            Assert.AreEqual(1, copy.LevelList.Count);
+        }
+
+        [Test]
         public void Thumbnails_DrawnPlaceholders()
         {
             var image = (DOXImage)Response("<image/>").ResponseFirstLevel;

@@ -215,8 +215,8 @@ namespace BRARETIA.IO.DOX
             // copied as a plain DOXLevel.
             DOXLevel copy = null;
 
-            // If Parent is neither a DOXLevel nor a DOXData, copy stays null. The static Copy then
-            // returns without doing anything, so this method returns null.
+            // If Parent is not a DOXLevel, the copy is built through the Primitive overload, with a
+            // null parent when Parent is not a DOXData. The static Copy then sets the parent.
             if (Parent is DOXLevel)
             {
                 DOXLevel parent = (DOXLevel)Parent;
@@ -250,9 +250,9 @@ namespace BRARETIA.IO.DOX
                     copy = new DOXLevel(parent);
                 }
             }
-            else if (Parent is DOXData)
+            else
             {
-                DOXData parent = (DOXData)Parent;
+                DOXData parent = Parent as DOXData;
 
                 if (IsApplication)
                 {
