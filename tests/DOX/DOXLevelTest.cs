@@ -92,6 +92,17 @@ namespace BRARETIA.IO.DOX
         }
 
         [Test]
+        public void DateValues_WrittenGregorianUnderAThaiCulture()
+        {
+            var study = Response("<study><element tag='0008,0020' vr='DA'/><element tag='0008,002A' vr='DT'/></study>").ResponseFirstLevel;
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            study.FirstElement.ValueDA = new DateTime(2020, 3, 5);
+            study.ElementList[1].ValueDT = new DateTime(2020, 3, 5, 10, 15, 30, DateTimeKind.Utc);
+            Assert.AreEqual("20200305", study.FirstElement.Value);
+            StringAssert.StartsWith("20200305101530.000000", study.ElementList[1].Value);
+        }
+
+        [Test]
         public void Thumbnails_DrawnPlaceholders()
         {
             var image = (DOXImage)Response("<image/>").ResponseFirstLevel;

@@ -299,9 +299,8 @@ public class DOXValueRepresentations : IEquatable<DOXValueRepresentations>
             {
                 if (v == DateTime.MinValue)
                     return null;
-                // This has no culture argument, so it uses the current culture's calendar, unlike
-                // the parser above.
-                return v.ToString("yyyyMMdd");
+                // This uses the invariant culture's calendar, like the parser above.
+                return v.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
             }
         }
         else
@@ -310,9 +309,8 @@ public class DOXValueRepresentations : IEquatable<DOXValueRepresentations>
             if (value is DateTime)
             {
                 // Removing the colon turns "+01:00" into "+0100", the 26-character form that
-                // GetValue reads back. The Replace also removes any time separator the current
-                // culture might put in.
-                return ((DateTime)value).ToString("yyyyMMddHHmmss.ffffffzzz").Replace(":","");
+                // GetValue reads back. The invariant culture keeps the calendar Gregorian.
+                return ((DateTime)value).ToString("yyyyMMddHHmmss.ffffffzzz", CultureInfo.InvariantCulture).Replace(":","");
             }
         }
         return null;
