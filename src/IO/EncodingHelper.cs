@@ -53,10 +53,10 @@ namespace BRARETIA.IO
         /// <returns>das Encoding der Datei</returns>
         public static Encoding DetectEncoding(Stream stream)
         {
-            // Tries ASCII, UTF-8, UTF-16 little endian and UTF-32 in that order, checking the
+            // Tries ASCII, UTF-8, UTF-32 and UTF-16 little endian in that order, checking the
             // first 25 lines.
             return DetectEncoding(stream,
-                new Encoding[] { System.Text.Encoding.ASCII, System.Text.Encoding.UTF8, System.Text.Encoding.Unicode, System.Text.Encoding.UTF32 },
+                new Encoding[] { System.Text.Encoding.ASCII, System.Text.Encoding.UTF8, System.Text.Encoding.UTF32, System.Text.Encoding.Unicode },
                 // manuelle Konvertierungszeichen
                 new string[] { "ö", "ü", "ä", "Ö", "Ü", "Ä", "ß" },
                 25);

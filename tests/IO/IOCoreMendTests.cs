@@ -39,5 +39,15 @@ namespace BRARETIA.Tests.IO
 
             Assert.AreEqual(Encoding.Latin1, EncodingHelper.DetectEncoding(stream, new[] { Encoding.ASCII, Encoding.Latin1 }));
         }
+
+        [Test]
+        public void DetectEncoding_TellsUtf32FromUtf16ByTheirMarks()
+        {
+            using var utf32 = new MemoryStream(Encoding.UTF32.GetPreamble().Concat(Encoding.UTF32.GetBytes("Befund")).ToArray());
+            using var utf16 = new MemoryStream(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("Befund")).ToArray());
+
+            Assert.AreEqual(Encoding.UTF32, EncodingHelper.DetectEncoding(utf32));
+            Assert.AreEqual(Encoding.Unicode, EncodingHelper.DetectEncoding(utf16));
+        }
     }
 }
