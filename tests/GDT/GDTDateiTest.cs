@@ -77,6 +77,14 @@ namespace BRARETIA.IO.GDT
         }
 
         [Test]
+        public void Loaders_LoadWithoutValidation()
+        {
+            var av = new AVDatei();
+            av.LadeInhalt(Text((8000, "1450"), (201, "201234500")), null);
+            Assert.AreEqual("201234500", av.StammList.Single().BSNR);
+        }
+
+        [Test]
         public void AVDatei_LadeDatei_KnowsBSNRNBSNRLANR()
         {
             string text = Text(

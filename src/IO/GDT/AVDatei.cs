@@ -242,9 +242,9 @@ namespace BRARETIA.IO.GDT
             foreach (string s in saetze)
             {
                 Feld f = Feld.LadeZeile(s, validation);
-                // Here validation must be non-null, because its Error flag is read after every
+                // When validation is given, its Error flag is read after every
                 // line.
-                if (validation.Error) return;
+                if (validation != null && validation.Error) return;
 
                 //Stammdatensätze
                 if (f.Kennung == 8000)
