@@ -58,6 +58,18 @@ namespace BRARETIA.IO.GDT
         }
 
         [Test]
+        public void KVDatei_LadeDatei_PublishesSectionWithoutSuccessor()
+        {
+            // kvx7 is left out, so no later header closes kvx6.
+            string text = Text((8000, "kvx6"), (9463, "1"), (8000, "kvx8"), (9472, "Hinweis"), (8000, "kvx9"), (9238, "123"));
+
+            var kv = new KVDatei();
+            Assert.IsTrue(kv.LadeDatei(Datei.Encoding.GetBytes(text)).Ok);
+            Assert.IsTrue(kv.KVX6.KVKlammertBedeutung);
+            Assert.AreEqual("Hinweis", kv.KVX8.FreitextList.Single());
+        }
+
+        [Test]
         public void Loaders_StopAtFirstFault()
         {
             // A line whose length field is not a number: Fail must set Error, or the loaders
@@ -82,6 +94,10 @@ namespace BRARETIA.IO.GDT
             var av = new AVDatei();
             av.LadeInhalt(Text((8000, "1450"), (201, "201234500")), null);
             Assert.AreEqual("201234500", av.StammList.Single().BSNR);
+
+            var kv = new KVDatei();
+            kv.LadeInhalt(Text((8000, "kvx9"), (9238, "123")), null);
+            Assert.AreEqual("123", kv.KVX9.Pruefsumme);
         }
 
         [Test]

@@ -190,9 +190,9 @@ namespace BRARETIA.IO.GDT
             }
 
             // The kvxN locals hold the section that is still open. A section is copied to its
-            // property only when a later section header closes it, and kvx9 is copied after the
-            // last line. So a property is set only when its closing header, or the end of the text
-            // for KVX9, is actually reached. Until then the property keeps its earlier value.
+            // property when a later section header closes it, and any section still open is copied
+            // after the last line. So a property is set only when its closing header, or the end of
+            // the text, is reached without an abort. Until then the property keeps its earlier value.
             KVX0 kvx0 = null;
             KVX1 kvx1 = null;
             KVX2 kvx2 = null;
@@ -218,10 +218,10 @@ namespace BRARETIA.IO.GDT
             foreach (string zeile in zeilen)
             {
                 var feld = Feld.LadeZeile(zeile, validation);
-                // validation is read here without a null check, so any non-empty content needs a
-                // non-null validation object. The first line that Feld.LadeZeile marks as an error
-                // stops the whole load, and any records gathered so far are never published.
-                if (validation.Error)
+                // A null validation object is skipped here. The first line that Feld.LadeZeile
+                // marks as an error stops the whole load, and any records gathered so far are
+                // never published.
+                if (validation != null && validation.Error)
                     return;
 
                 // Field 8000 is handled twice. This switch opens a new record and closes its
@@ -239,7 +239,7 @@ namespace BRARETIA.IO.GDT
                         case "kvx1":
                             // Each header closes only the record or records named before it. For
                             // example, kvx4 closes an open kvx2 and kvx3. A section whose expected
-                            // successor never appears stays unpublished.
+                            // successor never appears is published after the last line.
                             if (kvx0 != null)
                             {
                                 KVX0 = kvx0;
@@ -880,8 +880,26 @@ namespace BRARETIA.IO.GDT
                 }
             }
 
-            // Nothing follows kvx9, so it is published only here, after all lines were read
-            // without an abort.
+            // Every record still open, including kvx9, is published here, after all lines were
+            // read without an abort.
+            if (kvx0 != null)
+                KVX0 = kvx0;
+            if (kvx1 != null)
+                KVX1 = kvx1;
+            if (kvx2 != null)
+                KVX2 = kvx2;
+            if (kvx3 != null)
+                KVX3 = kvx3;
+            if (kvx4 != null)
+                KVX4 = kvx4;
+            if (kvx5 != null)
+                KVX5 = kvx5;
+            if (kvx6 != null)
+                KVX6 = kvx6;
+            if (kvx7 != null)
+                KVX7 = kvx7;
+            if (kvx8 != null)
+                KVX8 = kvx8;
             if (kvx9 != null)
             {
                 KVX9 = kvx9;
