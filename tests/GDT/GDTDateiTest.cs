@@ -98,6 +98,10 @@ namespace BRARETIA.IO.GDT
             var kv = new KVDatei();
             kv.LadeInhalt(Text((8000, "kvx9"), (9238, "123")), null);
             Assert.AreEqual("123", kv.KVX9.Pruefsumme);
+
+            var plz = new PLZDatei();
+            plz.LadeInhalt(Text((8000, "2150"), (150, "12345")), null);
+            Assert.IsTrue(plz.PLZBekannt("12345"));
         }
 
         [Test]

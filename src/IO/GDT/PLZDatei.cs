@@ -192,7 +192,7 @@ namespace BRARETIA.IO.GDT
             {
                 // Each line holds one field: a Kennung and its content.
                 Feld feld = Feld.LadeZeile(zeile, validation);
-                if (validation.Error)
+                if (validation is not null && validation.Error)
                 {
                     return;
                 }
