@@ -161,5 +161,37 @@ namespace BRARETIA.IO.GDT
             Assert.AreEqual("Warnung", pro.Ende.PruefergebnisBedeutung);
             Assert.AreEqual(new DateTime(2024, 3, 15), pro.Ende.Pruefdatum);
         }
+
+        [Test]
+        public void PRODatei_LadeStream_ReportsFieldAndGoesOn()
+        {
+            // A header field before any header and an unknown field are reported; the lines after
+            // them are still read.
+            string text = Text(
+                (201, "201234500"),
+                (8000, "prot"), (9999, "x"), (9420, "7"),
+                (8000, "pro9"), (9232, "1"));
+
+            var pro = new PRODatei();
+            var validation = new Validation();
+            pro.LadeStream(new MemoryStream(Datei.Encoding.GetBytes(text)), validation);
+
+            Assert.AreEqual(2, validation.FailList.Count, validation.ToString());
+            Assert.AreEqual("7", pro.StammList.Single().Nummer);
+            Assert.AreEqual("1", pro.Ende.Pruefergebnis);
+        }
+
+        [Test]
+        public void PRODatei_LadeStream_KeepsHeaderWithoutEntries()
+        {
+            string text = Text((8000, "pro0"), (201, "201234500"), (8000, "pro9"), (9232, "0"));
+
+            var pro = new PRODatei();
+            var validation = new Validation();
+            pro.LadeStream(new MemoryStream(Datei.Encoding.GetBytes(text)), validation);
+
+            Assert.IsTrue(validation.Ok, validation.ToString());
+            Assert.AreEqual("201234500", pro.Header.BSNR);
+        }
     }
 }

@@ -121,10 +121,12 @@ namespace BRARETIA.IO.GDT
 
             foreach (var zeile in zeilen)
             {
+                int fehlerVorher = validation.FailList.Count;
                 Feld feld = Feld.LadeZeile(zeile, validation);
                 // Unlike the other calls, validation is dereferenced here without a null check, so
-                // this method needs a non-null validation.
-                if (validation.Error)
+                // this method needs a non-null validation. Only a failure that LadeZeile adds ends
+                // parsing; failures reported for earlier lines do not.
+                if (validation.FailList.Count > fehlerVorher)
                 {
                     return;
                 }
@@ -144,9 +146,8 @@ namespace BRARETIA.IO.GDT
                             endesatz = null;
                             break;
                         case "prot":
-                            // The header is only published when the first entry begins; a header
-                            // followed directly by "pro9" or end of input is never stored in
-                            // Header.
+                            // The header is published when the first entry begins, or when
+                            // "pro9" or end of input follows it directly.
                             if (headersatz != null)
                             {
                                 Header = headersatz;
@@ -164,6 +165,10 @@ namespace BRARETIA.IO.GDT
                             endesatz = null;
                             break;
                         case "pro9":
+                            if (headersatz != null)
+                            {
+                                Header = headersatz;
+                            }
                             // An open entry is stored before the closing record replaces it.
                             if (stammsatz != null)
                             {
@@ -183,7 +188,19 @@ namespace BRARETIA.IO.GDT
                 }
 
                 // Each field is written into the record currently open. A field for a record kind
-                // that is not open dereferences a null record, for example 201 before any "pro0".
+                // that is not open is reported and skipped, for example 201 before any "pro0".
+                object satz = feld.Kennung switch
+                {
+                    8000 => this,
+                    201 or 203 or 9103 or 9236 => headersatz,
+                    9230 or 9232 or 9234 or 9235 => endesatz,
+                    _ => stammsatz,
+                };
+                if (satz is null)
+                {
+                    validation?.Fail(this, "Feld '" + feld.KennungString + "' ohne passenden Satz");
+                    continue;
+                }
                 switch (feld.Kennung)
                 {
                     case 201: headersatz.BSNR = feld.Inhalt; break;
@@ -289,6 +306,10 @@ namespace BRARETIA.IO.GDT
                 }
             }
 
+            if (headersatz != null)
+            {
+                Header = headersatz;
+            }
             // The last entry is stored even if no closing record follows.
             if (stammsatz != null)
             {
