@@ -84,7 +84,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 // The EI's own component separators become sub-component separators so the
                 // placer's parts stay inside the first component of this pair.
-                val = Placer.GetFieldValue(message).Replace(hl7ComponentSeparator, hl7SubComponentSeparator);
+                val = Placer.GetFieldValue(message)?.Replace(hl7ComponentSeparator, hl7SubComponentSeparator);
             }
             // No EscapeText here; the nested EI has already escaped its parts.
             sb.Append(val);
@@ -93,7 +93,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             val = null;
             if (Filler != null)
             {
-                val = Filler.GetFieldValue(message).Replace(hl7ComponentSeparator, hl7SubComponentSeparator);
+                val = Filler.GetFieldValue(message)?.Replace(hl7ComponentSeparator, hl7SubComponentSeparator);
             }
             sb.Append(val);
 
