@@ -11,7 +11,7 @@ namespace BRARETIA.IO.HL7.DataStructures
         /// No constructor is declared, so every sample starts null and GetFieldValue returns null
         /// until a sample is set or parsed.
         /// </summary>
-        NM Sample1FromChannel1 { get; set; }
+        public NM Sample1FromChannel1 { get; set; }
         public NM Sample1FromChannel2 { get; set; }
         public NM Sample1FromChannelN { get; set; }
         public NM Sample2FromChannel1 { get; set; }
