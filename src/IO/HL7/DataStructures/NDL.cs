@@ -107,20 +107,20 @@ namespace BRARETIA.IO.HL7.DataStructures
             // separators changed and is not escaped; the plain coded parts come escaped from their types.
             string name = null;
             if (Name != null)
-                name = Name.GetFieldValue(message).Replace(componentSeparator, subcomponentSeparator);
+                name = Name.GetFieldValue(message)?.Replace(componentSeparator, subcomponentSeparator);
             s.Append(name);
             s.Append(componentSeparator);
 
             // With the ^ and & separators, a nested "a^b" is written as "a&b".
             string startDateTime = null;
             if (StartDateTime != null)
-                startDateTime = StartDateTime.GetFieldValue(message).Replace(componentSeparator, subcomponentSeparator);
+                startDateTime = StartDateTime.GetFieldValue(message)?.Replace(componentSeparator, subcomponentSeparator);
             s.Append(startDateTime);
             s.Append(componentSeparator);
 
             string endDateTime = null;
             if (EndDateTime != null)
-                endDateTime = EndDateTime.GetFieldValue(message).Replace(componentSeparator, subcomponentSeparator);
+                endDateTime = EndDateTime.GetFieldValue(message)?.Replace(componentSeparator, subcomponentSeparator);
             s.Append(endDateTime);
             s.Append(componentSeparator);
 
