@@ -40,7 +40,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 // Coded components are not escaped here; instead their inner component separators
                 // become subcomponent separators so the coded value stays in one component.
-                SpecimenSourceHL7Value = SpecimenSource.GetFieldValue(message).Replace(CP, RP);
+                SpecimenSourceHL7Value = SpecimenSource.GetFieldValue(message)?.Replace(CP, RP);
             }
             HL7Value.Append(SpecimenSourceHL7Value);
             HL7Value.Append(CP);
@@ -48,7 +48,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             String AdditivesHL7Value = null;
             if (Additives != null)
             {
-                AdditivesHL7Value = Additives.GetFieldValue(message).Replace(CP, RP);
+                AdditivesHL7Value = Additives.GetFieldValue(message)?.Replace(CP, RP);
             }
             HL7Value.Append(AdditivesHL7Value);
             HL7Value.Append(CP);
@@ -65,7 +65,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             String BodySiteHL7Value = null;
             if (BodySite != null)
             {
-                BodySiteHL7Value = BodySite.GetFieldValue(message).Replace(CP, RP);
+                BodySiteHL7Value = BodySite.GetFieldValue(message)?.Replace(CP, RP);
             }
             HL7Value.Append(BodySiteHL7Value);
             HL7Value.Append(CP);
@@ -73,7 +73,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             String SiteModifierHL7Value = null;
             if (SiteModifier != null)
             {
-                SiteModifierHL7Value = SiteModifier.GetFieldValue(message).Replace(CP, RP);
+                SiteModifierHL7Value = SiteModifier.GetFieldValue(message)?.Replace(CP, RP);
             }
             HL7Value.Append(SiteModifierHL7Value);
             HL7Value.Append(CP);
@@ -81,7 +81,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             String CollectionMethodModifierCodeHL7Value = null;
             if (CollectionMethodModifierCode != null)
             {
-                CollectionMethodModifierCodeHL7Value = CollectionMethodModifierCode.GetFieldValue(message).Replace(CP, RP);
+                CollectionMethodModifierCodeHL7Value = CollectionMethodModifierCode.GetFieldValue(message)?.Replace(CP, RP);
             }
             HL7Value.Append(CollectionMethodModifierCodeHL7Value);
             HL7Value.Append(CP);
@@ -89,7 +89,7 @@ namespace BRARETIA.IO.HL7.DataStructures
             String SpecimenRoleHL7Value = null;
             if (SpecimenRole != null)
             {
-                SpecimenRoleHL7Value = SpecimenRole.GetFieldValue(message).Replace(CP, RP);
+                SpecimenRoleHL7Value = SpecimenRole.GetFieldValue(message)?.Replace(CP, RP);
             }
             HL7Value.Append(SpecimenRoleHL7Value);
 
