@@ -87,5 +87,14 @@ namespace BRARETIA.IO.HL7.Tests
                 Assert.AreSame(first, type.GetMethod("Get" + type.Name, new[] { typeof(string) }).Invoke(null, new object[] { first.ToString() }), type.Name);
             }
         }
+
+        [Test]
+        public void DataTypes_TimeWithOffsetKeepsItsClockTime()
+        {
+            var message = new HL7Message();
+            var tm = new TM();
+            tm.SetFieldValue(message, "120000+0200");
+            Assert.AreEqual("120000", tm.GetFieldValue(message));
+        }
     }
 }

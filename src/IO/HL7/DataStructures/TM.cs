@@ -77,8 +77,12 @@ namespace BRARETIA.IO.HL7.DataStructures
             {
                 String[] dateFormats = new[] { "HHmmss.ffffzzzz", "HHmmss.ffffzzzz", "HHmmss.fffzzzz", "HHmmss.fffzzzz", "HHmmss.ffzzzz", "HHmmss.ffzzzz", "HHmmss.fzzzz", "HHmmss.fzzzz", 
                                                     "HHmmsszzzz", "HHmmsszzzz", "HHmmss.ffff", "HHmmss.ffff", "HHmmss.fff", "HHmmss.fff", "HHmmss.ff", "HHmmss.ff", "HHmmss.f", "HHmmss.f" };
-                // On failure TryParseExact writes MinValue, which GetFieldValue treats as unset.
-                DateTime.TryParseExact(hl7value, dateFormats, null, System.Globalization.DateTimeStyles.None, out _DateTime);
+                // On failure the value stays at MinValue from the reset, which GetFieldValue treats as unset.
+                DateTimeOffset parsedTime;
+                if (DateTimeOffset.TryParseExact(hl7value, dateFormats, null, System.Globalization.DateTimeStyles.None, out parsedTime))
+                {
+                    _DateTime = parsedTime.DateTime;
+                }
             }
             else if (hl7value.Length == 6)
             {
