@@ -66,6 +66,12 @@ namespace BRARETIA.IO.HL7.Tests
             back.SetFieldValue(message, text);
             Assert.AreEqual("Weg & Co", back.StreetAddress.StreetName.StringData);
             Assert.AreEqual("Berlin^Mitte", back.City.StringData);
+            // The address identifier and the BSNR after it each keep their own slot.
+            xad.AddressIdentifier = new EI("A1");
+            xad.BSNR = new CE("123456789");
+            back.SetFieldValue(message, xad.GetFieldValue(message));
+            Assert.AreEqual("A1", back.AddressIdentifier.EntityIdentifier.StringData);
+            Assert.AreEqual("123456789", back.BSNR.Identifier.StringData);
 
             var xpn = new XPN();
             xpn.SetFieldValue(message, "M\\T\\ller^Hans");

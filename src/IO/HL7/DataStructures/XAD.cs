@@ -419,6 +419,12 @@ namespace BRARETIA.IO.HL7.DataStructures
             s.Append(componentSeparator);
 
 
+            temp = null;
+            if (AddressIdentifier != null) temp = AddressIdentifier.GetFieldValue(message).Replace(componentSeparator, subcomponentSeparator);
+            s.Append(temp);
+            s.Append(componentSeparator);
+
+
             // BSNR is the last slot written, so no separator follows it.
             temp = null;
             if (BSNR != null) temp = BSNR.GetFieldValue(message).Replace(componentSeparator, subcomponentSeparator);
@@ -714,12 +720,12 @@ namespace BRARETIA.IO.HL7.DataStructures
                 }
             }
 
-            if (hl7components.Length > 22)
+            if (hl7components.Length > 23)
             {
                 BSNR = new CE();
-                if (!string.IsNullOrEmpty(hl7components[22]))
+                if (!string.IsNullOrEmpty(hl7components[23]))
                 {
-                    string hl7component = hl7components[22].Replace(subcomponentSeparator, componentSeparator);
+                    string hl7component = hl7components[23].Replace(subcomponentSeparator, componentSeparator);
                     BSNR.SetFieldValue(message, hl7component);
                 }
             }
