@@ -91,9 +91,9 @@ namespace BRARETIA.IO.HL7
             }
             set
             {
-                // Unlike the other setters, this one calls ToString on the value, so assigning
-                // null throws instead of clearing the field.
-                string _value = value.ToString();
+                // Like the other setters, this one takes the value as given, so assigning
+                // null clears the field.
+                string _value = value;
                 // Severity is kept to two characters.
                 _value = HL7Field.CutString(_value, 2);
                 AppendField(new HL7Field(this, 4, _value));
