@@ -65,20 +65,41 @@ namespace BRARETIA.IO.HL7
             if (escapeText == "\"\"")
                 return string.Empty;
 
-            System.Text.StringBuilder val = new(escapeText);
-            // The \H\ and \N\ markers are dropped with no replacement, so their formatting is lost
-            // on output.
-            val.Replace(BinaryEscapeChar + "H" + BinaryEscapeChar, "");
-            val.Replace(BinaryEscapeChar + "N" + BinaryEscapeChar, "");
-            val.Replace(BinaryEscapeChar + "F" + BinaryEscapeChar, BinaryFieldSeparator.ToString());
-            val.Replace(BinaryEscapeChar + "S" + BinaryEscapeChar, BinaryComponentSeparator.ToString());
-            val.Replace(BinaryEscapeChar + "T" + BinaryEscapeChar, BinarySubComponentSeparator.ToString());
-            val.Replace(BinaryEscapeChar + "R" + BinaryEscapeChar, BinaryRepetionSeparator.ToString());
-            // Line breaks come back as CRLF. Only CRLF is escaped again on output, so a lone LF
-            // passes through unescaped.
-            val.Replace(BinaryEscapeChar + ".br" + BinaryEscapeChar, "\r\n");
-            // 18.05.2021: And now, the undoubling.
-            val.Replace(BinaryEscapeChar + "E" + BinaryEscapeChar, BinaryEscapeChar.ToString());
+            System.Text.StringBuilder val = new(escapeText.Length);
+            int i = 0;
+            while (i < escapeText.Length)
+            {
+                if (escapeText[i] == BinaryEscapeChar)
+                {
+                    int end = escapeText.IndexOf(BinaryEscapeChar, i + 1);
+                    string seq = end > i ? escapeText.Substring(i + 1, end - i - 1) : null;
+                    string rep = seq switch
+                    {
+                        // The \H\ and \N\ markers are dropped with no replacement, so their formatting is lost
+                        // on output.
+                        "H" => "",
+                        "N" => "",
+                        "F" => BinaryFieldSeparator.ToString(),
+                        "S" => BinaryComponentSeparator.ToString(),
+                        "T" => BinarySubComponentSeparator.ToString(),
+                        "R" => BinaryRepetionSeparator.ToString(),
+                        // Line breaks come back as CRLF. Only CRLF is escaped again on output, so a lone LF
+                        // passes through unescaped.
+                        ".br" => "\r\n",
+                        // 18.05.2021: The undoubling, in the same pass.
+                        "E" => BinaryEscapeChar.ToString(),
+                        _ => null
+                    };
+                    if (rep != null)
+                    {
+                        val.Append(rep);
+                        i = end + 1;
+                        continue;
+                    }
+                }
+                val.Append(escapeText[i]);
+                i++;
+            }
             return val.ToString();
         }
         private string EscapeText(string unescapeText)
