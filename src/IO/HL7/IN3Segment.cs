@@ -424,7 +424,7 @@ namespace BRARETIA.IO.HL7
             set
             {
                 string s = value;
-                s = HL7Field.CutString(s, 1);
+                s = HL7Field.CutString(s, 250);
                 AppendField(new HL7Field(this, 25, s));
             }
         }
