@@ -136,7 +136,7 @@ namespace BRARETIA.IO.HL7.TableDefinitions
         public static readonly List<Table0406> List = new List<Table0406>();
 
         public static readonly Table0406 Hospital = new Table0406("1", "Hospital", "1");
-        public static readonly Table0406 PhysicianClinic = new Table0406("2", "Physician Clinic", "1");
+        public static readonly Table0406 PhysicianClinic = new Table0406("2", "Physician Clinic", "2");
         public static readonly Table0406 LongTermCare = new Table0406("3", "Long Term Care", "3");
         public static readonly Table0406 AcuteCare = new Table0406("4", "Acute Care", "4");
         public static readonly Table0406 Other = new Table0406("5", "Other", "5");
