@@ -31,7 +31,7 @@ namespace BRARETIA.IO.HL7.TableDefinitions
 
         /// <summary>
         /// Null or empty input returns null. Matching is on code or description, ignoring case.
-        /// Looking up "Other system is source of comment" returns R, since that is R's description
+        /// Looking up "Response is in record-oriented format" returns R, since that is R's description
         /// in this table.
         /// </summary>
         public static Table0106 GetTable0106(string? matchname)
@@ -50,7 +50,7 @@ namespace BRARETIA.IO.HL7.TableDefinitions
         }
 
         public static readonly Table0106 D = new Table0106(value: "D", description: "Response is in display format", germanInterpretation: "Antwort im Anzeige-Format");
-        public static readonly Table0106 R = new Table0106(value: "R", description: "Other system is source of comment", germanInterpretation: "Antwort im datensatzorientierten Format");
+        public static readonly Table0106 R = new Table0106(value: "R", description: "Response is in record-oriented format", germanInterpretation: "Antwort im datensatzorientierten Format");
         public static readonly Table0106 T = new Table0106(value: "T", description: "Response is in tabular format", germanInterpretation: "T");
     }
 }
