@@ -46,7 +46,7 @@ public class Table0161
     /// </summary>
     public static readonly List<Table0161> List = new List<Table0161>();
 
-    public static readonly Table0161 G = new Table0161("G","Allow generic substitutions." ,"Substitution nicht erlaubt");
+    public static readonly Table0161 G = new Table0161("G","Allow generic substitutions." ,"Generische Substitution erlaubt");
     public static readonly Table0161 N = new Table0161("N","Substitutions are NOT authorized. (This is the default - null.)" ,"Substitution nicht erlaubt");
     public static readonly Table0161 T = new Table0161("T","Allow therapeutic substitutions" ,"Therapieorientierte Substitution erlaubt");
 }
