@@ -104,17 +104,17 @@ public class Table0163
 	public static readonly Table0163 RN = new("RN", "Right Naris", "Rechtes Nasenloch");
 	public static readonly Table0163 RPC = new("RPC", "Right Posterior Chest", "Rechte hintere Brust");
 	/// <summary>
-	/// The German wording is the same text as RPC's; only Value and Description are used by lookup.
+	/// The German wording mirrors LSC's; only Value and Description are used by lookup.
 	/// </summary>
-	public static readonly Table0163 RSC = new("RSC", "Right Subclavian", "Rechte hintere Brust");
+	public static readonly Table0163 RSC = new("RSC", "Right Subclavian", "Rechtes Schlüsselbein");
 	public static readonly Table0163 RT = new("RT", "Right Thigh", "Rechter Oberschenekl");
 	public static readonly Table0163 RUA = new("RUA", "Right Upper Arm", "Rechter Oberarm");
 	public static readonly Table0163 RUAQ = new("RUAQ", "Right Upper Abd Quadrant", "Rechter Oberbauch-Quadrant");
 	public static readonly Table0163 RUFA = new("RUFA", "Right Upper Forearm", "Rechter oberer Unterarm");
 	public static readonly Table0163 RVG = new("RVG", "Right Ventragluteal", "Rechter Ventragluteal");
 	/// <summary>
-	/// The German text differs from the English description; lookup never reads
+	/// The German text matches the English description; lookup never reads
 	/// GermanInterpretation.
 	/// </summary>
-	public static readonly Table0163 RVL = new("RVL", "Right Vastus Lateralis", "Linker Ventragluteal");
+	public static readonly Table0163 RVL = new("RVL", "Right Vastus Lateralis", "Rechter Vastus Lateralis");
 }
