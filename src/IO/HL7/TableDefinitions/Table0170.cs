@@ -53,9 +53,9 @@ public class Table0170
 		C = new("C", "Child Observation", "Untersuchung an sekundärem Probenmaterial");
 
 	/// <summary>
-	/// The German wording is the same as Table0166.B; lookup reads only Value and Description.
+	/// Lookup reads only Value and Description.
 	/// </summary>
-	public static readonly Table0170 N = new("N", "Not Applicable", "Basissubstanz");
+	public static readonly Table0170 N = new("N", "Not Applicable", "Nicht zutreffend");
 
 	public static readonly Table0170
 		P = new("P", "Parent Observation", "Untersuchung an primärem Probenmaterial");
