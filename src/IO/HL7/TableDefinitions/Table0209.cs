@@ -86,7 +86,7 @@ namespace BRARETIA.IO.HL7.TableDefinitions
         /// <summary>
         /// Greater than or equal
         /// </summary>
-        public static readonly Table0209        GE                      = new("GE", "Greater than or equa", "GE"); 
+        public static readonly Table0209        GE                      = new("GE", "Greater than or equal", "GE"); 
         /// <summary>
         /// Generic
         /// </summary>
