@@ -752,11 +752,11 @@ namespace BRARETIA.IO.HL7.TableDefinitions
             "Videotape");
 
         /// <summary>
-        /// This entry's Value has four digits while the others have three. GetTable0496 matches the
-        /// exact string, so "137" finds nothing here.
+        /// The field name has four digits while its Value has three like the others. GetTable0496
+        /// matches the exact string, so "137" finds this entry.
         /// </summary>
         public static readonly Table0496 CT1137 = new Table0496(
-            "1137",
+            "137",
             "Voiding Cystogram",
             "Voiding Cystogram");
     }
