@@ -57,8 +57,8 @@ namespace BRARETIA.IO.HL7.TableDefinitions
 
 
         /// <summary>
-        /// Finds the first entry whose Value or Description equals matchname, ignoring case by
-        /// ordinal comparison. Returns null when matchname is null or empty, or when nothing
+        /// Finds the first entry whose Value equals matchname, or else the first whose Description
+        /// does, ignoring case by ordinal comparison. Returns null when matchname is null or empty, or when nothing
         /// matches.
         /// </summary>
         public static Table0550 GetTable0550(string matchname)
@@ -72,8 +72,8 @@ namespace BRARETIA.IO.HL7.TableDefinitions
             }
             // This skips null items, which can only be in the list if something outside the
             // constructor adds them. The scan is linear over all entries on every call.
-            var result = List.Where(item => item != null).Where(item => string.Equals(item.Value, matchname, System.StringComparison.OrdinalIgnoreCase)
-            || string.Equals(item.Description, matchname, System.StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+            var result = List.Where(item => item != null).FirstOrDefault(item => string.Equals(item.Value, matchname, System.StringComparison.OrdinalIgnoreCase))
+            ?? List.Where(item => item != null).FirstOrDefault(item => string.Equals(item.Description, matchname, System.StringComparison.OrdinalIgnoreCase));
 
             return result;
         }
@@ -179,8 +179,8 @@ namespace BRARETIA.IO.HL7.TableDefinitions
 		public static readonly Table0550 CERVUT = new Table0550("CERVUT", "Cervix/Uterus", "Cervix/Uterus");
 		public static readonly Table0550 CHEEK = new Table0550("CHEEK", "Cheek", "Cheek");
 		/// <summary>
-		/// This line must stay above CHEST for the input "chest" to return this entry. It matches
-		/// through the description, and CHEST matches the same input through its code.
+		/// The input "chest" returns CHEST through its code, although this entry matches the same
+		/// input through its description.
 		/// </summary>
 		public static readonly Table0550 CHES = new Table0550("CHES", "Chest", "Chest");
 		/// <summary>
@@ -207,8 +207,8 @@ namespace BRARETIA.IO.HL7.TableDefinitions
 		public static readonly Table0550 CONJ = new Table0550("CONJ", "Conjunctiva", "Conjunctiva");
 		public static readonly Table0550 CORAL = new Table0550("CORAL", "Coral", "Coral");
 		/// <summary>
-		/// A lookup for "cord" returns this entry through its code and description. CORD is only
-		/// reached by the code "CORD" or the text "Cord Blood".
+		/// A lookup for "cord" returns CORD through its code, so this entry is reached only by its
+		/// code "COR".
 		/// </summary>
 		public static readonly Table0550 COR = new Table0550("COR", "Cord", "Cord");
 		public static readonly Table0550 CORD = new Table0550("CORD", "Cord Blood", "Cord Blood");
@@ -521,14 +521,14 @@ namespace BRARETIA.IO.HL7.TableDefinitions
 		public static readonly Table0550 SPLN = new Table0550("SPLN", "Spleen", "Spleen");
 		public static readonly Table0550 STER = new Table0550("STER", "Sternum/Sternal", "Sternum/Sternal");
 		/// <summary>
-		/// This line must stay above STOMA. Otherwise the input "stoma" would return STOMA through
-		/// its code instead of this entry through its description.
+		/// The input "stoma" returns STOMA through its code rather than this entry through its
+		/// description.
 		/// </summary>
 		public static readonly Table0550 STOM = new Table0550("STOM", "Stoma", "Stoma");
 		public static readonly Table0550 USTOM = new Table0550("USTOM", "Stoma, Urinary", "Stoma, Urinary");
 		/// <summary>
-		/// "stomach" returns this entry. "stoma" returns STOM through its description even though
-		/// this entry's code is "STOMA", because STOM is declared earlier.
+		/// "stomach" and "stoma" both return this entry, because a code match is preferred over
+		/// STOM's description.
 		/// </summary>
 		public static readonly Table0550 STOMA = new Table0550("STOMA", "Stomach", "Stomach");
 		public static readonly Table0550 STUMP = new Table0550("STUMP", "Stump", "Stump");
@@ -605,7 +605,7 @@ namespace BRARETIA.IO.HL7.TableDefinitions
 		public static readonly Table0550 VULVA = new Table0550("VULVA", "Vulva", "Vulva");
 		/// <summary>
 		/// This is the last entry. Any new entry added below it loses every lookup collision with
-		/// the entries above.
+		/// an entry above that matches the same way, by code or by description.
 		/// </summary>
 		public static readonly Table0550 WRIST = new Table0550("WRIST", "Wrist", "Wrist");
 
