@@ -72,6 +72,17 @@ namespace BRARETIA.Tests.Log
         }
 
         [Test]
+        public void ExportToSyslog_TracesADirectoryThatCannotBeCreated()
+        {
+            // The export runs fire-and-forget on the thread pool, where an exception ends the process.
+            string file = Path.Combine(_Dir, "datei");
+            File.WriteAllText(file, "");
+            var write = new WriteToSyslog(Logger.Current) { DirectoryName = Path.Combine(file, "syslog"), Level = AuditLevels.Err };
+
+            Assert.DoesNotThrow(() => new LogExporter(Logger.Current).ExportToSyslog(write, Entries()));
+        }
+
+        [Test]
         public void AutoExport_RunsTheConfiguredTasksUntilStopped()
         {
             var logger = Logger.Current;

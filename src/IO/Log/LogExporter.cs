@@ -884,8 +884,13 @@ namespace BRARETIA.IO.Log {
             fullLogDir = Path.Combine(fullLogDir, task.DirectoryName);
 
             /* Das Logfile in dem gearbeitet wird liegt in fullLogDir */
-            if (!Directory.Exists(fullLogDir)) {
-                Directory.CreateDirectory(fullLogDir);
+            try {
+                if (!Directory.Exists(fullLogDir)) {
+                    Directory.CreateDirectory(fullLogDir);
+                }
+            } catch (Exception ex) {
+                Logger.Trace("Syslog-Exception: " + ex);
+                return;
             }
 
             DirectoryInfo info = new DirectoryInfo(fullLogDir);
