@@ -10,6 +10,7 @@ namespace BRARETIA.Tests.Log
         [TestCase("monat", "2024-01-31 23:59:00", "2024-01-01 00:00", "2024-02-01 00:00", "Log_20240101_0000_Monthly.txt")]
         [TestCase("stündlich", "2024-03-13 14:37:55", "2024-03-13 14:00", "2024-03-13 15:00", "Log_20240313_1400_Hourly.txt")]
         [TestCase("minute", "2024-12-31 23:59:30", "2024-12-31 23:59", "2025-01-01 00:00", "Log_20241231_2359_Minutly.txt")]
+        [TestCase("Yearly", "2024-03-13 14:37:55", "2024-01-01 00:00", "2025-01-01 00:00", "Log_20240101_0000_Yearly.txt")]
         public void Period_GivesCurrentAndNextDateAndFileName(string name, string written, string current, string next, string file)
         {
             var period = LogPeriods.Get(name);

@@ -59,6 +59,7 @@ namespace BRARETIA.IO.Log
             switch (input.ToLower())
             {
                 case "year":
+                case "yearly":
                 case "jahr":
                 case "jährlich":
                 case "jaehrlich":
