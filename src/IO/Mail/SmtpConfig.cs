@@ -367,6 +367,7 @@ namespace BRARETIA.IO.Mail
             createInfo?.Incriment(1);
 
             string ret = null;
+            bool pingOk = false;
 
             // Without a config or a server name there is nothing to ping. The same text is
             // returned and recorded as a failure, and progress is not marked ready on these paths.
@@ -418,6 +419,7 @@ namespace BRARETIA.IO.Mail
                 // so an unreachable host still returns a line of the form "host [address]:
                 // status". Only errors raised by Send itself reach the catch block.
                 ret = $"{Tools.ObjString(host)} [{Tools.ObjString(pingReply.Address)}]: {Tools.ObjString(pingReply.Status)}";
+                pingOk = pingReply.Status == IPStatus.Success;
             }
             catch (Exception e)
             {
@@ -430,9 +432,9 @@ namespace BRARETIA.IO.Mail
 
             createInfo?.Incriment(1);
 
-            // The success message depends only on the validation state at this point, not on the
+            // The success message depends on the validation state at this point and on the
             // ping status. It is skipped when no validation is passed in.
-            if (validation != null && validation.Ok)
+            if (validation != null && validation.Ok && pingOk)
                 validation?.Info(config, $"Ping an {title} Server '{host}' war erfolgreich.");
 
             createInfo?.SetReady();
