@@ -831,6 +831,7 @@ namespace BRARETIA.IO.OBDS {
         private TNM_Typ _TNM;
         private Residualstatus_Typ _Residualstatus;
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public Menge_Weitere_Klassifikation_TypWeitere_Klassifikation[] _Menge_Weitere_Klassifikation;
 
         private Menge_Genetik_TypGenetische_Variante[] _Menge_Genetik;
@@ -1023,6 +1024,7 @@ namespace BRARETIA.IO.OBDS {
         private TNM_Typ _cTNM;
         private TNM_Typ _pTNM;
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public R_Typ _Lokale_Beurteilung_Residualstatus;
 
         private bool _Lokale_Beurteilung_ResidualstatusSpecified;
@@ -1034,8 +1036,10 @@ namespace BRARETIA.IO.OBDS {
         private Modul_Darm_patho_Typ _Modul_Darm;
         private Modul_Prostata_patho_Typ _Modul_Prostata;
  
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public Modul_Malignes_Melanom_patho_Typ _Modul_Malignes_Melanom;
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public Modul_DKKR_Typ _Modul_DKKR;
 
         private string _Befund_ID;
