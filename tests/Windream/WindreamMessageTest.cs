@@ -55,6 +55,7 @@ namespace BRARETIA.IO.Windream
             AssertRoundTrip(new MoveToArchiveResponse { Document = NewDocument() });
             AssertRoundTrip(new GetDocumentByPath { WDPath = "\\Befunde\\b1.pdf", Version = "2" });
             AssertRoundTrip(new GetDocumentByPathResponse { Document = NewDocument() });
+            AssertRoundTrip(new GetDocumentByPathResponse { Document = new Document { WDPath = "\\Befunde\\b1.pdf" } });
             AssertRoundTrip(new GetFolderContents { WDPath = "\\" });
             AssertRoundTrip(contents);
             AssertRoundTrip(check);

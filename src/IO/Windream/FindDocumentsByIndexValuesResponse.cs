@@ -106,8 +106,8 @@ public class Document
 	public string Owner { get; set; }
 	public string Modifier { get; set; }
 	/// <summary>
-	/// Encoded as base64 on write and decoded on read; a null array makes Convert.ToBase64String
-	/// throw, so File must be set before writing.
+	/// Encoded as base64 on write and decoded on read; a null array is written like the other
+	/// unset values.
 	/// </summary>
 	public byte[] File { get; set; }
 	public List<IndexValue> IndexValueList { get; set; } = new();
@@ -159,7 +159,7 @@ public class Document
 		Content.GenElement(xmlDoc, xmlDocument, "dateCreated", DateCreated);
 		Content.GenElement(xmlDoc, xmlDocument, "owner", Owner);
 		Content.GenElement(xmlDoc, xmlDocument, "modifier", Modifier);
-		string fileB64 = Convert.ToBase64String(File);
+		string fileB64 = File == null ? null : Convert.ToBase64String(File);
 		Content.GenElement(xmlDoc, xmlDocument, "file", fileB64);
 		// The wrapper is always written, even when there are no index values.
 		var xmlIndexValues = xmlDoc.CreateElement("indexvalues");
