@@ -109,5 +109,17 @@ namespace BRARETIA.IO.XDT
             new Ehd().LoadXmlFile("", leer);
             Assert.AreEqual(Ehd.Error_LoadXmlFile_Empty, leer.FailText);
         }
+
+        [Test]
+        public void VZeitraumTyp_OpenStartKeepsEnd()
+        {
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml("<gueltigkeit V=\"..2024-12-31\"/>");
+            var zeitraum = new VZeitraumTyp();
+            zeitraum.LoadXml(doc.DocumentElement, new Validation());
+
+            Assert.AreEqual(DateTime.MinValue, zeitraum.Von);
+            Assert.AreEqual(new DateTime(2024, 12, 31), zeitraum.Bis);
+        }
     }
 }

@@ -38,9 +38,9 @@ namespace BRARETIA.IO.XDT
                 if (string.IsNullOrEmpty(V)) return DateTime.MinValue;
                 if (!V.Contains("..")) return DateTime.MinValue;
 
-                // RemoveEmptyEntries drops empty parts. For "..B" the only part is B, so Von
-                // parses the end value as the start.
-                string[] teilung = V.Split(new string[] { ".." }, StringSplitOptions.RemoveEmptyEntries);
+                // Empty parts are kept. For "..B" the first part is empty, so Von stays open
+                // and gives DateTime.MinValue.
+                string[] teilung = V.Split(new string[] { ".." }, StringSplitOptions.None);
                 if (teilung == null || teilung.Length == 0) return DateTime.MinValue;
 
                 DateTime dateTimeValue = DateTime.MinValue;
@@ -57,13 +57,14 @@ namespace BRARETIA.IO.XDT
         /// </summary>
         public DateTime Bis
         {
-            // Needs two non-empty parts. An open end such as "A.." gives DateTime.MinValue.
+            // Empty parts are kept, so an open start such as "..B" gives B. An open end such as
+            // "A.." gives DateTime.MinValue.
             get
             {
                 if (string.IsNullOrEmpty(V)) return DateTime.MinValue;
                 if (!V.Contains("..")) return DateTime.MinValue;
 
-                string[] teilung = V.Split(new string[] { ".." }, StringSplitOptions.RemoveEmptyEntries);
+                string[] teilung = V.Split(new string[] { ".." }, StringSplitOptions.None);
                 if (teilung == null || teilung.Length < 2) return DateTime.MinValue;
 
                 DateTime dateTimeValue = DateTime.MinValue;
