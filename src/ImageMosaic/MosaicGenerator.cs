@@ -38,6 +38,10 @@ namespace BRARETIA.ImageMosaic
                             }
                         }
                     }
+                    catch (Exception)
+                    {
+                        // A file that cannot be read or measured is skipped.
+                    }
                     finally
                     {
                         // Signalled in finally so that a file which throws still releases Wait.

@@ -54,6 +54,17 @@ namespace BRARETIA.ImageMosaic
         }
 
         [Test]
+        public void Generate_SkipsAnUnreadableJpg()
+        {
+            string red = Save("tiles/red.jpg", 40, 40, Color.Red);
+            File.WriteAllText(Path.Combine(_Dir, "tiles", "broken.jpg"), "no image");
+            string target = Save("target.jpg", 32, 32, Color.Red);
+
+            Mosaic mosaic = new MosaicGenerator().Generate(target, Path.Combine(_Dir, "tiles"));
+            Assert.IsTrue(mosaic.Tiles.All(t => t.Image == red));
+        }
+
+        [Test]
         public void Generate_NoJpgsOrMissingFolder_Throws()
         {
             string target = Save("target.jpg", 32, 32, Color.Red);
