@@ -33,6 +33,15 @@ namespace BRARETIA.KBV.Tests
         }
 
         [Test]
+        public void Parse_Muster10A_AbnahmedatumUndAuftraege()
+        {
+            var muster = (Muster10A)new Parser().Parse("10\tA\t01\tX1\tMustermann\tMax\t01011980\t1225\t1234567\tA123456780\t1000\t\t721234567\t000032027\t15032024\t1\t\t\tD\tHauptstr. 1\tBerlin\tAOK\t10115\t72\t1\t0\t\t15032024\t0830\tZ00.0\t\t01\t23");
+            Assert.AreEqual("15032024", muster.Abnahmedatum);
+            Assert.AreEqual("0830", muster.Abnahmezeit);
+            CollectionAssert.AreEqual(new[] { "01", "23" }, muster.Auftrag);
+        }
+
+        [Test]
         public void Parse_Fehler()
         {
             var parser = new Parser();

@@ -63,6 +63,8 @@ namespace BRARETIA.KBV.Barcode
         public string Unfall { get; set; }
         [Feld(5, Typ.N)]
         public string Ausnahmeindikation { get; set; }
+        [Feld(8, Typ.N)]
+        public string Abnahmedatum { get; set; }
         [Feld(4, Typ.N)]
         public string Abnahmezeit { get; set; }
         /// <summary>
