@@ -149,7 +149,7 @@ namespace BRARETIA.KBV
             int[] multis = new int[] { 1, 2, 1, 2, 1, 2, 1, 2, 1, 2 };
 
             int sum = 0;
-            for (int i = 0; i < multis.Length; i++)
+            for (int i = 0; i < Math.Min(multis.Length, impls.Length); i++)
             {
                 int mul = multis[i] * impls[i];
                 int qsum = QuerSumme(mul);

@@ -67,6 +67,9 @@ namespace BRARETIA.KBV.Tests
             validation = new Validation();
             Krankenversichertennummer.Validate(validation, "12345", null, null, null);
             StringAssert.StartsWith("Versichertennummer KVK muss", validation.FailText);
+
+            // a range without its leading letter has only nine digits to weigh
+            Assert.AreEqual("7", KrankenversichertennummerEGK.ErmittelKVNRPruefziffer("123456789", false));
         }
 
         [Test]
