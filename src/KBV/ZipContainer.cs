@@ -120,35 +120,38 @@ namespace BRARETIA.KBV
 
 			name = name.Replace('\\', '/');
 
-			ZipEntry entry = ZipFile.GetEntry(name);
-
-			if (entry == null || !entry.IsDirectory)
-				return false;
-
-			string root = Path.GetFullPath(destination);
-
-			if (!root.EndsWith(Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal))
+			lock (ZipFile)
 			{
-				root += Path.DirectorySeparatorChar;
-			}
+				ZipEntry entry = ZipFile.GetEntry(name);
 
-			foreach (ZipEntry child in ZipFile)
-			{
-				// Skips the directory entry itself and anything outside it.
-				if (child.Name.Length <= name.Length)
-					continue;
+				if (entry == null || !entry.IsDirectory)
+					return false;
 
-				if (!child.Name.StartsWith(name, StringComparison.Ordinal))
-					continue;
+				string root = Path.GetFullPath(destination);
 
-				// Relative path
-				string subdestination = Path.GetFullPath(Path.Combine(root, child.Name.Substring(name.Length)));
+				if (!root.EndsWith(Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal))
+				{
+					root += Path.DirectorySeparatorChar;
+				}
 
-				// Entries must stay inside the destination directory
-				if (!subdestination.StartsWith(root, StringComparison.Ordinal))
-					continue;
+				foreach (ZipEntry child in ZipFile)
+				{
+					// Skips the directory entry itself and anything outside it.
+					if (child.Name.Length <= name.Length)
+						continue;
 
-				ExtractEntry(child, subdestination);
+					if (!child.Name.StartsWith(name, StringComparison.Ordinal))
+						continue;
+
+					// Relative path
+					string subdestination = Path.GetFullPath(Path.Combine(root, child.Name.Substring(name.Length)));
+
+					// Entries must stay inside the destination directory
+					if (!subdestination.StartsWith(root, StringComparison.Ordinal))
+						continue;
+
+					ExtractEntry(child, subdestination);
+				}
 			}
 
 			return true;
