@@ -75,7 +75,7 @@ namespace BRARETIA.Map.OpenStreetMapAPI
                 if (!string.IsNullOrEmpty(Query))
                 {
                     sb.Append("q=");
-                    sb.Append(Query);
+                    sb.Append(Uri.EscapeDataString(Query));
                     sb.Append("&");
                 }
                 if (!string.IsNullOrEmpty(CountryCodes))
