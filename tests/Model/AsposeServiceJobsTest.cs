@@ -159,6 +159,7 @@ namespace BRARETIA.Model.Service.Tests
             Assert.IsTrue(IsMatch("rene", "René"));
             Assert.IsTrue(IsMatch("m*er", "Meier"));
             Assert.IsTrue(IsMatch("(a)", "(á)"));
+            Assert.IsTrue(IsMatch("zi. [3", "Zi. [3]"));
             Assert.IsFalse(IsMatch("schmidt", "Müller"));
             Assert.IsFalse(IsMatch("a", ""));
             Assert.IsTrue(IsMatch((System.Text.RegularExpressions.Regex)null, "alles"));

@@ -2013,11 +2013,9 @@ namespace BRARETIA.Model.Service
             // Wildcards: "*" means any run of characters and "+" means at least one character,
             // e.g. "mü*er" can match "Müller" and "Mueller". This runs before the vowel expansion,
             // so the inserted dots are left alone by the switch below.
-            pattern = pattern.Replace("*", ".*").Replace("+", ".+");
-
-            // Only parentheses are escaped here. Every other character reaches the regex engine as
-            // written, so ".", "?", "[" or "|" keep their regex meaning.
-            pattern = pattern.Replace("(", @"\(").Replace(")", @"\)");
+            // All regex syntax is escaped first, so ".", "?", "[", "|", "(" or "\" match
+            // literally. Only the escaped wildcards are then turned back into regex syntax.
+            pattern = Regex.Escape(pattern).Replace(@"\*", ".*").Replace(@"\+", ".+");
 
             // Two-letter spellings are widened first, e.g. "strasse" gets a group that also
             // accepts "ß". The result is lower-cased, which works with the IgnoreCase option set
