@@ -273,9 +273,9 @@ namespace BRARETIA.Sys
                 ende = swap;
             }
 
-            // The walk compares text, and each step is produced in the same format that ToString
+            // The walk compares first dates, and each step is produced in the same format that ToString
             // uses.
-            for (string currentMonth = start; currentMonth != ende; currentMonth = GetNextMonth(currentMonth))
+            for (string currentMonth = start; GetFirstDate(currentMonth) < GetFirstDate(ende); currentMonth = GetNextMonth(currentMonth))
             {
                 monthList.Add(currentMonth);
             }

@@ -41,6 +41,13 @@ namespace BRARETIA.Tests.Sys
 		}
 
 		[Test]
+		public void PeriodListsEndAtAnEndBoundWrittenOtherwise()
+		{
+			// The end bound parses but is not written the way the steps are; the walk still stops there.
+			CollectionAssert.AreEqual(new[] { "11/2024", "12/2024", "01/2025" }, MonthPeriod.GetMonthList("11/2024", "01/2025"));
+		}
+
+		[Test]
 		public void GermanIbanFromBlzAndAccountValidates()
 		{
 			string iban = BankTool.IBANBerechnetDE("37040044", "532013000");
