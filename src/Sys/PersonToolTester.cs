@@ -339,7 +339,7 @@ public class PersonToolTester
             new { Input = "schäfer", ExpectedOutput = "479000" },
             new { Input = "Augsburg", ExpectedOutput = "054795" },
             new { Input = "Breuer", ExpectedOutput = "791900" },
-            new { Input = "Halberstadt", ExpectedOutput = "5879433" },
+            new { Input = "Halberstadt", ExpectedOutput = "587943" },
             new { Input = "Mannheim", ExpectedOutput = "665600" },
             new { Input = "Chernowitz", ExpectedOutput = "596740" },
             new { Input = "Cherkassy", ExpectedOutput = "595400" },
