@@ -327,9 +327,9 @@ namespace BRARETIA.Sys
                 ende = swap;
             }
 
-            // The walk compares text, and each step is produced in the same format that ToString
-            // uses.
-            for (string currentQuarter = start; currentQuarter != ende; currentQuarter = GetNextQuarter(currentQuarter))
+            // The walk compares first dates, and each step is produced in the same format that
+            // ToString uses.
+            for (string currentQuarter = start; GetFirstDate(currentQuarter) < GetFirstDate(ende); currentQuarter = GetNextQuarter(currentQuarter))
             {
                 quarterList.Add(currentQuarter);
             }
