@@ -417,10 +417,9 @@ namespace BRARETIA.Sys {
         ende = temp;
       }
 
-      // The loop stops on string equality with the end bound. It only terminates when the end
-      // bound is in the same "{n}/{yyyy}" form that GetNextSemester produces. A form like "1/24"
-      // is never matched.
-      for (string? i = start; i != ende; i = GetNextSemester(i!))
+      // The loop stops once the first date reaches that of the end bound, so any parseable form
+      // of the end bound, such as "01/2024", ends it.
+      for (string? i = start; GetFirstDate(i!) < GetFirstDate(ende); i = GetNextSemester(i!))
       {
         list.Add(i);
       }

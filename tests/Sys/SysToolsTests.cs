@@ -46,6 +46,7 @@ namespace BRARETIA.Tests.Sys
 			// The end bound parses but is not written the way the steps are; the walk still stops there.
 			CollectionAssert.AreEqual(new[] { "11/2024", "12/2024", "01/2025" }, MonthPeriod.GetMonthList("11/2024", "01/2025"));
 			CollectionAssert.AreEqual(new[] { "3/2024", "4/2024", "01/2025" }, QuarterPeriod.GetQuarterList("3/2024", "01/2025"));
+			CollectionAssert.AreEqual(new[] { "1/2024", "2/2024", "01/2025" }, SemesterPeriod.GetSemesterList("1/2024", "01/2025"));
 		}
 
 		[Test]
