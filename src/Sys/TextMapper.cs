@@ -584,10 +584,10 @@ namespace BRARETIA.Sys
 				// the limit.
 				if (sb.Length + separator.Length + current.Length > maxTotalLength)
 				{
-					do
+					while (stringConcatPoints.Count > 0 && (sb.Length + separator.Length + "...".Length > maxTotalLength))
 					{
 						sb.Length = stringConcatPoints.Pop();
-					} while (stringConcatPoints.Count > 0 && (sb.Length + separator.Length + "...".Length > maxTotalLength));
+					}
 					sb.Append(separator);
 					sb.Append("...");
 
