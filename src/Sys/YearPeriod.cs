@@ -328,18 +328,16 @@ namespace BRARETIA.Sys
         return list;
       }
 
-      // Bounds are swapped by ordinal text order, which matches numeric order only when both
-      // strings have the same length, e.g. four-digit years.
-      if (String.Compare(start, ende, StringComparison.Ordinal) > 0)
+      // Bounds are swapped by numeric year order, independent of how the strings are written.
+      if (GetYear(start) > GetYear(ende))
       {
         string temp = start;
         start = ende;
         ende = temp;
       }
 
-      // The loop stops on string equality. It terminates only when the end bound is written the
-      // way GetNextYear formats it, as four zero-padded digits.
-      for (string? i = start; i != ende; i = GetNextYear(i!))
+      // The loop stops once the numeric year reaches the end bound, whatever its text format.
+      for (string? i = start; GetYear(i!) < GetYear(ende); i = GetNextYear(i!))
       {
         list.Add(i);
       }

@@ -47,6 +47,7 @@ namespace BRARETIA.Tests.Sys
 			CollectionAssert.AreEqual(new[] { "11/2024", "12/2024", "01/2025" }, MonthPeriod.GetMonthList("11/2024", "01/2025"));
 			CollectionAssert.AreEqual(new[] { "3/2024", "4/2024", "01/2025" }, QuarterPeriod.GetQuarterList("3/2024", "01/2025"));
 			CollectionAssert.AreEqual(new[] { "1/2024", "2/2024", "01/2025" }, SemesterPeriod.GetSemesterList("1/2024", "01/2025"));
+			CollectionAssert.AreEqual(new[] { "999", "1000", "1001" }, YearPeriod.GetYearList("999", "1001"));
 		}
 
 		[Test]
