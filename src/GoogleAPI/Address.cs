@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Web;
 
 namespace BRARETIA.GoogleAPI
 {
@@ -258,24 +259,25 @@ namespace BRARETIA.GoogleAPI
         StringBuilder sb = new();
 
         string s = POI;
-        // A non-empty POI replaces the whole address in the output, with spaces turned into '+'.
+        // A non-empty POI replaces the whole address in the output. Each part is URL-encoded, so
+        // spaces turn into '+' and "&", "#" or "+" in a part cannot split the query.
         if (!String.IsNullOrEmpty(s))
         {
           // POI = Point of Interest
-          sb.Append(s.Trim().Replace(" ", "+"));
+          sb.Append(HttpUtility.UrlEncode(s.Trim()));
         }
         else
         {
           s = Street;
           if (!String.IsNullOrEmpty(s))
           {
-            sb.Append(s.Trim().Replace(" ", "+"));
+            sb.Append(HttpUtility.UrlEncode(s.Trim()));
             s = HouseNo;
             // The house number is written only after a non-empty street.
             if (!String.IsNullOrEmpty(s))
             {
               sb.Append("+");
-              sb.Append(s.Trim().Replace(" ", "+"));
+              sb.Append(HttpUtility.UrlEncode(s.Trim()));
             }
           }
 
@@ -292,7 +294,7 @@ namespace BRARETIA.GoogleAPI
 
           string city = City;
           if (!String.IsNullOrEmpty(city))
-            sb.Append(city.Trim().Replace(" ", "+"));
+            sb.Append(HttpUtility.UrlEncode(city.Trim()));
 
           string state = State;
           if (!String.IsNullOrEmpty(state))
@@ -301,7 +303,7 @@ namespace BRARETIA.GoogleAPI
             if (sb.Length > 0)
               sb.Append(",");
 
-            sb.Append(state.Trim().Replace(" ", "+"));
+            sb.Append(HttpUtility.UrlEncode(state.Trim()));
           }
 
           string country = Country;
@@ -310,7 +312,7 @@ namespace BRARETIA.GoogleAPI
             if (sb.Length > 0)
               sb.Append(",");
 
-            sb.Append(country.Trim().Replace(" ", "+"));
+            sb.Append(HttpUtility.UrlEncode(country.Trim()));
           }
         }
 

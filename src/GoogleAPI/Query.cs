@@ -93,7 +93,7 @@ namespace BRARETIA.GoogleAPI
         public static string GetQueryString(string ort)
         {
             if (string.IsNullOrEmpty(ort)) return ort;
-            return HttpUtility.UrlPathEncode(ort.Trim().Replace(" ", "+"));
+            return HttpUtility.UrlPathEncode(HttpUtility.UrlEncode(ort.Trim()));
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace BRARETIA.GoogleAPI
 
             if (!string.IsNullOrEmpty(ort))
             {
-                qb.Append(ort.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(ort.Trim()));
             }
 
             // UrlPathEncode leaves "+" as it is, so the separators added above survive encoding.
@@ -130,7 +130,7 @@ namespace BRARETIA.GoogleAPI
 
             if (!string.IsNullOrEmpty(strasse))
             {
-                qb.Append(strasse.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(strasse.Trim()));
             }
 
 
@@ -146,7 +146,7 @@ namespace BRARETIA.GoogleAPI
 
             if (!string.IsNullOrEmpty(ort))
             {
-                qb.Append(ort.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(ort.Trim()));
             }
 
 
@@ -163,14 +163,14 @@ namespace BRARETIA.GoogleAPI
 
             if (!string.IsNullOrEmpty(strasse))
             {
-                qb.Append(strasse.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(strasse.Trim()));
                 qb.Append("+");
             }
 
 
             if (!string.IsNullOrEmpty(hausnr))
             {
-                qb.Append(hausnr.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(hausnr.Trim()));
             }
 
 
@@ -184,7 +184,7 @@ namespace BRARETIA.GoogleAPI
 
             if (!string.IsNullOrEmpty(ort))
             {
-                qb.Append(ort.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(ort.Trim()));
             }
 
 
@@ -201,14 +201,14 @@ namespace BRARETIA.GoogleAPI
 
             if (!string.IsNullOrEmpty(strasse))
             {
-                qb.Append(strasse.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(strasse.Trim()));
                 qb.Append("+");
             }
 
 
             if (!string.IsNullOrEmpty(hausnr))
             {
-                qb.Append(hausnr.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(hausnr.Trim()));
             }
 
 
@@ -222,7 +222,7 @@ namespace BRARETIA.GoogleAPI
 
             if (!string.IsNullOrEmpty(ort))
             {
-                qb.Append(ort.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(ort.Trim()));
             }
 
 
@@ -230,7 +230,7 @@ namespace BRARETIA.GoogleAPI
 
             if (!string.IsNullOrEmpty(land))
             {
-                qb.Append(land.Trim().Replace(" ", "+"));
+                qb.Append(HttpUtility.UrlEncode(land.Trim()));
             }
 
             return HttpUtility.UrlPathEncode(qb.ToString());
