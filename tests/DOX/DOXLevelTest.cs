@@ -100,6 +100,8 @@ namespace BRARETIA.IO.DOX
             study.ElementList[1].ValueDT = new DateTime(2020, 3, 5, 10, 15, 30, DateTimeKind.Utc);
             Assert.AreEqual("20200305", study.FirstElement.Value);
             StringAssert.StartsWith("20200305101530.000000", study.ElementList[1].Value);
+            Assert.AreEqual(new DateTime(2020, 3, 5), DOXApplication.BuildApplication("host", new DateTime(2020, 3, 5, 10, 15, 30), "").SystemDate);
+            Assert.AreEqual("20200305-20200306", new DOXFind((DOXRequest)null) { StudyDate1 = new DateTime(2020, 3, 5), StudyDate2 = new DateTime(2020, 3, 6) }.StudyDate);
         }
 
         [Test]

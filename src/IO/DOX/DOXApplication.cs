@@ -185,7 +185,7 @@ namespace BRARETIA.IO.DOX
             systemdateE.VM = "1";
             // The date uses yyyyMMdd and the time uses HHmmss, for example 20240105 and 101530.
             // Sub-second precision and time zone are dropped.
-            systemdateE.Value = systemdatetime.ToString("yyyyMMdd");
+            systemdateE.Value = systemdatetime.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             systemdateE.RequestGUIIndex = 0;
             systemdateE.ResponseGUIIndex = 0;
             application.AppendElement(systemdateE);

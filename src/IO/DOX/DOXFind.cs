@@ -121,13 +121,13 @@ namespace BRARETIA.IO.DOX
                     sdate = null;
                 else
                 if ((this.StudyDate1 != DateTime.MinValue) && (this.StudyDate2 == DateTime.MinValue))
-                    sdate = this.StudyDate1.ToString("yyyyMMdd");
+                    sdate = this.StudyDate1.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                 else
                 if ((this.StudyDate1 == DateTime.MinValue) && (this.StudyDate2 != DateTime.MinValue))
-                    sdate = this.StudyDate2.ToString("yyyyMMdd");
+                    sdate = this.StudyDate2.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                 else
                 if ((this.StudyDate1 != DateTime.MinValue) && (this.StudyDate2 != DateTime.MinValue))
-                    sdate = string.Format("{0:yyyyMMdd}-{1:yyyyMMdd}", this.StudyDate1, this.StudyDate2);
+                    sdate = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyyMMdd}-{1:yyyyMMdd}", this.StudyDate1, this.StudyDate2);
 
                 return sdate;
             }
@@ -198,13 +198,13 @@ namespace BRARETIA.IO.DOX
                 idate = null;
             else
             if ((this.BirthDate1 != DateTime.MinValue) && (this.BirthDate2 == DateTime.MinValue))
-                idate = this.BirthDate1.ToString("yyyyMMdd");
+                idate = this.BirthDate1.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             else
             if ((this.BirthDate2 != DateTime.MinValue) && (this.BirthDate1 == DateTime.MinValue))
-                idate = this.BirthDate2.ToString("yyyyMMdd");
+                idate = this.BirthDate2.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             else
             if ((this.BirthDate1 != DateTime.MinValue) && (this.BirthDate2 != DateTime.MinValue))
-                idate = string.Format("{0:yyyyMMdd}-{1:yyyyMMdd}", this.BirthDate1, this.BirthDate2);
+                idate = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyyMMdd}-{1:yyyyMMdd}", this.BirthDate1, this.BirthDate2);
 
             Content.GenElement(doc, xmlFind, "birthdate", idate);
 
