@@ -102,6 +102,10 @@ namespace BRARETIA.IO.GDT
             var plz = new PLZDatei();
             plz.LadeInhalt(Text((8000, "2150"), (150, "12345")), null);
             Assert.IsTrue(plz.PLZBekannt("12345"));
+
+            var pro = new PRODatei();
+            pro.LadeInhalt(Text((8000, "prot"), (9420, "7")), null);
+            Assert.AreEqual("7", pro.StammList.Single().Nummer);
         }
 
         [Test]

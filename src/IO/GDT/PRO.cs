@@ -121,12 +121,11 @@ namespace BRARETIA.IO.GDT
 
             foreach (var zeile in zeilen)
             {
-                int fehlerVorher = validation.FailList.Count;
+                int fehlerVorher = validation?.FailList.Count ?? 0;
                 Feld feld = Feld.LadeZeile(zeile, validation);
-                // Unlike the other calls, validation is dereferenced here without a null check, so
-                // this method needs a non-null validation. Only a failure that LadeZeile adds ends
-                // parsing; failures reported for earlier lines do not.
-                if (validation.FailList.Count > fehlerVorher)
+                // Only a failure that LadeZeile adds ends parsing; failures reported for earlier
+                // lines do not.
+                if (validation != null && validation.FailList.Count > fehlerVorher)
                 {
                     return;
                 }
