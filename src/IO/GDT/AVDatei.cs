@@ -260,8 +260,8 @@ namespace BRARETIA.IO.GDT
                             ende = null;
                             break;
 
-                        // The header is stored only when the first 1450 record arrives. The record
-                        // added here is the previous master record, not the new one.
+                        // The header is stored when the first 1450 record arrives, or at avs9 or
+                        // the end of the text. The record added here is the previous master record.
                         case "1450":
                             if (header != null) this.Header = header;
                             if (stamm != null)
@@ -279,6 +279,7 @@ namespace BRARETIA.IO.GDT
 
                         // The end record is stored only after the loop finishes.
                         case "avs9":
+                            if (header != null) this.Header = header;
                             if (stamm != null) this.StammList.Add(stamm);
 
                             ende = new AVEndesatz();
@@ -345,6 +346,7 @@ namespace BRARETIA.IO.GDT
 
             // Stores the last master record, because no later 1450 record follows it. After an
             // AVS9 record, stamm is already null at this point.
+            if (header != null) this.Header = header;
             if (stamm != null) this.StammList.Add(stamm);
             if (ende != null) this.Ende = ende;
         }

@@ -204,8 +204,8 @@ namespace BRARETIA.IO.GDT
                     switch (feld.Inhalt.ToLower())
                     {
                         case "plz0":
-                            // A header is held back and only becomes Header when the first entry
-                            // record follows it.
+                            // A header is held back and becomes Header when the first entry
+                            // record, the end record or the end of the text follows it.
                             header = new()
                             {
                                 Satzart = feld.Inhalt,
@@ -235,6 +235,10 @@ namespace BRARETIA.IO.GDT
                         // The end record commits the last entry. Stamm is set to null afterwards,
                         // so the check after the loop cannot add that entry a second time.
                         case "plz9":
+                            if (header != null)
+                            {
+                                Header = header;
+                            }
                             if (stamm != null)
                             {
                                 StammList.Add(stamm);
@@ -315,6 +319,10 @@ namespace BRARETIA.IO.GDT
                         }
                         return;
                 }
+            }
+            if (header != null)
+            {
+                Header = header;
             }
             // A file without an end record still keeps its last entry through this final commit.
             if (stamm != null)
