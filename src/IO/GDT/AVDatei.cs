@@ -295,11 +295,24 @@ namespace BRARETIA.IO.GDT
                     }
                 }
 
+                // Each field needs its matching record to be current. A field that comes
+                // before its record type is reported and stops loading.
+                object satz = f.Kennung switch
+                {
+                    201 or 200 or 212 or 9901 => stamm,
+                    9103 or 9106 or 9111 or 9212 or 9222 => header,
+                    9208 => ende,
+                    _ => this,
+                };
+                if (satz == null)
+                {
+                    if (validation != null) validation.Fail(this, "Feld '" + f.KennungString + "' ohne passenden Satz");
+                    return;
+                }
+
                 //Feldinhalte
                 switch (f.Kennung)
                 {
-                    // Each field needs its matching record to be current. A field that comes
-                    // before its record type dereferences null.
                     case 201: stamm.BSNR = f.Inhalt; break;
                     case 200: stamm.NBSNR.Add(GDTMapper.Map(f.Inhalt, false, 9)); break;
                     case 212: stamm.LANR.Add(GDTMapper.Map(f.Inhalt)); break;

@@ -259,6 +259,22 @@ namespace BRARETIA.IO.GDT
                     }
                 }
 
+                // A field whose record is not open is reported and stops loading.
+                object satz = feld.Kennung switch
+                {
+                    150 or 3116 or 3117 => stamm,
+                    9103 or 9106 or 9111 or 9212 => header,
+                    _ => this,
+                };
+                if (satz == null)
+                {
+                    if (validation is not null)
+                    {
+                        validation.Fail(this, "Feld '" + feld.KennungString + "' ohne passenden Satz");
+                    }
+                    return;
+                }
+
                 // Every field, 8000 included, then falls into this switch. The 8000 case only
                 // writes the record type into the record just opened.
                 switch (feld.Kennung)
