@@ -80,6 +80,16 @@ namespace BRARETIA.IO.HL7.Tests
         }
 
         [Test]
+        public void DataTypes_EmptyNestedPartWritesNothing()
+        {
+            // The empty name parsed from the first component is written as an empty component.
+            var message = new HL7Message();
+            var ndl = new NDL();
+            ndl.SetFieldValue(message, "^^^^R1");
+            Assert.AreEqual("^^^^R1", ndl.GetFieldValue(message));
+        }
+
+        [Test]
         public void Tables_FindEntriesByCodeOrDescription()
         {
             Assert.AreSame(Table0001.F, Table0001.GetTable0001("f"));

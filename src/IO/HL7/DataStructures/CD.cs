@@ -138,7 +138,7 @@ namespace BRARETIA.IO.HL7.DataStructures
 
 			string data_3 = null;
 			if(this.ChannelCalibrationParameters != null)
-				data_3 = this.ChannelCalibrationParameters.GetFieldValue(message).Replace(binarycomponentseparator, binarysubcomponentseparator);
+				data_3 = this.ChannelCalibrationParameters.GetFieldValue(message)?.Replace(binarycomponentseparator, binarysubcomponentseparator);
 			{
 				retval.Append(data_3);
 				retval.Append(binarycomponentseparator);

@@ -68,8 +68,8 @@ namespace BRARETIA.IO.HL7.DataStructures
 			{
 				// FamilyName is not escaped here; its inner component separators are swapped for
 				// subcomponent separators so it fits in one component. A null return from the
-				// part's GetFieldValue would throw at Replace.
-				str1 = FamilyName.GetFieldValue(message).Replace(componentSeparator, subComponentSeparator);
+				// part's GetFieldValue appends nothing.
+				str1 = FamilyName.GetFieldValue(message)?.Replace(componentSeparator, subComponentSeparator);
 			}
 			sb.Append(str1);
 			sb.Append(componentSeparator); 
