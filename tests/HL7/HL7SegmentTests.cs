@@ -48,6 +48,8 @@ namespace BRARETIA.IO.HL7.Tests
             // A line break is escaped on every platform, so it can never end the message.
             Assert.AreEqual("a°.br°b°F°c", message.EscapeText("a\nb#c"));
             Assert.AreEqual("a\r\nb#c", message.UnescapeText("a°.br°b°F°c"));
+            // An escaped escape char never forms a sequence with the letter after it.
+            Assert.AreEqual("°F°", message.UnescapeText(message.EscapeText("°F°")));
         }
 
         [Test]

@@ -1595,26 +1595,22 @@ namespace BRARETIA.IO.HL7
 			else if (escapeText == HL7Message.HL7Null)
 				return string.Empty;
 
-			StringBuilder result = new StringBuilder(escapeText);
-
-			// Highlighting markers are dropped, not converted, so formatting is lost on unescape.
-			result = result.Replace(BinaryEscapeChar + "H" + BinaryEscapeChar, "");		// Beginning Highlighting
-			result = result.Replace(BinaryEscapeChar + "N" + BinaryEscapeChar, "");		// Ending Highlighting
-			result = result.Replace(BinaryEscapeChar + "F" + BinaryEscapeChar, BinaryFieldSeparator.ToString());
-			result = result.Replace(BinaryEscapeChar + "S" + BinaryEscapeChar, BinaryComponentSeparator.ToString());
-			result = result.Replace(BinaryEscapeChar + "T" + BinaryEscapeChar, BinarySubComponentSeparator.ToString());
-			result = result.Replace(BinaryEscapeChar + "R" + BinaryEscapeChar, BinaryRepetionSeparator.ToString());
-			// The single X0A and X0D forms are replaced before X0D0A, so "\X0D0A\" is never
-			// matched as a whole here; it only matches if earlier steps did not consume it.
-			result = result.Replace(BinaryEscapeChar + "X0A" + BinaryEscapeChar, "\n");                                    // 0A would force a LF so this would be a PutLF
-			result = result.Replace(BinaryEscapeChar + "X0D" + BinaryEscapeChar, "\r");                                    // 0D would force a CR so this would be a PutCR
-			result = result.Replace(BinaryEscapeChar + "X0D0A" + BinaryEscapeChar, "\r\n");                                // This is a breakline - multiline
-			result = result.Replace(BinaryEscapeChar + ".br" + BinaryEscapeChar, "\r\n");                                  // This is a breakline - multiline
-			// The escape sequence itself is restored last, so an escaped escape char cannot form a
-			// new sequence with following text, e.g. "\E\F" stays "\F" rather than becoming "|".
-			result = result.Replace(BinaryEscapeChar + "E" + BinaryEscapeChar, BinaryEscapeChar.ToString());               // Escape Character
-
-			return result.ToString();
+			// One pass from left to right, so an escaped escape char cannot form a new sequence with
+			// the text around it, e.g. "\E\F" stays "\F" and "\E\F\E\" becomes "\F\" rather than "\E|E\".
+			string esc = Regex.Escape(BinaryEscapeChar.ToString());
+			return Regex.Replace(escapeText, esc + "(H|N|F|S|T|R|X0A|X0D|X0D0A|\\.br|E)" + esc, match => match.Groups[1].Value switch
+			{
+				// Highlighting markers are dropped, not converted, so formatting is lost on unescape.
+				"H" or "N" => "",														// Beginning / Ending Highlighting
+				"F" => BinaryFieldSeparator.ToString(),
+				"S" => BinaryComponentSeparator.ToString(),
+				"T" => BinarySubComponentSeparator.ToString(),
+				"R" => BinaryRepetionSeparator.ToString(),
+				"X0A" => "\n",															// 0A would force a LF so this would be a PutLF
+				"X0D" => "\r",															// 0D would force a CR so this would be a PutCR
+				"E" => BinaryEscapeChar.ToString(),									// Escape Character
+				_ => "\r\n"																// X0D0A and .br: This is a breakline - multiline
+			});
 		}
 
 		/// <summary>
