@@ -99,6 +99,7 @@ namespace BRARETIA.IO.HL7.Tests
             Assert.IsNull(Table0001.GetTable0001("xx"));
             Assert.AreSame(Table0550.CHEST, Table0550.GetTable0550("CHEST"));
             Assert.AreSame(Table0550.STOMA, Table0550.GetTable0550("stoma"));
+            Assert.AreSame(Table0487.BONE, Table0487.GetTable0487("BONE"));
             Assert.AreSame(Table0496.CT1137, Table0496.GetTable0496("137"));
 
             foreach (Type type in typeof(Table0001).Assembly.GetTypes().Where(t => t.Namespace == typeof(Table0001).Namespace && t.Name.StartsWith("Table")))

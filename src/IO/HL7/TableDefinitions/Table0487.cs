@@ -18,7 +18,8 @@ namespace BRARETIA.IO.HL7.TableDefinitions
         /// order, and every entry constructor adds itself to List. If List were declared after the
         /// entries, it would still be null when the first entry is built, and the type initializer
         /// would fail with a NullReferenceException. The order of List follows the order of the
-        /// declarations below, and lookups return the first match in that order.
+        /// declarations below, and lookups return the first code match, else the first description
+        /// match, in that order.
         /// </summary>
         public static readonly List<Table0487> List = new List<Table0487>();
 
@@ -60,9 +61,8 @@ namespace BRARETIA.IO.HL7.TableDefinitions
         public static readonly Table0487 BLIST = new Table0487("BLIST", "Blister", "Blister");
         public static readonly Table0487 BOIL = new Table0487("BOIL", "Boil", "Boil");
         /// <summary>
-        /// BON is declared before BONE with the same description. GetTable0487("BONE") checks BON
-        /// first, matches its description "Bone" case-insensitively, and returns BON, not BONE.
-        /// GetTable0487("bon") also returns BON.
+        /// BON is declared before BONE with the same description, so "Bone" returns BON. A code
+        /// match comes first, so GetTable0487("BONE") returns BONE and "bon" returns BON.
         /// </summary>
         public static readonly Table0487 BON = new Table0487("BON", "Bone", "Bone");
         public static readonly Table0487 BONE = new Table0487("BONE", "Bone", "Bone");
@@ -390,8 +390,7 @@ namespace BRARETIA.IO.HL7.TableDefinitions
         /// <summary>
         /// Finds an entry whose code or English description equals matchname, ignoring case. A null
         /// or empty input returns null without searching, as does an input that matches nothing.
-        /// When several entries match, the earliest in List wins, whether it matched on code or on
-        /// description.
+        /// A code match wins over a description match; otherwise the earliest in List wins.
         /// </summary>
         public static Table0487 GetTable0487(string matchname)
         {
@@ -402,7 +401,8 @@ namespace BRARETIA.IO.HL7.TableDefinitions
             // added by other code. OrdinalIgnoreCase compares characters without culture rules, so
             // "abs" finds ABS under any current culture. Surrounding spaces are not trimmed, so
             // "ABS " finds nothing.
-            return List.Where(item => item != null).Where(item => string.Equals(item.Value, matchname, System.StringComparison.OrdinalIgnoreCase) || string.Equals(item.Description, matchname, System.StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+            return List.Where(item => item != null).FirstOrDefault(item => string.Equals(item.Value, matchname, System.StringComparison.OrdinalIgnoreCase))
+                ?? List.Where(item => item != null).FirstOrDefault(item => string.Equals(item.Description, matchname, System.StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
