@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace BRARETIA.Tests.IO
 {
     [TestFixture]
-    public class IOCoreMendTests
+    public class IOCoreTests
     {
         [Test]
         public void Content_LoadsItsDecryptedDataBlock()
