@@ -14,7 +14,7 @@ namespace BRARETIA.ICD
         /// Writes one spreadsheet row for each category class whose code starts with 'C'. Header
         /// cells are in row 0 and data starts at row index 1.
         /// </summary>
-        public static void Ticket10460Topographie()
+        public static void WriteTopographieCodes()
         {
             AsposeHelper.InitCells();
             Aspose.Cells.Workbook workbook = BRARETIA.Model.Service.AsposeService.CreateWorkbook("Topographie Codes", out var ws);
@@ -28,20 +28,20 @@ namespace BRARETIA.ICD
             var xml = new XmlDocument();
             xml.Load(@"C:\Users\exampleuser\Downloads\icdo3rev2-2019syst-claml-20210129\Klassifikationsdateien\icdo3rev2_2019syst_claml_20210129.xml");
 
-            var icdey = xml.SelectNodes(".//Class[@kind='category' and starts-with(@code,'C')]").OfType<XmlNode>().ToList();
-            foreach (var node2 in icdey)
+            var categories = xml.SelectNodes(".//Class[@kind='category' and starts-with(@code,'C')]").OfType<XmlNode>().ToList();
+            foreach (var node in categories)
             {
                 // Assumes every class has a preferred rubric and a code attribute. Otherwise this
                 // throws.
-                var definionNode2 = node2.SelectNodes(".//Rubric[@kind='preferred']").OfType<XmlNode>().FirstOrDefault();
-                var value3 = node2.Attributes["code"].Value;
-                var meaning2 = definionNode2.InnerText;
+                var preferredRubric = node.SelectNodes(".//Rubric[@kind='preferred']").OfType<XmlNode>().FirstOrDefault();
+                var code = node.Attributes["code"].Value;
+                var meaning = preferredRubric.InnerText;
                 var schema = "ICD-O-T-2019";
                 var invisible = false;
                 var constant = false;
 
-                ws.Cells[rowIdx, 0].PutValue(value3);
-                ws.Cells[rowIdx, 1].PutValue(meaning2);
+                ws.Cells[rowIdx, 0].PutValue(code);
+                ws.Cells[rowIdx, 1].PutValue(meaning);
                 ws.Cells[rowIdx, 2].PutValue(schema);
                 // Every row gets "false" in both flag columns.
                 ws.Cells[rowIdx, 3].PutValue(invisible ? "true" : "false");
@@ -56,7 +56,7 @@ namespace BRARETIA.ICD
         /// Morphology categories are the ones whose code contains ':'. Their preferred text goes to
         /// the German column, and English text is merged in from the tab-separated file.
         /// </summary>
-        public static void Ticket10460Morphologie()
+        public static void WriteMorphologieCodes()
         {
             AsposeHelper.InitCells();
             Aspose.Cells.Workbook workbook = BRARETIA.Model.Service.AsposeService.CreateWorkbook("Morphologie Codes", out var ws);
@@ -76,25 +76,25 @@ namespace BRARETIA.ICD
 
             var chapter = xml.SelectNodes(".//Class[@code='M' and @kind='chapter']").OfType<XmlNode>().FirstOrDefault();
 
-            var icdey = xml.SelectNodes(".//Class[@kind='category' and contains(@code,':')]").OfType<XmlNode>().ToList();
-            foreach (var node2 in icdey)
+            var categories = xml.SelectNodes(".//Class[@kind='category' and contains(@code,':')]").OfType<XmlNode>().ToList();
+            foreach (var node in categories)
             {
                 // Takes the first SuperClass as the block. It throws if a class has none.
-                var superClass = node2.SelectNodes(".//SuperClass").OfType<XmlNode>().FirstOrDefault().Attributes["code"].InnerText;
+                var superClass = node.SelectNodes(".//SuperClass").OfType<XmlNode>().FirstOrDefault().Attributes["code"].InnerText;
                 var superClassNode = xml.SelectNodes(".//Class[@code='" + superClass + "' and @kind='block']").OfType<XmlNode>().FirstOrDefault();
-                var definionNode2 = node2.SelectNodes(".//Rubric[@kind='preferred']").OfType<XmlNode>().FirstOrDefault();
-                var value3 = node2.Attributes["code"].Value;
-                var meaning2 = definionNode2.InnerText;
-                foreach (XmlNode n in definionNode2.SelectNodes(".//Reference"))
+                var preferredRubric = node.SelectNodes(".//Rubric[@kind='preferred']").OfType<XmlNode>().FirstOrDefault();
+                var code = node.Attributes["code"].Value;
+                var meaning = preferredRubric.InnerText;
+                foreach (XmlNode n in preferredRubric.SelectNodes(".//Reference"))
                 {
                     // Strips the text of each Reference child from the meaning, leaving any
                     // surrounding spacing in place.
-                    meaning2 = meaning2.Replace(n.InnerText, null);
+                    meaning = meaning.Replace(n.InnerText, null);
                 }
 
                 // ':' becomes '/' so that codes match the keys in the text file. Output turns them
                 // back into ':'.
-                codes.Add(new ICDSyncCode() { Value = value3.Replace(":", "/"), GermanMeanings = new List<string>() { meaning2 }, Schema = "ICD-O-3", Version = "3.2019.2", Block = superClass, Chapter = "M" });
+                codes.Add(new ICDSyncCode() { Value = code.Replace(":", "/"), GermanMeanings = new List<string>() { meaning }, Schema = "ICD-O-3", Version = "3.2019.2", Block = superClass, Chapter = "M" });
             }
 
             var german = InterpretTXT(@"C:\Users\exampleuser\Downloads\ICD-O-3_CSV-metadata\Morphenglish.txt", codes);
