@@ -100,7 +100,7 @@ namespace BRARETIA.IO.HL7
 			// formatted as year 1, and the getter returns MinValue for an absent field, so an
 			// unset value round-trips. PD1 dates keep eight digits (year, month, day), and any
 			// time of day is dropped.
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 13, d1.ToString("yyyyMMdd"))); return; } AppendField(new HL7Field(this, 13, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 13, value.ToString("yyyyMMdd"))); return; } AppendField(new HL7Field(this, 13, null)); }
 		}
 
 		public string PlaceOfWorship
@@ -127,7 +127,7 @@ namespace BRARETIA.IO.HL7
 			get { HL7Field hL7Field = this[17]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
 			// Date only, like field 13: eight digits, with the time of day dropped, and MinValue
 			// stored as a null field.
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 17, d1.ToString("yyyyMMdd"))); return; } AppendField(new HL7Field(this, 17, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 17, value.ToString("yyyyMMdd"))); return; } AppendField(new HL7Field(this, 17, null)); }
 		}
 
 		public DateTime PublicityCodeEffectiveDate
@@ -135,7 +135,7 @@ namespace BRARETIA.IO.HL7
 			get { HL7Field hL7Field = this[18]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
 			// Date only, like fields 13 and 17: eight digits, with MinValue stored as a null
 			// field.
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 18, d1.ToString("yyyyMMdd"))); return; } AppendField(new HL7Field(this, 18, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 18, value.ToString("yyyyMMdd"))); return; } AppendField(new HL7Field(this, 18, null)); }
 		}
 
 		public string MilitaryBranch
@@ -214,7 +214,7 @@ namespace BRARETIA.IO.HL7
 			// Written as fourteen digits, down to the second, so the value keeps its time of day,
 			// unlike the eight-digit PD1 dates. No offset or zone marker is written, so the value
 			// goes out in whatever zone the caller's DateTime used. MinValue writes a null field.
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 4, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 4, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 4, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 4, null)); }
 		}
 
 		public string DeathCertifiedBy
@@ -359,13 +359,13 @@ namespace BRARETIA.IO.HL7
 			get { HL7Field hL7Field = this[14]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
 			// Written to the second, unlike the date-only PD1 fields. MinValue stores a null field
 			// and reads back as MinValue when absent.
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 14, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 14, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 14, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 14, null)); }
 		}
 
 		public DateTime DateLastMarketed
 		{
 			get { HL7Field hL7Field = this[15]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 15, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 15, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 15, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 15, null)); }
 		}
 
 		public PDCSegment(HL7Message message) : base(message)
@@ -408,25 +408,25 @@ namespace BRARETIA.IO.HL7
 		public DateTime EventOnsetDateTime
 		{
 			get { HL7Field hL7Field = this[3]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 3, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 3, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 3, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 3, null)); }
 		}
 
 		public DateTime EventExacerbationDateTime
 		{
 			get { HL7Field hL7Field = this[4]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 4, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 4, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 4, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 4, null)); }
 		}
 
 		public DateTime EventImprovedDateTime
 		{
 			get { HL7Field hL7Field = this[5]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 5, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 5, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 5, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 5, null)); }
 		}
 
 		public DateTime EventEndedDataTime
 		{
 			get { HL7Field hL7Field = this[6]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 6, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 6, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 6, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 6, null)); }
 		}
 
 		public string EventLocationOccurredAddress
@@ -536,7 +536,7 @@ namespace BRARETIA.IO.HL7
 		public DateTime PrimaryObserverAwareDateTime
 		{
 			get { HL7Field hL7Field = this[24]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 24, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 24, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 24, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 24, null)); }
 		}
 
 		public string PrimaryObserversIdentityMayBeDivulged
@@ -624,7 +624,7 @@ namespace BRARETIA.IO.HL7
 		public DateTime SenderAwareDateTime
 		{
 			get { HL7Field hL7Field = this[9]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 9, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 9, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 9, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 9, null)); }
 		}
 
 		public DateTime EventReportDate
@@ -632,7 +632,7 @@ namespace BRARETIA.IO.HL7
 			get { HL7Field hL7Field = this[10]; if (hL7Field == null) { return DateTime.MinValue; } return hL7Field.DateTimeValue; }
 			// Despite the name, this is written with the time of day to the second, like the other
 			// PES dates, not as a bare eight-digit date.
-			set { DateTime d1 = (DateTime)value; if (d1 != DateTime.MinValue) { AppendField(new HL7Field(this, 10, d1.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 10, null)); }
+			set { if (value != DateTime.MinValue) { AppendField(new HL7Field(this, 10, value.ToString("yyyyMMddHHmmss"))); return; } AppendField(new HL7Field(this, 10, null)); }
 		}
 
 		public string EventReportTimingType

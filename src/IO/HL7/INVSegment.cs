@@ -206,17 +206,14 @@ namespace BRARETIA.IO.HL7
             }
             set
             {
-                // The cast does nothing because value is already a DateTime.
-                DateTime v = (DateTime)value;
-
                 // DateTime.MinValue serves as the "no date" marker: it writes a null field instead
                 // of a timestamp.
-                if (v != DateTime.MinValue)
+                if (value != DateTime.MinValue)
                 {
                     // Format is year to second with no separators or offset, e.g. 5 March 2024
                     // 14:07:09 becomes "20240305140709"; fractions of a second and the DateTime
                     // kind are lost.
-                    AppendField(new HL7Field(this, 12, v.ToString("yyyyMMddHHmmss")));
+                    AppendField(new HL7Field(this, 12, value.ToString("yyyyMMddHHmmss")));
                 }
                 else
                 {
@@ -239,10 +236,9 @@ namespace BRARETIA.IO.HL7
             }
             set
             {
-                var v = (DateTime)value;
-                if (v != DateTime.MinValue)
+                if (value != DateTime.MinValue)
                 {
-                    AppendField(new HL7Field(this, 13, v.ToString("yyyyMMddHHmmss")));
+                    AppendField(new HL7Field(this, 13, value.ToString("yyyyMMddHHmmss")));
                 }
                 else
                 {

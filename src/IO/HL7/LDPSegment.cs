@@ -119,15 +119,13 @@ namespace BRARETIA.IO.HL7
             }
             set
             {
-                DateTime v = (DateTime)value;
-
                 // Writing DateTime.MinValue leaves field 7 empty instead of storing a year-one
                 // timestamp.
-                if (v != DateTime.MinValue)
+                if (value != DateTime.MinValue)
                 {
                     // Output has the shape yyyyMMddHHmmss, e.g. 1 January 2023 08:00:00 becomes
                     // "20230101080000".
-                    AppendField(new HL7Field(this, 7, v.ToString("yyyyMMddHHmmss")));
+                    AppendField(new HL7Field(this, 7, value.ToString("yyyyMMddHHmmss")));
                 }
                 else
                 {
@@ -148,11 +146,9 @@ namespace BRARETIA.IO.HL7
             {
                 // Follows the same rule as ActivationDate: MinValue clears field 8, and any other
                 // value is written as a 14-digit timestamp.
-                DateTime v = (DateTime)value;
-
-                if (v != DateTime.MinValue)
+                if (value != DateTime.MinValue)
                 {
-                    AppendField(new HL7Field(this, 8, v.ToString("yyyyMMddHHmmss")));
+                    AppendField(new HL7Field(this, 8, value.ToString("yyyyMMddHHmmss")));
                 }
                 else
                 {

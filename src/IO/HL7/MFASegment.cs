@@ -53,13 +53,11 @@ namespace BRARETIA.IO.HL7
             }
             set
             {
-                DateTime v = (DateTime)value;
-
                 // MinValue writes an empty field 3, and any other value is written as
                 // yyyyMMddHHmmss.
-                if (v != DateTime.MinValue)
+                if (value != DateTime.MinValue)
                 {
-                    AppendField(new HL7Field(this, 3, v.ToString("yyyyMMddHHmmss")));
+                    AppendField(new HL7Field(this, 3, value.ToString("yyyyMMddHHmmss")));
                 }
                 else
                 {

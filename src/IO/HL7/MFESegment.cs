@@ -52,13 +52,11 @@ namespace BRARETIA.IO.HL7
             }
             set
             {
-                DateTime v = (DateTime)value;
-
                 // Passing DateTime.MinValue clears the effective date; any other value becomes a
                 // 14-digit timestamp, e.g. "20240101000000".
-                if (v != DateTime.MinValue)
+                if (value != DateTime.MinValue)
                 {
-                    AppendField(new HL7Field(this, 3, v.ToString("yyyyMMddHHmmss")));
+                    AppendField(new HL7Field(this, 3, value.ToString("yyyyMMddHHmmss")));
                 }
                 else
                 {

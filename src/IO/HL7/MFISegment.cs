@@ -69,13 +69,11 @@ namespace BRARETIA.IO.HL7
             }
             set
             {
-                DateTime v = (DateTime)value;
-
                 // MinValue writes an empty field 4; any other value is written to the second with
                 // no offset.
-                if (v != DateTime.MinValue)
+                if (value != DateTime.MinValue)
                 {
-                    AppendField(new HL7Field(this, 4, v.ToString("yyyyMMddHHmmss")));
+                    AppendField(new HL7Field(this, 4, value.ToString("yyyyMMddHHmmss")));
                 }
                 else
                 {
@@ -94,12 +92,10 @@ namespace BRARETIA.IO.HL7
             }
             set
             {
-                DateTime v = (DateTime)value;
-
                 // Follows the same MinValue rule as EnteredDateTime, on field 5.
-                if (v != DateTime.MinValue)
+                if (value != DateTime.MinValue)
                 {
-                    AppendField(new HL7Field(this, 5, v.ToString("yyyyMMddHHmmss")));
+                    AppendField(new HL7Field(this, 5, value.ToString("yyyyMMddHHmmss")));
                 }
                 else
                 {
