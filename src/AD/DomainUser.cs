@@ -738,7 +738,7 @@ namespace BRARETIA.AD
                                 // Only a boxed int is accepted here. A value of any other type
                                 // leaves the count at 0.
                                 case "badpwdcount":
-                                    if (_value is int _badPwd) { _DomainUser.BadPwdCount = (int)_badPwd; }
+                                    if (_value is int _badPwd) { _DomainUser.BadPwdCount = _badPwd; }
                                     break;
 
                                 case "badpasswordtime":
@@ -750,7 +750,7 @@ namespace BRARETIA.AD
                                     break;
 
                                 case "codepage":
-                                    if (_value is int _cp) { _DomainUser.Codepage = (int)_cp; }
+                                    if (_value is int _cp) { _DomainUser.Codepage = _cp; }
                                     break;
 
                                 case "accountexpires":
@@ -766,7 +766,7 @@ namespace BRARETIA.AD
                                     break;
 
                                 case "iscriticalsystemobject":
-                                    if (_value is bool _crit) { _DomainUser.IsCriticalSystemObject = (bool)_crit; }
+                                    if (_value is bool _crit) { _DomainUser.IsCriticalSystemObject = _crit; }
                                     break;
 
                                 case "lastlogoff":
@@ -778,11 +778,11 @@ namespace BRARETIA.AD
                                     break;
 
                                 case "logoncount":
-                                    if (_value is int _lc) { _DomainUser.LogonCount = (int)_lc; }
+                                    if (_value is int _lc) { _DomainUser.LogonCount = _lc; }
                                     break;
 
                                 case "logonhours":
-                                    if (_value is byte[] _lh) { _DomainUser.LogonHours = (byte[])_lh; }
+                                    if (_value is byte[] _lh) { _DomainUser.LogonHours = _lh; }
                                     break;
 
                                 case "showinaddressbook":

@@ -274,7 +274,7 @@ namespace BRARETIA.ICD
 
         protected static decimal GetDecimalValue(object value)
         {
-            return value is DBNull ? (decimal)0 : (decimal)value;
+            return value is DBNull ? 0 : (decimal)value;
         }
 
         /// <summary>

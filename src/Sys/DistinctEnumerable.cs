@@ -55,8 +55,7 @@ internal sealed class DistinctEnumerable<TSource> : IDistinctEnumerable<TSource>
 
     IEnumerator IEnumerable.GetEnumerator()
     {
-        var result = GetEnumerator();
-        return result;
+        return GetEnumerator();
     }
     #endregion
 }

@@ -452,7 +452,7 @@ namespace BRARETIA.Sys
 				return null;
 			// num is the number of letters in the bijective base-26 code: 702 gives ZZ (2 letters)
 			// and 703 gives AAA (3 letters).
-			var num = (int)Math.Ceiling(Math.Log(number - (number / 26) + 1, (double)26));
+			var num = (int)Math.Ceiling(Math.Log(number - (number / 26) + 1, 26));
 			var result = new StringBuilder(num, num);
 			result.Length = num;
 			for(var i = num - 1; i >= 0; i--, number /= 26)

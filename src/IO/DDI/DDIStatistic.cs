@@ -230,7 +230,7 @@ namespace BRARETIA.IO.DDI
 				// The width is split into 19 equal parts. Each of the six bars (the total and
 				// levels 1 to 5) is 2 parts wide with 1 part of gap. Example: 400 pixels less the
 				// margins is 396, and 396 / 19 = 20 pixels per part.
-				var partwidth = ((int)allouterwidth) / (3 * 5 + 4);
+				var partwidth = allouterwidth / (3 * 5 + 4);
 				foreach (DDISLMLevel item in SLMLevelList)
 				{
 					if (item.Level == 1) level1val = GetSLMValue(item, type);
@@ -371,7 +371,7 @@ namespace BRARETIA.IO.DDI
 				// the total bar and the margins. Example: 3 statuses over 396 pixels give 396 / 13
 				// = 30 pixels per part. The font is 1.5 parts tall.
 				int partcount = (SLMStatusList.Count * 3 + 4);
-				int partheight = ((int)(height - (2 * margin))) / partcount;
+				int partheight = (height - (2 * margin)) / partcount;
 				using System.Drawing.Font font = new System.Drawing.Font("Microsoft Sans Serif", (float)(partheight * 1.5), System.Drawing.GraphicsUnit.Pixel);
 
 				// The label column is sized to the width of this sample text. Longer status codes
@@ -382,7 +382,7 @@ namespace BRARETIA.IO.DDI
 
 				double alllabelcount = 0;
 				alllabelcount = StudyCount;
-				int allPartwidth = (int)marginright;
+				int allPartwidth = marginright;
 
 				alllabel = "Alle";
 				allrect = new System.Drawing.Rectangle(margin + (int)(textsize.Width), margin + partheight, allPartwidth, 2 * partheight);

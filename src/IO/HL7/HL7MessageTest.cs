@@ -242,7 +242,7 @@ namespace BRARETIA.IO.HL7
             Assert.IsNotNull(message);
             message.AddPatID = "AddPatID1";
             message.CaseNo = "CaseNo1";
-            message.ConnectionID = (uint)1;
+            message.ConnectionID = 1;
             message.LocalName = "LocalName1";
             message.LocalIP = "LocalIP1";
             message.LocalPort = 2;
