@@ -47,8 +47,8 @@ namespace BRARETIA.Sys
             }
 
             // Only reached with exactly 8 digits; a leading 0 or 9 is not a valid clearing area.
-            int oli = int.Parse(blzcode.Substring(0, 1));
-            if (oli < 1 || oli > 8)
+            int clearinggebiet = int.Parse(blzcode.Substring(0, 1));
+            if (clearinggebiet < 1 || clearinggebiet > 8)
             {
                 validation?.Fail(validateObject, validatePreText + "Die erste Ziffer der Bankleitzahl muss zwischen 1 und 8 liegen", validateTag);
                 return;
@@ -433,8 +433,8 @@ namespace BRARETIA.Sys
         {
             string bicblanko = BICBlanko(bic);
             if (string.IsNullOrEmpty(bicblanko)) { return null; }
-            string craft = bicblanko.Substring(6, 2);
-            return craft;
+            string ortscode = bicblanko.Substring(6, 2);
+            return ortscode;
         }
 
         public static string BICBranchcode(string bic)
