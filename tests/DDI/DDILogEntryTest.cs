@@ -59,6 +59,7 @@ namespace BRARETIA.IO.DDI
             Assert.AreEqual("PACS,Knoten 2", read[0].Sender);
             Assert.AreEqual("Studie empfangen", read[0].Message);
             Assert.AreEqual("", DDILogEntry.LoadFromText(new DDILogEntry { Level = AuditLevels.Info, Message = "ohne Absender" }.GenText())[0].Sender);
+            Assert.AreEqual("ohne Meldung", DDILogEntry.LoadFromText(new DDILogEntry { Level = AuditLevels.Info, Sender = "ohne Meldung" }.GenText())[0].Sender);
         }
 
         [Test]

@@ -733,7 +733,7 @@ public class DDILogEntry
       // The '*' in _Mask is replaced by the comma, so each "," becomes "&,;". DemaskText applies
       // the reverse replacement.
       string replace = _Mask.Replace( "*", search);
-      result = result.Replace( search, replace);
+      result = result?.Replace( search, replace);
       return result;
       }
 
