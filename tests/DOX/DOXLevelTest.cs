@@ -66,6 +66,10 @@ namespace BRARETIA.IO.DOX
             // a banned key with a value must not be sent
             study.GetElementByTag("0020,1206").Value = "1";
             Assert.Throws<InvalidOperationException>(() => content.GenXml());
+
+            // the key documents taken out again: none is left
+            series.ElementKeyDocuments.Value = " ";
+            Assert.IsFalse(series.HasKeyDocuments);
         }
 
         [Test]

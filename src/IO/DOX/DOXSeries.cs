@@ -76,12 +76,12 @@ public class DOXSeries : DOXLevel, IComparable
         // DOXKeyDocument objects and their thumbnails.
         if (_KeyDocumentLastValue != actValue)
         {
-            // A blank or whitespace value leaves the previous list in place while still recording
-            // the new value as seen.
+            // A blank or whitespace value leaves the list empty while still recording the new
+            // value as seen.
+            _KeyDocumentList = new List<DOXKeyDocument>();
             if (!string.IsNullOrEmpty(actValue) &&
                 actValue.Trim().Length != 0)
             {
-                _KeyDocumentList = new List<DOXKeyDocument>();
                 // Entries are separated by '|'. Empty entries, such as those from "a||b" or a
                 // trailing '|', are skipped.
                 var pathsWithFrames = actValue.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
