@@ -80,6 +80,8 @@ namespace BRARETIA.IO.DOX
             Assert.IsInstanceOf<DOXStudy>(copy);
             Assert.AreEqual(1, copy.LevelList.Count);
             Assert.AreNotSame(patient.FirstLevel.FirstElement, copy.FirstElement);
+            Assert.AreEqual("0040,A043", copy.FirstSequence.Tag);
+            Assert.AreSame(copy, copy.FirstSequence.Parent);
             Assert.IsTrue(patient.ContainsTag("0028,0010", "512", StringComparison.Ordinal));
             Assert.IsFalse(patient.ContainsTag("0028,0010", "256", StringComparison.Ordinal));
         }

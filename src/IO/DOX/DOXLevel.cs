@@ -317,6 +317,13 @@ namespace BRARETIA.IO.DOX
                 destinationLevel.AppendElement(elementCopy);
             }
 
+            foreach (DOXSequence sequence in sourceLevel.SequenceList)
+            {
+                DOXSequence sequenceCopy = new DOXSequence(destinationLevel);
+                DOXSequence.Copy(sequence, sequenceCopy);
+                destinationLevel.AppendSequence(sequenceCopy);
+            }
+
             foreach (DOXLevel level in sourceLevel.LevelList)
             {
                 // Child levels are always copied as plain DOXLevel, whatever their subclass. A
