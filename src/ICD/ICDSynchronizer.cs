@@ -164,6 +164,9 @@ namespace BRARETIA.ICD
       ProgressInfo workingInfo = new ProgressInfo(100);
 
       icdImport.LoadXml(inputXML, workingInfo, validation);
+      // An unknown element is only reported, but a file that gave no class at all is not synchronized.
+      if (validation.Error && icdImport.ClassList.Count == 0)
+        throw new IOException("The XML file could not be read: " + inputXML + Environment.NewLine + validation.FailText);
 
       // Codes starting with 'T' or 'C' are dropped, which leaves only the morphology codes. The
       // remaining list is also used to resolve parent classes.

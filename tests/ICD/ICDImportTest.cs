@@ -174,6 +174,8 @@ namespace BRARETIA.ICD.Tests
             Assert.AreEqual("Small cell [Übersetzung fehlt]", rows[6].Meaning);
             // a workbook that cannot be saved (no such folder) is not taken for a synchronization
             Assert.Throws<IOException>(() => new ICDSynchronizer().Synchronize(xml, txt, Path.Combine(_Dir, "fehlt", "sync.xls")));
+            // nor is a ClaML file that cannot be read
+            Assert.Throws<IOException>(() => new ICDSynchronizer().Synchronize(Path.Combine(_Dir, "fehlt.xml"), txt, xls));
         }
 
         [Test]
