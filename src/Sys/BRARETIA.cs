@@ -2181,8 +2181,8 @@ namespace BRARETIA.Sys
 			// year end from Q4 to Q1.
 			foreach (QuarterPeriodTestCase3 testCase in QuarterPeriodTestCases3)
 			{
-				var previousQuarter = testCase.PreviousQuarter;
-				var nextQuarter = testCase.NextQuarter;
+				var previousQuarter = testCase.Quarter.PreviousQuarterPeriod;
+				var nextQuarter = testCase.Quarter.NextQuarterPeriod;
 				Assert.That(previousQuarter,Is.EqualTo(testCase.PreviousQuarter),$"PreviousQuarter: {previousQuarter} != {testCase.PreviousQuarter}");
 				Assert.That(nextQuarter,Is.EqualTo(testCase.NextQuarter),$"NextQuarter: {nextQuarter} != {testCase.NextQuarter}");
 			}
@@ -2280,7 +2280,7 @@ namespace BRARETIA.Sys
 		/// Auflistung der getesteten QuarterPeriodTestCases3
 		/// </summary>
 		private static QuarterPeriodTestCase3[] QuarterPeriodTestCases3 = {
-		// Betrachtetes Quartal Previous Quarter Next Quarter
+		// Previous Quarter Betrachtetes Quartal Next Quarter
 			new QuarterPeriodTestCase3(new QuarterPeriod(3,2009),new QuarterPeriod(4,2009),new QuarterPeriod(1,2010)),
 			new QuarterPeriodTestCase3(new QuarterPeriod(4,2009),new QuarterPeriod(1,2010),new QuarterPeriod(2,2010)),
 			new QuarterPeriodTestCase3(new QuarterPeriod(1,2010),new QuarterPeriod(2,2010),new QuarterPeriod(3,2010)),
@@ -2369,8 +2369,8 @@ namespace BRARETIA.Sys
 			// times.
 			foreach( MonthPeriodTestCase3 testCase in MonthPeriodTestCases3 )
 			{
-				var previousMonth = testCase.PreviousMonth;
-				var nextMonth = testCase.NextMonth;
+				var previousMonth = testCase.Month.PreviousMonthPeriod;
+				var nextMonth = testCase.Month.NextMonthPeriod;
 				Assert.That(previousMonth,Is.EqualTo(testCase.PreviousMonth),$"PreviousMonth: {previousMonth} != {testCase.PreviousMonth}");
 				Assert.That(nextMonth,Is.EqualTo(testCase.NextMonth),$"NextMonth: {nextMonth} != {testCase.NextMonth}");
 			}
@@ -2543,7 +2543,7 @@ namespace BRARETIA.Sys
 		/// Auflistung der getesteten MonthPeriodTestCases3
 		/// </summary>
 		private static MonthPeriodTestCase3[] MonthPeriodTestCases3 = {
-			// Betrachteter Monat Previous Month Next Month
+			// Previous Month Betrachteter Monat Next Month
 			new MonthPeriodTestCase3(new MonthPeriod(11,2009),new MonthPeriod(12,2009),new MonthPeriod(1,2010)),
 			new MonthPeriodTestCase3(new MonthPeriod(12,2009),new MonthPeriod(1,2010),new MonthPeriod(2,2010)),
 			new MonthPeriodTestCase3(new MonthPeriod(1,2010),new MonthPeriod(2,2010),new MonthPeriod(3,2010)),
@@ -2964,7 +2964,7 @@ namespace BRARETIA.Sys
 		public QuarterPeriod Quarter;
 		public QuarterPeriod PreviousQuarter;
 		public QuarterPeriod NextQuarter;
-		public QuarterPeriodTestCase3(QuarterPeriod quarter,QuarterPeriod previousQuarter,QuarterPeriod nextQuarter)
+		public QuarterPeriodTestCase3(QuarterPeriod previousQuarter,QuarterPeriod quarter,QuarterPeriod nextQuarter)
 		{
 			Quarter = quarter;
 			PreviousQuarter = previousQuarter;
@@ -3029,7 +3029,7 @@ namespace BRARETIA.Sys
 		public MonthPeriod PreviousMonth;
 		public MonthPeriod NextMonth;
 
-		public MonthPeriodTestCase3(MonthPeriod month,MonthPeriod previousMonth,MonthPeriod nextMonth)
+		public MonthPeriodTestCase3(MonthPeriod previousMonth,MonthPeriod month,MonthPeriod nextMonth)
 		{
 			Month = month;
 			PreviousMonth = previousMonth;
