@@ -2700,8 +2700,8 @@ namespace BRARETIA.Sys
 			// week 52 as well as 2009 and 2015, which end in week 53.
 			foreach( WeekPeriodTestCase3 testCase in WeekPeriodTestCases3 )
 			{
-				var previousWeek = testCase.PreviousWeek;
-				var nextWeek = testCase.NextWeek;
+				var previousWeek = testCase.Week.PreviousWeekPeriod;
+				var nextWeek = testCase.Week.NextWeekPeriod;
 				Assert.That(previousWeek,Is.EqualTo(testCase.PreviousWeek),$"PreviousWeek: {previousWeek} != {testCase.PreviousWeek}");
 				Assert.That(nextWeek,Is.EqualTo(testCase.NextWeek),$"NextWeek: {nextWeek} != {testCase.NextWeek}");
 			}
@@ -2843,7 +2843,7 @@ namespace BRARETIA.Sys
 		/// Auflistung der getesteten WeekPeriodTestCases3
 		/// </summary>
 		private static WeekPeriodTestCase3[] WeekPeriodTestCases3 = {
-			// Betrachtete Woche Previous Week Next Week
+			// Previous Week Betrachtete Woche Next Week
 			new WeekPeriodTestCase3(new WeekPeriod(52,2009),new WeekPeriod(53,2009),new WeekPeriod(1,2010)),
 			new WeekPeriodTestCase3(new WeekPeriod(53,2009),new WeekPeriod(1,2010),new WeekPeriod(2,2010)),
 			new WeekPeriodTestCase3(new WeekPeriod(1,2010),new WeekPeriod(2,2010),new WeekPeriod(3,2010)),
@@ -3096,7 +3096,7 @@ namespace BRARETIA.Sys
 		public WeekPeriod PreviousWeek;
 		public WeekPeriod NextWeek;
 
-		public WeekPeriodTestCase3(WeekPeriod week,WeekPeriod previousWeek,WeekPeriod nextWeek)
+		public WeekPeriodTestCase3(WeekPeriod previousWeek,WeekPeriod week,WeekPeriod nextWeek)
 		{
 			Week = week;
 			PreviousWeek = previousWeek;
