@@ -16,6 +16,7 @@ namespace BRARETIA.Tests.TNM
         [TestCase("T X N X M X", false, "")]
         [TestCase("T X N X M X", true, "TX NX MX")]
         [TestCase("garbage T2", false, "")]
+        [TestCase("pT1 N0 M1cy+ G2", false, "pT1 N0 M1cy+ G2")]
         public void Read_RebuildsText(string input, bool allowWC, string expected)
         {
             Assert.AreEqual(expected, TNMCodierung.Read(input, allowWC).TNM);

@@ -960,7 +960,12 @@ namespace BRARETIA.IO.TNM
 				var m_msuffix1 = ChoicePattern("MSuffix1", DefaultMSuffix1List());
 				var m_msuffix2 = ChoicePattern("MSuffix2", new List<string>() { "c", "p", "u" });
 				var m_m1 = ChoicePattern("M1", DefaultM1List());
-				var m_m2 = ChoicePattern("M2", DefaultM2List());
+				var m_m2list = DefaultM2List();
+				// "cy+" is moved to the front so it is tried before "c"; otherwise "c" would match
+				// and leave "y+" and every later part unparsed.
+				m_m2list.Remove("cy+");
+				m_m2list.Insert(0, "cy+");
+				var m_m2 = ChoicePattern("M2", m_m2list);
 				// Site text is taken as any bracketed run and split later by SetMZusatz, so
 				// unknown site codes are dropped there instead of failing the match.
 				var m_mzusatz = "(?<MZusatz>([(][^)]+[)])?)";
