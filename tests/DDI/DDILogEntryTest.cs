@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using ACL.Data;
 using BRARETIA.IO.Log;
 using NUnit.Framework;
@@ -60,6 +61,14 @@ namespace BRARETIA.IO.DDI
             Assert.AreEqual("Studie empfangen", read[0].Message);
             Assert.AreEqual("", DDILogEntry.LoadFromText(new DDILogEntry { Level = AuditLevels.Info, Message = "ohne Absender" }.GenText())[0].Sender);
             Assert.AreEqual("ohne Meldung", DDILogEntry.LoadFromText(new DDILogEntry { Level = AuditLevels.Info, Sender = "ohne Meldung" }.GenText())[0].Sender);
+        }
+
+        [Test]
+        public void LoadFromText_UnclosedOrStrayTags_KeepTheEntries()
+        {
+            Assert.AreEqual("Archiv", DDILogEntry.LoadFromText(Entry().GenText() + "<lge>abgebrochen").Single().Sender);
+            Assert.AreEqual("Archiv", DDILogEntry.LoadFromText(Entry().GenText() + "<store>abgebrochen").Single().Sender);
+            Assert.AreEqual("Archiv", DDILogEntry.LoadFromText("</lge>" + Entry().GenXml(false)).Single().Sender);
         }
 
         [Test]

@@ -829,11 +829,12 @@ public class DDILogEntry
   private static DDILogEntry ReadXmlEntryFromText( ref string text, string identifer)
       {
       int start = text.IndexOf( "<" + identifer + ">",  StringComparison.OrdinalIgnoreCase);
-      // Closing tag "</" + identifer + ">" is identifer.Length + 3 characters, so end points just
-      // past it. For "lge" that is 3 + 3 = 6 characters after the index of "</lge>".
-      int end = text.IndexOf( "</" + identifer + ">", StringComparison.OrdinalIgnoreCase) + identifer.Length + 3;
+      // The closing tag is searched from start on. It is identifer.Length + 3 characters, so end
+      // then points just past it. For "lge" that is 3 + 3 = 6 characters after the index of "</lge>".
+      int end = text.IndexOf( "</" + identifer + ">", Math.Max( start, 0), StringComparison.OrdinalIgnoreCase);
 
       if( start == -1 || end == -1) return null;
+      end += identifer.Length + 3;
 
       string xmltext = text.Substring( start, end - start);
 
@@ -851,9 +852,10 @@ public class DDILogEntry
   private static DDIStore ReadXmlStoreFromText( ref string text, string identifer)
       {
       int start = text.IndexOf( "<" + identifer + ">", StringComparison.OrdinalIgnoreCase);
-      int end = text.IndexOf( "</" + identifer + ">", StringComparison.OrdinalIgnoreCase) + identifer.Length + 3;
+      int end = text.IndexOf( "</" + identifer + ">", Math.Max( start, 0), StringComparison.OrdinalIgnoreCase);
 
       if( start == -1 || end == -1) return null;
+      end += identifer.Length + 3;
 
       string xmltext = text.Substring( start, end - start);
 
@@ -877,22 +879,26 @@ public class DDILogEntry
       List<DDILogEntry> result = new List<DDILogEntry>();
 
       // Stores are read first, so entries nested inside a store are taken together with it and
-      // removed from text before standalone entries are searched.
+      // removed from text before standalone entries are searched. A start tag without its
+      // closing tag gives null and stays in text, so its loop stops there.
       while( text.Contains( "<store>",  StringComparison.OrdinalIgnoreCase))
           {
           DDIStore xmlstore = ReadXmlStoreFromText( ref text, "store");
+          if( xmlstore == null) break;
           if( xmlstore != null && xmlstore.HasLogEntries) result.AddRange( xmlstore.LogEntryList);
           }
 
       while( text.Contains( "<st>", StringComparison.OrdinalIgnoreCase))
           {
           DDIStore xmlstore = ReadXmlStoreFromText( ref text, "st");
+          if( xmlstore == null) break;
           if( xmlstore != null && xmlstore.HasLogEntries) result.AddRange( xmlstore.LogEntryList);
           }
 
       while( text.Contains( "<logentry>",  StringComparison.OrdinalIgnoreCase))
           {
           DDILogEntry entry = ReadXmlEntryFromText( ref text, "logentry");
+          if( entry == null) break;
           if( entry != null) result.Add( entry);
           }
 
@@ -901,6 +907,7 @@ public class DDILogEntry
       while( text.Contains( "<lge>",  StringComparison.OrdinalIgnoreCase))
           {
           DDILogEntry entry = ReadXmlEntryFromText( ref text, "lge");
+          if( entry == null) break;
           if( entry != null) result.Add( entry);
           }
 
