@@ -29,7 +29,8 @@ namespace BRARETIA.PDF
     {
         /// <summary>
         /// Empty or missing paths are skipped silently. The selection is lazy, so each file is
-        /// checked and read only when the merge reaches it.
+        /// checked and read when the merge reaches it; the first file that exists is also read once
+        /// before, to see that there is something to merge.
         /// </summary>
         public static byte[] ConcatPDF(IEnumerable<string> pdfFiles, bool ensureEvenPageCount = false)
         {
@@ -40,8 +41,9 @@ namespace BRARETIA.PDF
         {
             using (var outputStrean = new MemoryStream())
             {
-                // A null collection yields an empty byte array, not a PDF.
-                if (pdfFiles == null)
+                // A null collection, or one without a non-empty entry, yields an empty byte array,
+                // not a PDF, as a document without pages cannot be written.
+                if (pdfFiles == null || !pdfFiles.Any(f => f != null && f.Length > 0))
                 {
                     return outputStrean.ToArray();
                 }

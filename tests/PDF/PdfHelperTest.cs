@@ -61,6 +61,8 @@ namespace BRARETIA.PDF.Tests
 
             Assert.AreEqual(3, Pages(PdfHelper.ConcatPDF(new[] { one, null, two }, false)));
             Assert.AreEqual(0, PdfHelper.ConcatPDF((byte[][])null).Length);
+            Assert.AreEqual(0, PdfHelper.ConcatPDF(new[] { null, new byte[0] }).Length);
+            Assert.AreEqual(0, PdfHelper.ConcatPDF(new[] { "", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf") }).Length);
         }
 
         [Test]
