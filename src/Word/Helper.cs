@@ -301,9 +301,9 @@ namespace BRARETIA.Word
                 mergeddoc.UpdatePageLayout();
                 if (j != 0)
                 {
-                    // Sections[j - 1] is the last section of the previous part. Unlinking its
-                    // headers and footers stops them from following the previous part's chain.
-                    mergeddoc.Sections[j - 1].HeadersFooters.LinkToPrevious(false);
+                    // Sections[j] is the first section of the part just appended; its headers
+                    // and footers are unlinked from those of the previous part.
+                    mergeddoc.Sections[j].HeadersFooters.LinkToPrevious(false);
                 }
 
                 j += cnt;
