@@ -72,6 +72,19 @@ namespace BRARETIA.IO.DDI
         }
 
         [Test]
+        public void LoadFromText_ReadsTheFixedDateUnderAnyCultureAndInQuotes()
+        {
+            DDILogEntry quoted = DDILogEntry.LoadFromText("\"05.03.2024 14:07:09\",\"4\",,Archiv,Platte voll,").Single();
+            Assert.AreEqual(Entry().Date, quoted.Date);
+            Assert.AreEqual(AuditLevels.Warning, quoted.Level);
+            foreach (string culture in new[] { "en-US", "fi-FI", "th-TH" })
+            {
+                CultureInfo.CurrentCulture = new CultureInfo(culture);
+                Assert.AreEqual(Entry().Date, DDILogEntry.LoadFromText(Entry().GenText()).Single().Date, culture);
+            }
+        }
+
+        [Test]
         public void GenXml_LoadXmlText_AndSimpleEntry_RoundTrip()
         {
             var read = new DDILogEntry();

@@ -710,7 +710,7 @@ public class DDILogEntry
       System.Text.StringBuilder result = new StringBuilder();
       // Layout: date, level as a number, destination, sender, each followed by a comma. A null
       // destination or sender leaves its field empty but keeps the comma.
-      result.Append( date.ToString( DateFormat));
+      result.Append( date.ToString( DateFormat, System.Globalization.CultureInfo.InvariantCulture));
       result.Append(",");
 
       result.Append( ( (int) level).ToString());
@@ -969,15 +969,17 @@ public class DDILogEntry
                   // Date
                   case 0:
                       DateTime date = DateTime.MinValue;
-                      // Inside the switch, continue moves on to the next part. An unparseable date
-                      // leaves Date at DateTime.MinValue and does not stop the entry.
-                      if( !DateTime.TryParse(parts[ i], out date)) continue;
+                      // Inside the switch, continue moves on to the next part. The date is read in the
+                      // fixed format that the regex matches, without its optional quotes and
+                      // independent of the culture. An unparseable date leaves Date at
+                      // DateTime.MinValue and does not stop the entry.
+                      if( !DateTime.TryParseExact( parts[ i].Trim( '"'), "d.M.yyyy H:m:s", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date)) continue;
                       result.Date = date;
                       continue;
 
 
                   // Level
-                  case 1: result.Level = AuditLevels.Get( parts[ i]);
+                  case 1: result.Level = AuditLevels.Get( parts[ i].Trim( '"'));
                       break;
 
                   // Destination
